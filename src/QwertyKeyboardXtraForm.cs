@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+namespace NorvoVik
+{
+    public partial class QwertyKeyboardXtraForm : XtraForm
+    {
+        public QwertyKeyboardXtraForm()
+        {
+            InitializeComponent();
+        }
+
+        private void QwertyKeyboardXtraForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            // Closing only hides the form, so the same instance can be shown again.
+            e.Cancel = true;
+            Hide();
+        }
+    }
+}
