@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# Starts MariaDB and the SQL Server replacement, builds the program and runs it inside Xvfb.
+# DISPLAY may name a running X server to show the window there instead.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build src/NorvoVik.csproj -nologo -v q
+if [ -x stubs/SqlServer/start.sh ]; then bash stubs/SqlServer/start.sh; fi
+if [ -n "${DISPLAY:-}" ]; then
+    exec mono src/bin/Debug/net48/NorvoVik.exe
+fi
+exec xvfb-run -a -s "-screen 0 1280x1024x24" mono src/bin/Debug/net48/NorvoVik.exe
