@@ -29,6 +29,20 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void LoginAcceptsTheRightPasswordAndRefusesAWrongOne()
+        {
+            PosApp.LocalConnectionString = TestDatabase.ConnectionString;
+            using (LoginForm form = new LoginForm(true))
+            {
+                Assert.False(form.TryLogin("admin", "wrong"));
+                Assert.Equal(Resources.LoginFormInvalidUserOrPass1, form.labelProgresMessage.Text);
+                Assert.True(form.TryLogin("admin", "admin"));
+                Assert.Equal("admin", PosApp.User.UserName);
+                Assert.Equal(1, PosApp.User.UserCode);
+            }
+        }
+
+        [Fact]
         public void UserDefinedConnectionStringsReplaceTheSettings()
         {
             string file = DatabaseConnectionForm.UserConnectionStringsFile;
