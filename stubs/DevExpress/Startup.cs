@@ -70,6 +70,8 @@ namespace DevExpress.Skins
         readonly List<string> skins = new List<string> { "DevExpress Style" };
         readonly List<Assembly> assemblies = new List<Assembly>();
 
+        internal IReadOnlyList<string> SkinNames { get { return skins; } }
+
         internal void AddSkins(params string[] names)
         {
             foreach (string name in names)

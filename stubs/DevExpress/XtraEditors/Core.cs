@@ -1,23 +1,199 @@
-// Stand-in for DevExpress XtraEditors (not served here): the base form, label, button, panel,
-// text editor and message box, each on the matching WinForms control.
-using System;
+// Stand-in for DevExpress XtraEditors (not served here): the base form and user control, label,
+// buttons, panels, group and split containers and the message box, each on the matching WinForms
+// control. Appearances set on them are applied as plain font and colours.
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraEditors
 {
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter }
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, TopCenter }
+
+    /// <summary>What an editor's StyleController can be (the layout control here).</summary>
+    public interface IStyleController
+    {
+    }
+
+    public class FormIconOptions
+    {
+        readonly Form form;
+
+        internal FormIconOptions(Form form)
+        {
+            this.form = form;
+        }
+
+        public Icon Icon { get { return form.Icon; } set { form.Icon = value; } }
+        public Image Image { get; set; }
+    }
+
     public partial class XtraForm : Form
     {
+        public XtraForm()
+        {
+            IconOptions = new FormIconOptions(this);
+        }
+
+        public FormIconOptions IconOptions { get; }
+    }
+
+    public class XtraUserControl : UserControl
+    {
+    }
+
+    public class XtraScrollableControl : ScrollableControl
+    {
+        public XtraScrollableControl()
+        {
+            AutoScroll = true;
+        }
+    }
+
+    static class ImagePlacement
+    {
+        /// <summary>Where an image sits on a button or label for the given DevExpress setting.</summary>
+        public static ContentAlignment Of(ImageLocation location, ImageAlignToText toText, ContentAlignment fallback)
+        {
+            switch (location)
+            {
+                case ImageLocation.MiddleCenter: return ContentAlignment.MiddleCenter;
+                case ImageLocation.MiddleLeft: return ContentAlignment.MiddleLeft;
+                case ImageLocation.TopCenter: return ContentAlignment.TopCenter;
+            }
+            switch (toText)
+            {
+                case ImageAlignToText.LeftTop: return ContentAlignment.TopLeft;
+                case ImageAlignToText.LeftCenter: return ContentAlignment.MiddleLeft;
+            }
+            return fallback;
+        }
     }
 
     public partial class LabelControl : Label
     {
+        LabelAutoSizeMode autoSizeMode;
+        ImageAlignToText imageAlignToText;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+            Appearance.Changed += (s, e) => { Appearance.ApplyTo(this); TextAlign = Appearance.Align(ContentAlignment.TopLeft); };
+            ImageOptions.Changed += (s, e) => { Image = ImageOptions.Image; ImageAlign = ImagePlacement.Of(ImageLocation.Default, imageAlignToText, ImageOptions.Alignment); };
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public IStyleController StyleController { get; set; }
+        public DashStyle LineStyle { get; set; }
+        public bool LineVisible { get; set; }
+
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return autoSizeMode; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
+
+        public ImageAlignToText ImageAlignToText
+        {
+            get { return imageAlignToText; }
+            set { imageAlignToText = value; ImageAlign = ImagePlacement.Of(ImageLocation.Default, value, ImageAlign); }
+        }
     }
 
     public partial class SimpleButton : Button
     {
+        ImageLocation imageLocation;
+
+        public SimpleButton()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            ImageOptions.Changed += (s, e) => PlaceImage();
+        }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public BorderStyles ButtonStyle { get; set; }
+        public IStyleController StyleController { get; set; }
+        public string ToolTip { get; set; }
+
+        public ImageLocation ImageLocation
+        {
+            get { return imageLocation; }
+            set { imageLocation = value; PlaceImage(); }
+        }
+
+        /// <summary>Shows ImageOptions.Image; by default left of the text, else where ImageLocation says.</summary>
+        void PlaceImage()
+        {
+            if (ImageOptions.Image != null)
+                Image = ImageOptions.Image;
+            ImageAlign = ImagePlacement.Of(imageLocation == ImageLocation.Default ? ImageOptions.Location : imageLocation, ImageOptions.ImageToTextAlignment, ContentAlignment.MiddleLeft);
+            TextImageRelation = ImageAlign == ContentAlignment.MiddleLeft || ImageAlign == ContentAlignment.TopLeft ? TextImageRelation.ImageBeforeText
+                : ImageAlign == ContentAlignment.TopCenter ? TextImageRelation.ImageAboveText : TextImageRelation.Overlay;
+        }
     }
 
-    public partial class PanelControl : Panel
+    /// <summary>A button that stays pressed: a check box drawn as a button.</summary>
+    public class CheckButton : CheckBox
+    {
+        public CheckButton()
+        {
+            Appearance = System.Windows.Forms.Appearance.Button;
+            TextAlign = ContentAlignment.MiddleCenter;
+            ImageOptions.Changed += (s, e) => Image = ImageOptions.Image;
+        }
+
+        public ImageOptions ImageOptions { get; } = new ImageOptions();
+        public BorderStyles ButtonStyle { get; set; }
+    }
+
+    public partial class PanelControl : Panel, ISupportInitialize
+    {
+        BorderStyles borderStyle;
+
+        public PanelControl()
+        {
+            base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+        }
+
+        public new BorderStyles BorderStyle
+        {
+            get { return borderStyle; }
+            set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Style3D ? System.Windows.Forms.BorderStyle.Fixed3D : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    /// <summary>A panel with a caption: a group box whose caption can be hidden.</summary>
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        string caption = "";
+        bool showCaption = true;
+
+        public bool ShowCaption
+        {
+            get { return showCaption; }
+            set { showCaption = value; base.Text = value ? caption : ""; }
+        }
+
+        public override string Text
+        {
+            get { return caption; }
+            set { caption = value ?? ""; base.Text = showCaption ? caption : ""; }
+        }
+
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public class SplitContainerControl : SplitContainer
     {
     }
 
@@ -33,160 +209,9 @@ namespace DevExpress.XtraEditors
             return MessageBox.Show(text, caption, buttons, icon);
         }
     }
-
-    /// <summary>Base of the editors: keeps the edited value and raises the change events.</summary>
-    public abstract partial class BaseEdit : UserControl
-    {
-        object editValue;
-        public event EventHandler EditValueChanged;
-        public event Controls.ChangingEventHandler EditValueChanging;
-
-        public string ErrorText { get; set; }
-
-        public virtual object EditValue
-        {
-            get { return editValue; }
-            set
-            {
-                if (Equals(editValue, value))
-                    return;
-                var changing = new Controls.ChangingEventArgs(editValue, value);
-                EditValueChanging?.Invoke(this, changing);
-                if (changing.Cancel)
-                {
-                    OnEditValueShown();
-                    return;
-                }
-                editValue = changing.NewValue;
-                OnEditValueShown();
-                OnEditValueChanged(EventArgs.Empty);
-            }
-        }
-
-        protected virtual void OnEditValueShown()
-        {
-        }
-
-        protected virtual void OnEditValueChanged(EventArgs e)
-        {
-            EditValueChanged?.Invoke(this, e);
-        }
-    }
-
-    /// <summary>A one-line text editor: a WinForms TextBox whose text is the edit value.</summary>
-    public partial class TextEdit : BaseEdit
-    {
-        protected readonly TextBox textBox = new TextBox { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-        bool showing;
-
-        public TextEdit()
-        {
-            Height = textBox.PreferredHeight;
-            Controls.Add(textBox);
-            textBox.TextChanged += (s, e) =>
-            {
-                if (!showing)
-                    EditValue = textBox.Text;
-            };
-            textBox.KeyDown += (s, e) => OnKeyDown(e);
-            textBox.KeyPress += (s, e) => OnKeyPress(e);
-            textBox.Click += (s, e) => OnClick(e);
-            Properties = CreateProperties();
-        }
-
-        public Repository.RepositoryItemTextEdit Properties { get; }
-
-        protected virtual Repository.RepositoryItemTextEdit CreateProperties()
-        {
-            return new Repository.RepositoryItemTextEdit(textBox);
-        }
-
-        [System.ComponentModel.Browsable(true)]
-        public override string Text
-        {
-            get { return textBox.Text; }
-            set { EditValue = value; }
-        }
-
-        protected override void OnEditValueShown()
-        {
-            showing = true;
-            try { textBox.Text = Convert.ToString(EditValue); }
-            finally { showing = false; }
-        }
-
-        public void SelectAll()
-        {
-            textBox.SelectAll();
-        }
-
-        protected override void OnGotFocus(EventArgs e)
-        {
-            base.OnGotFocus(e);
-            textBox.Focus();
-        }
-    }
 }
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
-
-    public class ChangingEventArgs : System.ComponentModel.CancelEventArgs
-    {
-        public ChangingEventArgs(object oldValue, object newValue)
-        {
-            OldValue = oldValue;
-            NewValue = newValue;
-        }
-
-        public object OldValue { get; }
-        public object NewValue { get; set; }
-    }
-}
-
-namespace DevExpress.XtraEditors.Repository
-{
-    public partial class RepositoryItem
-    {
-    }
-
-    public partial class RepositoryItemTextEdit : RepositoryItem
-    {
-        readonly TextBox textBox;
-
-        public RepositoryItemTextEdit() : this(null)
-        {
-        }
-
-        internal RepositoryItemTextEdit(TextBox textBox)
-        {
-            this.textBox = textBox;
-        }
-
-        public bool UseSystemPasswordChar
-        {
-            get { return textBox != null && textBox.UseSystemPasswordChar; }
-            set { if (textBox != null) textBox.UseSystemPasswordChar = value; }
-        }
-
-        public char PasswordChar
-        {
-            get { return textBox == null ? '\0' : textBox.PasswordChar; }
-            set { if (textBox != null) textBox.PasswordChar = value; }
-        }
-
-        public bool ReadOnly
-        {
-            get { return textBox != null && textBox.ReadOnly; }
-            set { if (textBox != null) textBox.ReadOnly = value; }
-        }
-
-        public string NullValuePrompt { get; set; }
-        public int MaxLength
-        {
-            get { return textBox == null ? 0 : textBox.MaxLength; }
-            set { if (textBox != null) textBox.MaxLength = value == 0 ? 32767 : value; }
-        }
-    }
+    public enum BorderStyles { Default, NoBorder, Simple, HotFlat, Office2003, Style3D }
 }
