@@ -19,7 +19,6 @@ using NorvoVik.OrderManagement;
 using NorvoVik.Sync;
 using NorvoVik.Utils;
 using PromoEngine.Core;
-using PromoEngine.Engine;
 using PromoEngine.Effects;
 using System;
 using System.Collections.Generic;

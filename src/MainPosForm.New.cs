@@ -1,11 +1,7 @@
 using BbcCore;
 using BbcCore.Configuration;
-using BbcCore.DatabaseOperations;
 using BbcCore.DataSources.PosDataSetTableAdapters;
-using BbcCore.ErrorHandling;
 using BbcCore.Helpers;
-using BbcCore.LogHandling;
-using BbcCore.Messages;
 using BbcCore.Operations;
 using BbcCore.Profilers;
 using DevExpress.XtraBars;

@@ -10,6 +10,9 @@ namespace NorvoVik
         AdvancePayment = 2,
         FinancialVoucher = 3,
         ChangeVoucherToMoney = 4,
-        ReturnAdvance = 5
+        ReturnAdvance = 5,
+        // A sale is made out as a receipt; the sale screen calls it by these names.
+        Sale = Receipt,
+        SaleTicket = Receipt
     }
 }

@@ -10,7 +10,7 @@ CREATE TABLE Companies (
 );
 
 CREATE TABLE Stores (
-    StoreId UUID NOT NULL PRIMARY KEY,
+    StoreId INT NOT NULL PRIMARY KEY,
     CompanyId UUID NOT NULL,
     Code NVARCHAR(10) NOT NULL,
     Name NVARCHAR(100) NOT NULL,
@@ -18,7 +18,7 @@ CREATE TABLE Stores (
 );
 
 CREATE TABLE CashRegisters (
-    StoreId UUID NOT NULL,
+    StoreId INT NOT NULL,
     CashRegister TINYINT NOT NULL,
     Name NVARCHAR(50) NOT NULL,
     PRIMARY KEY (StoreId, CashRegister)
@@ -42,9 +42,9 @@ CREATE TABLE Vats (
 INSERT INTO Companies (CompanyId, Name, VatNumber) VALUES
     ('6f1c2a9e-0000-4000-8000-000000000001', 'NorvoVik Retail', '01234567890');
 INSERT INTO Stores (StoreId, CompanyId, Code, Name, CountryId) VALUES
-    ('6f1c2a9e-0000-4000-8000-000000000010', '6f1c2a9e-0000-4000-8000-000000000001', '001', 'Main store', 1);
+    (1, '6f1c2a9e-0000-4000-8000-000000000001', '001', 'Main store', 1);
 INSERT INTO CashRegisters (StoreId, CashRegister, Name) VALUES
-    ('6f1c2a9e-0000-4000-8000-000000000010', 1, 'Till 1');
+    (1, 1, 'Till 1');
 -- User admin, password admin (SHA-256 in hexadecimal, as the login checks it).
 INSERT INTO Users (UserId, UserCode, UserName, PasswordHash, IsActive) VALUES
     ('6f1c2a9e-0000-4000-8000-000000000100', 1, 'admin', '8c6976e5b5410415bde908bd4dee15dfb167a9c873fc4bb8a81f6f2ab448a918', 1);

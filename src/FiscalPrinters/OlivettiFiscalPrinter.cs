@@ -1,6 +1,6 @@
 using BbcCore;
 using Microsoft.PointOfService;
-using PosApp;
+using static NorvoVik.PosApp;
 using BrasaLixManager;
 using BrasaLixManager.Stampa;
 using System;

@@ -6,7 +6,7 @@ using System.Globalization;
 using System.Net.Sockets;
 using System.Text;
 using BbcCore;
-using PosApp;
+using static NorvoVik.PosApp;
 using NorvoVik.Properties;
 
 namespace NorvoVik.PaymentTerminals

@@ -4,7 +4,7 @@ using System.Security.Cryptography;
 using BbcCore;
 using BbcCore.Payments;
 using Newtonsoft.Json;
-using PosApp;
+using static NorvoVik.PosApp;
 
 namespace NorvoVik.PaymentTerminals
 {

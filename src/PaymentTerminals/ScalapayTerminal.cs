@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BbcCore.Payments;
-using PosApp;
+using static NorvoVik.PosApp;
 
 namespace NorvoVik.PaymentTerminals
 {

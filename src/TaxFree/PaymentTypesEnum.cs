@@ -1,4 +1,4 @@
-namespace NorvoVik.TaxFree
+namespace NorvoVik
 {
     /// <summary>
     /// Values are fixed hex codes, so members must not be renumbered or reordered.

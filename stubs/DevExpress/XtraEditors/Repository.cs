@@ -503,6 +503,19 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
+    /// <summary>An image drop-down editor; grids show its column's value as an image.</summary>
+    public class RepositoryItemImageEdit : RepositoryItemPopupBase
+    {
+    }
+
+    /// <summary>A progress bar that runs without a value (grid columns and bar items).</summary>
+    public class RepositoryItemMarqueeProgressBar : RepositoryItem
+    {
+        public int MarqueeAnimationSpeed { get; set; } = 100;
+        public bool Stopped { get; set; }
+        public bool ShowTitle { get; set; }
+    }
+
     public class RepositoryItemPictureEdit : RepositoryItem
     {
         PictureSizeMode sizeMode;

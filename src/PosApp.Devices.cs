@@ -1,0 +1,91 @@
+using System;
+using BbcCore;
+using NorvoVik.FiscalPrinters;
+using NorvoVik.PaymentTerminals;
+using NorvoVik.UserControls;
+
+namespace NorvoVik
+{
+    // Out of the build until the types it names exist: the fiscal printers (issue 9), the payment
+    // terminals (issue 10), Global Blue tax free, PromoEngine (vouchers), Contact, the main window,
+    // its numeric keyboard and the on-screen keyboard.
+    public static partial class PosApp
+    {
+        private static QwertyKeyboardXtraForm keyboard;
+
+        /// <summary>The main window, once it is open.</summary>
+        public static MainPosForm MainPosForm { get; set; }
+
+        /// <summary>The main window's numeric keyboard, which the screens share.</summary>
+        public static NumericKeyboardUserControl NumericKeyboard { get; set; }
+
+        /// <summary>The fiscal printer in use, or null.</summary>
+        public static BasicFiscalPrinter basicFiscalPrinter { get; set; }
+
+        /// <summary>The main payment terminal, or null.</summary>
+        public static PaymentTerminalBase PaymentTerminal { get; set; }
+
+        /// <summary>The alternative payment terminal (such as PagaPiano), or null.</summary>
+        public static PaymentTerminalBase PaymentTerminal2 { get; set; }
+
+        /// <summary>The Global Blue tax free service, when tax free is used.</summary>
+        public static BbcCore.TaxFree.GlobalBlueClient globalBlueClient { get; set; }
+
+        /// <summary>
+        /// PagaPiano shares its device with the main terminal under another terminal id; after
+        /// using it this selects the main terminal's id again. A failure is only logged.
+        /// </summary>
+        public static void TrySelectMainTerminalId()
+        {
+            try
+            {
+                if (PaymentTerminal != null && PaymentTerminal2 is IngenicoPagaPiano)
+                    ((IngenicoPagaPiano)PaymentTerminal2).SelectTerminalId(PaymentTerminal.TerminalId);
+            }
+            catch (Exception ex)
+            {
+                LogHandling.LogMessageToDisk("Cannot select the main terminal id. " + ex.Message);
+            }
+        }
+
+        /// <summary>Shows the text, and the amount when given, on the customer display of the fiscal printer.</summary>
+        public static void ShowMessageOnDisplay(string text, decimal? amount = null)
+        {
+            IHasDisplay display = IsPrinterConnected ? basicFiscalPrinter as IHasDisplay : null;
+            if (display != null)
+                display.DisplayText(amount == null ? text : text + " " + amount.Value.ToString("N2"));
+        }
+
+        /// <summary>Opens the on-screen keyboard (one window, hidden again when closed).</summary>
+        public static void ShowKeyboard()
+        {
+            if (keyboard == null)
+                keyboard = new QwertyKeyboardXtraForm();
+            keyboard.Show();
+            keyboard.BringToFront();
+        }
+
+        /// <summary>Whether the contact may be changed here, by ContactEditingMode; a new contact always may.</summary>
+        public static bool CanEditContact(Contact contact)
+        {
+            if (contact == null)
+                return true;
+            switch (ContactEditingMode)
+            {
+                case "Never":
+                    return false;
+                case "WhenExternalCodeIsNull":
+                    return string.IsNullOrEmpty(contact.ExternalCode);
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>The outside voucher engine named by DefaultVoucherEngine, or null when there is none.</summary>
+        public static PromoEngine.Vouchers.IVoucherEngine GetDefaultVoucherEngine()
+        {
+            string name = Setting("DefaultVoucherEngine", "Outside voucher engine whose vouchers fidelity cards hold too; empty for none", "");
+            return name == "" ? null : PromoEngine.Vouchers.VoucherEngines.Create(name, CentralServerConnectionString);
+        }
+    }
+}
