@@ -1,13 +1,10 @@
 using System;
 using BbcCore;
-using NorvoVik.FiscalPrinters;
-using NorvoVik.PaymentTerminals;
 using NorvoVik.UserControls;
 
 namespace NorvoVik
 {
-    // Out of the build until the types it names exist: the fiscal printers (issue 9), the payment
-    // terminals (issue 10), Global Blue tax free, PromoEngine (vouchers), Contact, the main window,
+    // Out of the build until the types it names exist: Global Blue tax free, PromoEngine (vouchers), Contact, the main window,
     // its numeric keyboard and the on-screen keyboard.
     public static partial class PosApp
     {
@@ -19,42 +16,8 @@ namespace NorvoVik
         /// <summary>The main window's numeric keyboard, which the screens share.</summary>
         public static NumericKeyboardUserControl NumericKeyboard { get; set; }
 
-        /// <summary>The fiscal printer in use, or null.</summary>
-        public static BasicFiscalPrinter basicFiscalPrinter { get; set; }
-
-        /// <summary>The main payment terminal, or null.</summary>
-        public static PaymentTerminalBase PaymentTerminal { get; set; }
-
-        /// <summary>The alternative payment terminal (such as PagaPiano), or null.</summary>
-        public static PaymentTerminalBase PaymentTerminal2 { get; set; }
-
         /// <summary>The Global Blue tax free service, when tax free is used.</summary>
         public static BbcCore.TaxFree.GlobalBlueClient globalBlueClient { get; set; }
-
-        /// <summary>
-        /// PagaPiano shares its device with the main terminal under another terminal id; after
-        /// using it this selects the main terminal's id again. A failure is only logged.
-        /// </summary>
-        public static void TrySelectMainTerminalId()
-        {
-            try
-            {
-                if (PaymentTerminal != null && PaymentTerminal2 is IngenicoPagaPiano)
-                    ((IngenicoPagaPiano)PaymentTerminal2).SelectTerminalId(PaymentTerminal.TerminalId);
-            }
-            catch (Exception ex)
-            {
-                LogHandling.LogMessageToDisk("Cannot select the main terminal id. " + ex.Message);
-            }
-        }
-
-        /// <summary>Shows the text, and the amount when given, on the customer display of the fiscal printer.</summary>
-        public static void ShowMessageOnDisplay(string text, decimal? amount = null)
-        {
-            IHasDisplay display = IsPrinterConnected ? basicFiscalPrinter as IHasDisplay : null;
-            if (display != null)
-                display.DisplayText(amount == null ? text : text + " " + amount.Value.ToString("N2"));
-        }
 
         /// <summary>Opens the on-screen keyboard (one window, hidden again when closed).</summary>
         public static void ShowKeyboard()
