@@ -93,8 +93,9 @@ namespace NorvoVik.Reports
         }
 
         public TempClinicalGlassesInvoiceReport(Guid receiptId, SaleOrder saleOrder, SqlConnection con, SqlTransaction tra)
-            : this()
+            : base(con, tra, receiptId, saleOrder)
         {
+            InitializeComponent();
             this.receiptId = receiptId;
             this.saleOrder = saleOrder;
             this.con = con;

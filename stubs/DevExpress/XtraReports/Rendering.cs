@@ -552,7 +552,13 @@ namespace DevExpress.XtraReports.UI
             DataRow dataRow = (row as DataRowView)?.Row ?? row as DataRow;
             if (dataRow != null)
             {
-                if (!dataRow.Table.Columns.Contains(field)) return null;
+                if (!dataRow.Table.Columns.Contains(field))
+                {
+                    // "Relation.Field" reads the field of the row's first child row through that relation.
+                    int dot = field.IndexOf('.');
+                    DataRelation relation = dot > 0 ? dataRow.Table.ChildRelations[field.Substring(0, dot)] : null;
+                    return relation == null ? null : ReadField(dataRow.GetChildRows(relation).FirstOrDefault(), field.Substring(dot + 1));
+                }
                 DataRowVersion version = dataRow.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default;
                 object value = dataRow[field, version];
                 return value is DBNull ? null : value;
