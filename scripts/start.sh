@@ -6,6 +6,7 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build src/NorvoVik.csproj -nologo -v q
 if [ -x stubs/SqlServer/start.sh ]; then bash stubs/SqlServer/start.sh; fi
+if [ -x stubs/PaymentServers/start.sh ]; then bash stubs/PaymentServers/start.sh; fi
 if [ -n "${DISPLAY:-}" ]; then
     exec mono src/bin/Debug/net48/NorvoVik.exe
 fi
