@@ -7,6 +7,8 @@ export MONO_IOMAP=all
 dotnet build src/NorvoVik.csproj -nologo -v q
 if [ -x stubs/SqlServer/start.sh ]; then bash stubs/SqlServer/start.sh; fi
 if [ -x stubs/PaymentServers/start.sh ]; then bash stubs/PaymentServers/start.sh; fi
+if [ -x stubs/Devices/start.sh ]; then bash stubs/Devices/start.sh; fi
+if [ -x stubs/CustomRTServer/start.sh ]; then bash stubs/CustomRTServer/start.sh; fi
 if [ -n "${DISPLAY:-}" ]; then
     exec mono src/bin/Debug/net48/NorvoVik.exe
 fi

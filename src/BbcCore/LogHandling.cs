@@ -20,6 +20,12 @@ namespace BbcCore
             get { return Path.Combine(LogFolder, DateTime.Now.ToString("yyyyMMdd") + ".log"); }
         }
 
+        /// <summary>Logs string.Format(format, args); arguments the format does not name (such as a source name) are left out.</summary>
+        public static void LogMessageToDisk(string format, params object[] args)
+        {
+            LogMessageToDisk(string.Format(format, args));
+        }
+
         public static void LogMessageToDisk(string message)
         {
             try

@@ -216,7 +216,7 @@ namespace NorvoVik.FiscalPrinters
                 // The COM server instance is created once and reused by later Init calls.
                 if (serv == null)
                 {
-                    serv = (CFD_DUDE)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("A5A6DCE0-449A-43FC-B31C-3CE5442B1CCF")));
+                    serv = new CFD_DUDE();
                 }
                 // Only Serial and Ethernet configure a transport here. Any other port type goes
                 // straight to openConnection.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml;
 using BbcCore;
-using NorvoVik.DataSources.MainPosDataSet;
+using static NorvoVik.DataSources.MainPosDataSet;
 using System.Data;
 using NorvoVik.Properties;
 

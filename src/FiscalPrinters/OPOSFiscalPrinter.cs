@@ -20,9 +20,9 @@ namespace NorvoVik.FiscalPrinters
         const int DirectIOClearLogos = 5;
         const int DirectIOOpenTenderBasket = 15;
 
-        POS.Devices.OPOSFiscalPrinter fiscalPrinter;
-        POS.Devices.OPOSLineDisplay lineDisplay;
-        POS.Devices.OPOSCashDrawer cashDrawer;
+        POS.Devices.OPOSFiscalPrinter fiscalPrinter = new POS.Devices.OPOSFiscalPrinter();
+        POS.Devices.OPOSLineDisplay lineDisplay = new POS.Devices.OPOSLineDisplay();
+        POS.Devices.OPOSCashDrawer cashDrawer = new POS.Devices.OPOSCashDrawer();
         string wincorLogoHandler;
         bool isFiscalModeOn;
 

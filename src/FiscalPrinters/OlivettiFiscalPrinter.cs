@@ -1,8 +1,6 @@
 using BbcCore;
 using Microsoft.PointOfService;
 using static NorvoVik.PosApp;
-using BrasaLixManager;
-using BrasaLixManager.Stampa;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -12,7 +10,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using BackOffice;
-using BrasaLixCommon;
 
 // Nuovi driver stampanti fiscali: utilizzano il software della stampante installato sul PC
 // richiedendogli di eseguire l'azione tramite la scrittura di un file TXT
@@ -420,7 +417,7 @@ namespace NorvoVik.FiscalPrinters
         }
 
 
-        static String elaDir = @"C:\SwInstallato\Olivetti\ElaExecute\";
+        static String elaDir => PosApp.OlivettiDriverFolder;
        
         public override bool Init()
         {
