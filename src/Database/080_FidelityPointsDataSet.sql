@@ -17,9 +17,12 @@ INSERT IGNORE INTO FidelityPointsRules (FidelityPointsRuleId, FidelityCardTypeId
     (2, 1, 200, 12.0000, 'DSC'),
     (3, 1, 500, 35.0000, 'DSC');
 
--- Vouchers issued to contacts: a value or a percentage off, until ExpireDate.
+-- Vouchers issued to contacts: a value or a percentage off, until ExpireDate. VoucherId is the key
+-- XPO and BbcCore use; VoucherGeneratorId the generator that issued the voucher.
 CREATE TABLE IF NOT EXISTS Vouchers (
-    VoucherCode NVARCHAR(50) NOT NULL PRIMARY KEY,
+    VoucherId UUID NOT NULL DEFAULT UUID() PRIMARY KEY,
+    VoucherCode NVARCHAR(50) NOT NULL UNIQUE,
+    VoucherGeneratorId INT NULL,
     ContactId UUID NULL,
     StoreId INT NULL,
     Name NVARCHAR(100) NOT NULL,
@@ -27,7 +30,7 @@ CREATE TABLE IF NOT EXISTS Vouchers (
     DiscountValue DECIMAL(19,4) NOT NULL DEFAULT 0,
     DiscountPercentage DECIMAL(19,4) NOT NULL DEFAULT 0,
     ExpireDate DATETIME NULL,
-    IsUsed BIT NOT NULL DEFAULT 0,
+    IsUsed BOOLEAN NOT NULL DEFAULT 0,
     CreateTime DATETIME NULL
 );
 

@@ -44,7 +44,7 @@ CREATE TABLE IF NOT EXISTS OrderActions (
 );
 
 -- The rows of an order. PrintType F rows are printed on the receipt; RowType GL marks spectacle
--- lenses.
+-- lenses; ItemTemplateId names the item template (XPO's OrderDetails).
 CREATE TABLE IF NOT EXISTS OrderDetails (
     OrderDetailId UUID NOT NULL PRIMARY KEY,
     OrderId UUID NOT NULL,
@@ -55,6 +55,7 @@ CREATE TABLE IF NOT EXISTS OrderDetails (
     PrintType NVARCHAR(1) NOT NULL DEFAULT 'F',
     OperationType NVARCHAR(10) NULL,
     StyleId INT NOT NULL,
+    ItemTemplateId INT NULL,
     Quantity DECIMAL(19,4) NOT NULL,
     DeliveredQuantity DECIMAL(19,4) NULL,
     WorkApprovedQuantity DECIMAL(19,4) NULL,
