@@ -34,30 +34,9 @@ namespace NorvoVik.Tests
             return "T" + NewId();
         }
 
-        /// <summary>Runs one statement; each value is bound to the parameter named with it.</summary>
-        static void Exec(string sql, params (string Name, object Value)[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                foreach (var value in values)
-                    command.Parameters.AddWithValue(value.Name, value.Value ?? DBNull.Value);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
+        static void Exec(string sql, params (string Name, object Value)[] values) => TestDatabase.Scalar(sql, values);
 
-        static object Scalar(string sql, params (string Name, object Value)[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                foreach (var value in values)
-                    command.Parameters.AddWithValue(value.Name, value.Value ?? DBNull.Value);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
+        static object Scalar(string sql, params (string Name, object Value)[] values) => TestDatabase.Scalar(sql, values);
 
         /// <summary>A receipt of one row and one payment; TransactionSign 1, VAT 22 %.</summary>
         static Guid InsertReceipt(int storeId, byte cashRegister, int number, DateTime time, decimal amount, int styleId, string cardBarcode)

@@ -195,29 +195,9 @@ namespace NorvoVik.Tests
             return new UnitOfWork(XpoDefault.GetDataLayer(TestDatabase.ConnectionString, AutoCreateOption.SchemaAlreadyExists));
         }
 
-        static void Execute(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                command.ExecuteNonQuery();
-            }
-        }
+        static void Execute(string sql, params object[] values) => TestDatabase.ScalarAt(sql, values);
 
-        static object Scalar(string sql, params object[] values)
-        {
-            using (var connection = new SqlConnection(TestDatabase.ConnectionString))
-            using (var command = new SqlCommand(sql, connection))
-            {
-                for (int i = 0; i < values.Length; i++)
-                    command.Parameters.AddWithValue("@p" + i, values[i]);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
+        static object Scalar(string sql, params object[] values) => TestDatabase.ScalarAt(sql, values);
 
         [Fact]
         public void UnitOfWorkSavesAContactAndReadsItBack()

@@ -46,17 +46,7 @@ namespace NorvoVik.Tests
                 return Random.Next(100000, int.MaxValue);
         }
 
-        static object Exec(string sql, params (string Name, object Value)[] values)
-        {
-            using (SqlConnection connection = new SqlConnection(Cs))
-            using (SqlCommand command = new SqlCommand(sql, connection))
-            {
-                foreach (var value in values)
-                    command.Parameters.AddWithValue(value.Name, value.Value ?? DBNull.Value);
-                connection.Open();
-                return command.ExecuteScalar();
-            }
-        }
+        static object Exec(string sql, params (string Name, object Value)[] values) => TestDatabase.Scalar(sql, values);
 
         static string[] Output()
         {
