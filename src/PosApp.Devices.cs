@@ -4,7 +4,7 @@ using NorvoVik.UserControls;
 
 namespace NorvoVik
 {
-    // Out of the build until the types it names exist: Global Blue tax free, PromoEngine (vouchers), Contact, the main window,
+    // Out of the build until the types it names exist: Global Blue tax free, the main window,
     // its numeric keyboard and the on-screen keyboard.
     public static partial class PosApp
     {
@@ -26,29 +26,6 @@ namespace NorvoVik
                 keyboard = new QwertyKeyboardXtraForm();
             keyboard.Show();
             keyboard.BringToFront();
-        }
-
-        /// <summary>Whether the contact may be changed here, by ContactEditingMode; a new contact always may.</summary>
-        public static bool CanEditContact(Contact contact)
-        {
-            if (contact == null)
-                return true;
-            switch (ContactEditingMode)
-            {
-                case "Never":
-                    return false;
-                case "WhenExternalCodeIsNull":
-                    return string.IsNullOrEmpty(contact.ExternalCode);
-                default:
-                    return true;
-            }
-        }
-
-        /// <summary>The outside voucher engine named by DefaultVoucherEngine, or null when there is none.</summary>
-        public static PromoEngine.Vouchers.IVoucherEngine GetDefaultVoucherEngine()
-        {
-            string name = Setting("DefaultVoucherEngine", "Outside voucher engine whose vouchers fidelity cards hold too; empty for none", "");
-            return name == "" ? null : PromoEngine.Vouchers.VoucherEngines.Create(name, CentralServerConnectionString);
         }
     }
 }

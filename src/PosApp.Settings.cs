@@ -165,6 +165,8 @@ namespace NorvoVik
         public static bool IsHWSFidelityEnabled => Flag("IsHWSFidelityEnabled", "HWS fidelity cards are accepted", false);
         public static bool IsWEBFidelityEnabled => Flag("IsWEBFidelityEnabled", "Web fidelity cards are accepted", false);
         public static bool IsWebNetCRMFidelityEnabled => Flag("IsWebNetCRMFidelityEnabled", "WebNet CRM cards (048...) are accepted", false);
+        public static string LoyaltyServiceUrl => Setting("LoyaltyServiceUrl", "Address of the outside loyalty service of the PBK, ECRM, HWS and ENG card types", "");
+        public static string DefaultVoucherEngine => Setting("DefaultVoucherEngine", "Card repository (ENG, ...) whose service keeps vouchers of fidelity cards too; empty for none", "");
         public static string ECRMFidelityMessage => Setting("ECRMFidelityMessage", "Message printed on receipts of ECRM cards", "");
         public static bool ECRMPrintPreviousPointsBalance => Flag("ECRMPrintPreviousPointsBalance", "ECRM receipts print the points balance before the sale", false);
         public static bool PosShowFidelityCardCodeWhileBuyingVoucher => Flag("PosShowFidelityCardCodeWhileBuyingVoucher", "The fidelity card code is shown when a voucher is bought", false);

@@ -230,6 +230,28 @@ namespace NorvoVik
             return Convert.ToInt32(DatabaseOperations.SqlExecuteScalar(command)) > 0;
         }
 
+        /// <summary>Whether the contact may be changed here, by ContactEditingMode; a new contact always may.</summary>
+        public static bool CanEditContact(Contact contact)
+        {
+            if (contact == null)
+                return true;
+            switch (ContactEditingMode)
+            {
+                case "Never":
+                    return false;
+                case "WhenExternalCodeIsNull":
+                    return string.IsNullOrEmpty(contact.ExternalCode);
+                default:
+                    return true;
+            }
+        }
+
+        /// <summary>The voucher engine of the card repository named by DefaultVoucherEngine, or null when there is none.</summary>
+        public static PromoEngine.Vouchers.IVoucherEngine GetDefaultVoucherEngine()
+        {
+            return DefaultVoucherEngine == "" ? null : PromoEngine.FidelityEngine.CreateFidelityEngineByRepository(DefaultVoucherEngine) as PromoEngine.Vouchers.IVoucherEngine;
+        }
+
         public static bool IsECRMFidelityCard(string cardCode)
         {
             return FidelityRepositoryType(cardCode) == "ECRM";
@@ -250,7 +272,7 @@ namespace NorvoVik
         }
 
         /// <summary>The repository of the card type whose prefix starts cardCode, or null.</summary>
-        private static string FidelityRepositoryType(string cardCode)
+        internal static string FidelityRepositoryType(string cardCode)
         {
             DataRow cardType = FirstRow("SELECT RepositoryType FROM FidelityCardTypes WHERE LEFT(@Id, LEN(Prefix)) = Prefix", cardCode, RemoteConnectionString);
             return cardType == null ? null : (cardType[0] as string)?.Trim().ToUpperInvariant();
@@ -342,7 +364,7 @@ namespace NorvoVik
         }
 
         /// <summary>The first row the query gives for @Id, or null.</summary>
-        private static DataRow FirstRow(string query, string id, string connectionString)
+        internal static DataRow FirstRow(string query, object id, string connectionString)
         {
             SqlCommand command = new SqlCommand(query, new SqlConnection(connectionString));
             command.Parameters.AddWithValue("@Id", (object)id ?? DBNull.Value);

@@ -10,11 +10,23 @@ CREATE TABLE ItemTemplates (
 );
 
 -- Voucher generators: selling StyleId issues a voucher; CanIssueOnLocal or IsolationLevel 'STORE'
--- means it is issued on the store's server.
+-- means it is issued on the store's server. Code names the generator (BR: return vouchers); with
+-- CodeAssignmentMode OP the operator types the voucher's code; RedemptionType FIN pays like money.
+-- A voucher is worth MinValue to MaxValue and valid ValidityDays from its issue.
 CREATE TABLE VoucherGenerators (
     VoucherGeneratorId INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    Code NVARCHAR(20) NULL,
     Name NVARCHAR(100) NULL,
     StyleId INT NULL,
     CanIssueOnLocal BOOLEAN NOT NULL DEFAULT 0,
-    IsolationLevel NVARCHAR(10) NULL
+    IsolationLevel NVARCHAR(10) NULL,
+    CodeAssignmentMode NVARCHAR(10) NULL,
+    RedemptionType NVARCHAR(10) NOT NULL DEFAULT 'FIN',
+    MinValue DECIMAL(19,4) NOT NULL DEFAULT 0,
+    `MaxValue` DECIMAL(19,4) NOT NULL DEFAULT 0,
+    ValidityDays INT NOT NULL DEFAULT 365,
+    VoucherMessage NVARCHAR(200) NULL
 );
+INSERT INTO VoucherGenerators (VoucherGeneratorId, Code, Name, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays) VALUES
+    (1, 'BR', 'Return voucher', NULL, 'FIN', 0.01, 100000, 365),
+    (2, 'FID', 'Fidelity voucher', NULL, 'FIN', 10, 10, 90);

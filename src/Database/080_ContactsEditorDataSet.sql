@@ -73,9 +73,10 @@ CREATE TABLE IF NOT EXISTS FidelityCardTypes (
 );
 INSERT IGNORE INTO FidelityCardTypes (FidelityCardTypeId, Code, Name, Prefix, IsDefault, RepositoryType, IsVirtualCard, VoucherGeneratorId,
     VoucherValue, CompanyId, IsEnabled, SpendAmountForPoint, Discount, DiscountedItemsPointsMultiplier) VALUES
-    (1, 'STD', 'Fidelity card', '2900', 1, 'IPOS', NULL, NULL, NULL, NULL, 1, 1.0000, 0.0000, 1.0000);
+    (1, 'STD', 'Fidelity card', '2900', 1, 'IPOS', NULL, 2, NULL, NULL, 1, 1.0000, 0.0000, 1.0000);
 
--- A contact's fidelity card. FidelityRedemptionType is how its points are spent (DSC discount).
+-- A contact's fidelity card. FidelityRedemptionType is how its points are spent (DSC discount). A
+-- card that is not IsEnabled is inactive; a blocked one gains no points.
 CREATE TABLE IF NOT EXISTS FidelityCards (
     FidelityCardId UUID NOT NULL PRIMARY KEY,
     ContactId UUID NOT NULL,
@@ -83,5 +84,7 @@ CREATE TABLE IF NOT EXISTS FidelityCards (
     FidelityCardTypeId INT NOT NULL,
     FidelityRedemptionType NVARCHAR(10) NULL,
     IsEnabled BIT NOT NULL DEFAULT 1,
+    IsBlocked BIT NOT NULL DEFAULT 0,
+    ActivationStoreId INT NULL,
     CreateTime DATETIME NULL
 );

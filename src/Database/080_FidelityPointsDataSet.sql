@@ -17,8 +17,9 @@ INSERT IGNORE INTO FidelityPointsRules (FidelityPointsRuleId, FidelityCardTypeId
     (2, 1, 200, 12.0000, 'DSC'),
     (3, 1, 500, 35.0000, 'DSC');
 
--- Vouchers issued to contacts: a value or a percentage off, until ExpireDate. VoucherId is the key
--- XPO and BbcCore use; VoucherGeneratorId the generator that issued the voucher.
+-- Vouchers issued to contacts: a value or a percentage off, from ValidityStartDate until ExpireDate.
+-- VoucherId is the key XPO and BbcCore use; VoucherGeneratorId the generator that issued the
+-- voucher. UsedAmount is what was spent of DiscountValue; IsUsed marks it spent.
 CREATE TABLE IF NOT EXISTS Vouchers (
     VoucherId UUID NOT NULL DEFAULT UUID() PRIMARY KEY,
     VoucherCode NVARCHAR(50) NOT NULL UNIQUE,
@@ -31,6 +32,10 @@ CREATE TABLE IF NOT EXISTS Vouchers (
     DiscountPercentage DECIMAL(19,4) NOT NULL DEFAULT 0,
     ExpireDate DATETIME NULL,
     IsUsed BOOLEAN NOT NULL DEFAULT 0,
+    UsedAmount DECIMAL(19,4) NOT NULL DEFAULT 0,
+    IsEnabled BOOLEAN NOT NULL DEFAULT 1,
+    ValidityStartDate DATETIME NULL,
+    ActivationTime DATETIME NULL,
     CreateTime DATETIME NULL
 );
 

@@ -76,7 +76,12 @@ namespace DevExpress.XtraEditors
             Control content = CreatePopupControl();
             if (Properties.AppearanceDropDown.Font != null)
                 content.Font = Properties.AppearanceDropDown.Font;
-            dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            // One drop-down per editor, kept until the editor goes: Mono's modal dialog loop
+            // still reaches a drop-down closed in it, so it must not be disposed before.
+            if (dropDown == null)
+                dropDown = new ToolStripDropDown { Padding = Padding.Empty };
+            foreach (ToolStripItem item in dropDown.Items.Cast<ToolStripItem>().ToList())
+                item.Dispose();
             dropDown.Items.Add(new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size });
             dropDown.Show(this, new Point(0, Height));
             Popup?.Invoke(this, EventArgs.Empty);
@@ -84,17 +89,13 @@ namespace DevExpress.XtraEditors
 
         internal void ClosePopup()
         {
-            if (dropDown == null)
-                return;
-            dropDown.Close();
-            dropDown.Dispose();
-            dropDown = null;
+            dropDown?.Close();
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
-                ClosePopup();
+                dropDown?.Dispose();
             base.Dispose(disposing);
         }
     }
