@@ -69,7 +69,12 @@ def handle(repository, operation, body, state):
     cards = state['cards']
     if operation in ('cardinfo', 'contact'):
         card = cards.get(body.get('barcode'))
-        return card_answer(body['barcode'], card) if card else failure('CARD_NOT_FOUND', 'Unknown card %s' % body.get('barcode'))
+        if card:
+            return card_answer(body['barcode'], card)
+        # A card the service has not enrolled yet is not active; it has no contact.
+        if operation == 'cardinfo':
+            return {'CardNumber': body['barcode'], 'CardInfo': {'CardStatus': 'Inactive', 'AvailablePointsAmount': 0, 'PointsAdjustment': 0}}
+        return failure('CARD_NOT_FOUND', 'Unknown card %s' % body.get('barcode'))
     if operation == 'enroll':
         number = body.get('barcode')
         if not number:

@@ -117,6 +117,32 @@ namespace NorvoVik.Tests
             }
         }
 
+        [Fact]
+        public void ThePaybackPanelEnrolsANewPaybackCardAtTheLoyaltyService()
+        {
+            string barcode = NewBarcode("3083");
+            EnrollRequest request = NewContact().GetEnrollRequest();
+            request.barcode = barcode;
+            using (FidelityEngine engine = FidelityEngine.CreateFidelityEngine(barcode))
+            using (Form form = new Form())
+            {
+                FidelityResponse card = engine.GetCardInfo(barcode);
+                Assert.Equal(CardStatus.Inactive, card.CardInfo.CardStatus);
+                UserControls.PaybackUserControl panel = new UserControls.PaybackUserControl();
+                form.Controls.Add(panel);
+                form.Show();
+                bool? registered = null;
+                panel.PayBackCardRegisterFinished += (s, isRegistered) => registered = isRegistered;
+                panel.SetParameters(card, request);
+                ((CheckEdit)panel.Controls.Find("ceTerms", true)[0]).Checked = true;
+                ((SimpleButton)panel.Controls.Find("sbRegister", true)[0]).PerformClick();
+
+                Assert.True(registered);
+                Assert.Equal(CardStatus.Active, engine.GetCardInfo(barcode).CardInfo.CardStatus);
+                Assert.Equal("anna@example.org", engine.GetContact(barcode).contactInfo.Email);
+            }
+        }
+
         /// <summary>A sale of 45.50 with a card at till 9, or its refund; returns the receipt.</summary>
         static Guid InsertReceipt(string card, int number, int sign, Guid? originalReceiptId)
         {
