@@ -4,17 +4,14 @@ using NorvoVik.UserControls;
 
 namespace NorvoVik
 {
-    // Out of the build until the types it names exist: Global Blue tax free, the main window,
-    // its numeric keyboard and the on-screen keyboard.
+    // Out of the build until the types it names exist: Global Blue tax free, the main window
+    // and the on-screen keyboard.
     public static partial class PosApp
     {
         private static QwertyKeyboardXtraForm keyboard;
 
         /// <summary>The main window, once it is open.</summary>
         public static MainPosForm MainPosForm { get; set; }
-
-        /// <summary>The main window's numeric keyboard, which the screens share.</summary>
-        public static NumericKeyboardUserControl NumericKeyboard { get; set; }
 
         /// <summary>The Global Blue tax free service, when tax free is used.</summary>
         public static BbcCore.TaxFree.GlobalBlueClient globalBlueClient { get; set; }

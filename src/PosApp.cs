@@ -230,6 +230,9 @@ namespace NorvoVik
             return Convert.ToInt32(DatabaseOperations.SqlExecuteScalar(command)) > 0;
         }
 
+        /// <summary>The main window's numeric keyboard, which the screens share.</summary>
+        public static UserControls.NumericKeyboardUserControl NumericKeyboard { get; set; }
+
         /// <summary>Whether the contact may be changed here, by ContactEditingMode; a new contact always may.</summary>
         public static bool CanEditContact(Contact contact)
         {
