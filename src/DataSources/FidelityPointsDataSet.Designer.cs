@@ -2359,11 +2359,11 @@ namespace NorvoVik.DataSources {
 
             public string PromotionCode {
                 get {
-                    try {
-                        return ((string)(this[this.tablePOSFidelityGetVouchers.PromotionCodeColumn]));
+                    if (this.IsNull(this.tablePOSFidelityGetVouchers.PromotionCodeColumn)) {
+                        return null;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'PromotionCode\' in table \'POSFidelityGetVouchers\' is DBNull.", e);
+                    else {
+                        return ((string)(this[this.tablePOSFidelityGetVouchers.PromotionCodeColumn]));
                     }
                 }
                 set {

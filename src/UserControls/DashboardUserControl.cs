@@ -15,7 +15,6 @@ namespace NorvoVik.UserControls
 
     using NorvoVik;
 
-    using BrasaLixOffice;
 
     public partial class DashboardUserControl : BaseUserControl
     {

@@ -32,14 +32,14 @@ namespace NorvoVik.Tests
             PosApp.CashRegister = 1;
         }
 
-        static string NewBarcode(string prefix) => prefix + (DateTime.Now.Ticks % 1000000000).ToString("D9");
+        internal static string NewBarcode(string prefix) => prefix + (DateTime.Now.Ticks % 1000000000).ToString("D9");
 
-        static Contact NewContact() => new Contact { FirstName = "Anna", LastName = "Rossi", Email = "anna@example.org", CountryId = 1, CreateStoreId = 1 };
+        internal static Contact NewContact() => new Contact { FirstName = "Anna", LastName = "Rossi", Email = "anna@example.org", CountryId = 1, CreateStoreId = 1 };
 
         static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
         /// <summary>Runs the registration dialog as the contact editor does, and saves the card it returns with the contact.</summary>
-        static FidelityRegistrationForm Register(Contact contact, int cardTypeId, string barcode)
+        internal static FidelityRegistrationForm Register(Contact contact, int cardTypeId, string barcode)
         {
             FidelityRegistrationForm form = new FidelityRegistrationForm(contact);
             form.Show();

@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace NorvoVik.Tests
+{
+    /// <summary>
+    /// Plays the user: answers the modal dialogs (forms and message boxes) the code under test opens,
+    /// in order, and clicks.
+    /// </summary>
+    public static class Dialogs
+    {
+        public static void Answer(params Action<Form>[] answers)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                if (form == null)
+                    return;
+                seen.Add(form);
+                if (queue.Count == 1)
+                    Application.Idle -= idle;
+                queue.Dequeue()(form);
+            };
+            Application.Idle += idle;
+        }
+
+        /// <summary>Clicks the button whose text holds text (a message box's "Yes", a form's "OK").</summary>
+        public static void Click(Form form, string text)
+        {
+            All(form).OfType<Button>().First(b => b.Text.Replace("&", "").Contains(text)).PerformClick();
+        }
+
+        /// <summary>Raises the control's MouseUp, as a click released at (x, y) would.</summary>
+        public static void MouseUp(Control control, int x, int y, MouseButtons button = MouseButtons.Left)
+        {
+            typeof(Control).GetMethod("OnMouseUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+        }
+
+        public static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+    }
+}
