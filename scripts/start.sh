@@ -10,6 +10,7 @@ if [ -x stubs/PaymentServers/start.sh ]; then bash stubs/PaymentServers/start.sh
 if [ -x stubs/Devices/start.sh ]; then bash stubs/Devices/start.sh; fi
 if [ -x stubs/CustomRTServer/start.sh ]; then bash stubs/CustomRTServer/start.sh; fi
 if [ -x stubs/LoyaltyServer/start.sh ]; then bash stubs/LoyaltyServer/start.sh; fi
+if [ -x stubs/EmailVerification/start.sh ]; then bash stubs/EmailVerification/start.sh; fi
 if [ -n "${DISPLAY:-}" ]; then
     exec mono src/bin/Debug/net48/NorvoVik.exe
 fi

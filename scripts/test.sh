@@ -10,6 +10,7 @@ if [ -x stubs/PaymentServers/start.sh ]; then bash stubs/PaymentServers/start.sh
 if [ -x stubs/Devices/start.sh ]; then bash stubs/Devices/start.sh; fi
 if [ -x stubs/CustomRTServer/start.sh ]; then bash stubs/CustomRTServer/start.sh; fi
 if [ -x stubs/LoyaltyServer/start.sh ]; then bash stubs/LoyaltyServer/start.sh; fi
+if [ -x stubs/EmailVerification/start.sh ]; then bash stubs/EmailVerification/start.sh; fi
 runner="$(find ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 -name xunit.console.exe | head -1)"
 results="$(mktemp -d)/results.xml"
 status=0

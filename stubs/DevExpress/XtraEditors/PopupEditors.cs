@@ -321,4 +321,33 @@ namespace DevExpress.XtraEditors
             return new RepositoryItemGridLookUpEdit();
         }
     }
+
+    /// <summary>A drop-down of check boxes: EditValue is the checked items' values joined by ", " (null when none is checked).</summary>
+    public class CheckedComboBoxEdit : PopupBaseEdit
+    {
+        public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
+
+        internal override bool IsTextEditorDisabled { get { return true; } }
+
+        protected override RepositoryItem CreateRepositoryItem()
+        {
+            return new RepositoryItemCheckedComboBoxEdit();
+        }
+
+        internal override Control CreatePopupControl()
+        {
+            var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
+            string[] values = Properties.CheckedValues(EditValue);
+            foreach (CheckedListBoxItem item in Properties.Items)
+                list.Items.Add(item.Description, values.Contains(Convert.ToString(item.Value, CultureInfo.InvariantCulture)));
+            list.Size = new Size(Math.Max(Width, 60), list.ItemHeight * Math.Max(1, Math.Min(7, list.Items.Count)) + 6);
+            list.ItemCheck += (s, e) =>
+            {
+                var checkedValues = Properties.Items.Where((item, i) => i == e.Index ? e.NewValue == CheckState.Checked : list.GetItemChecked(i))
+                    .Select(item => Convert.ToString(item.Value, CultureInfo.InvariantCulture)).ToList();
+                EditValue = checkedValues.Count == 0 ? null : string.Join(", ", checkedValues);
+            };
+            return list;
+        }
+    }
 }

@@ -6,6 +6,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -524,6 +525,23 @@ namespace DevExpress.XtraEditors.Repository
         public PictureStoreMode PictureStoreMode { get; set; }
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
     }
+
+    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    {
+        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+
+        /// <summary>The values an edit value such as "1, 3" checks.</summary>
+        internal string[] CheckedValues(object editValue)
+        {
+            return (Convert.ToString(editValue, CultureInfo.InvariantCulture) ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(v => v.Trim()).ToArray();
+        }
+
+        public override string GetDisplayText(object editValue)
+        {
+            string[] values = CheckedValues(editValue);
+            return string.Join(", ", Items.Where(i => values.Contains(Convert.ToString(i.Value, CultureInfo.InvariantCulture))).Select(i => i.Description));
+        }
+    }
 }
 
 namespace DevExpress.XtraEditors.Mask
@@ -734,5 +752,26 @@ namespace DevExpress.XtraEditors.Controls
         public HorzAlignment Alignment { get; set; }
         public Data.ColumnSortOrder SortOrder { get; set; }
         public DefaultBoolean AllowSort { get; set; }
+    }
+
+    /// <summary>An item of a checked list: the value it stands for and its text.</summary>
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem(object value, string description)
+        {
+            Value = value;
+            Description = description;
+        }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+    }
+
+    public class CheckedListBoxItemCollection : Collection<CheckedListBoxItem>
+    {
+        public void Add(object value, string description)
+        {
+            Add(new CheckedListBoxItem(value, description));
+        }
     }
 }
