@@ -3,7 +3,8 @@
 -- money movements and invoices since its last closure, and saves its header, its VAT totals and
 -- its movements. Receipts are in 080_MainPosDataSet.sql.
 
--- One closure of a till; Document is the closure workbook (xlsx).
+-- One closure of a till; Document is the closure workbook (xlsx). RunningTotal is the till's total
+-- (sales less refunds) of all its closures up to this one.
 CREATE TABLE IF NOT EXISTS StoreDayCloses (
     StoreDayCloseId UUID NOT NULL PRIMARY KEY,
     StoreId INT NOT NULL,
@@ -12,7 +13,8 @@ CREATE TABLE IF NOT EXISTS StoreDayCloses (
     UserId UUID NOT NULL,
     Document LONGBLOB NULL,
     CashDifferenceValue DECIMAL(19,4) NULL,
-    Notes NVARCHAR(100) NULL
+    Notes NVARCHAR(100) NULL,
+    RunningTotal DECIMAL(19,4) NULL
 );
 
 -- The closure's totals per VAT: DocumentType V sales, R refunds. PC values are what the program

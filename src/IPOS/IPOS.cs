@@ -1,4 +1,8 @@
-// The IPOS namespace of the maker's library: the files import it, and use none of its types yet.
+// The IPOS namespaces of the maker's library: the files import them, and use none of their types yet.
 namespace IPOS
+{
+}
+
+namespace IPOS.Forms
 {
 }
