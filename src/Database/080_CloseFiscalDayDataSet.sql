@@ -1,5 +1,6 @@
 -- CloseFiscalDayDataSet (POSFiscalDayClosesGetReportHeadersTableAdapter): the printed report of a
 -- fiscal day close, the amounts the program recorded (App...) beside those counted (Rev...).
+-- ReasonDifference is why the counted amounts differ from the recorded ones.
 
 ALTER TABLE Stores ADD COLUMN IF NOT EXISTS AddressLine1 NVARCHAR(200) NULL;
 ALTER TABLE Stores ADD COLUMN IF NOT EXISTS AddressLine2 NVARCHAR(200) NULL;
@@ -41,7 +42,13 @@ CREATE TABLE IF NOT EXISTS FiscalDayCloses (
     RevFiscalDepartmentValue1 DECIMAL(19,4) NULL,
     RevFiscalDepartmentValue2 DECIMAL(19,4) NULL,
     RevFiscalDepartmentValue3 DECIMAL(19,4) NULL,
-    RevFiscalDepartmentValue4 DECIMAL(19,4) NULL
+    RevFiscalDepartmentValue4 DECIMAL(19,4) NULL,
+    AppRefundsCash DECIMAL(19,4) NULL,
+    AppRefundsTicket DECIMAL(19,4) NULL,
+    AppRefundsTotal DECIMAL(19,4) NULL,
+    RevRefundsTotal DECIMAL(19,4) NULL,
+    AppRedeemedVouchers DECIMAL(19,4) NULL,
+    ReasonDifference NVARCHAR(200) NULL
 );
 
 DELIMITER $$
