@@ -233,6 +233,17 @@ namespace NorvoVik
         /// <summary>The main window's numeric keyboard, which the screens share.</summary>
         public static UserControls.NumericKeyboardUserControl NumericKeyboard { get; set; }
 
+        private static QwertyKeyboardXtraForm keyboard;
+
+        /// <summary>Opens the on-screen keyboard (one window, hidden again when closed).</summary>
+        public static void ShowKeyboard()
+        {
+            if (keyboard == null)
+                keyboard = new QwertyKeyboardXtraForm();
+            keyboard.Show();
+            keyboard.BringToFront();
+        }
+
         /// <summary>Whether the contact may be changed here, by ContactEditingMode; a new contact always may.</summary>
         public static bool CanEditContact(Contact contact)
         {

@@ -391,5 +391,86 @@ namespace NorvoVik.Properties {
                 return ResourceManager.GetString("WorkOrderLensNotDelivered", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlCourtesyReceipt {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlCourtesyReceipt", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlLostSale {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlLostSale", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlPayback {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlPayback", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlPrintJournal {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlPrintJournal", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlResume {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlResume", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlSuspend {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlSuspend", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlTaxFree {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlTaxFree", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string MainMenuUserControlViewStock {
+            get {
+                return ResourceManager.GetString("MainMenuUserControlViewStock", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string.
+        /// </summary>
+        public static string SuspendedReceiptsUserControl_Caption {
+            get {
+                return ResourceManager.GetString("SuspendedReceiptsUserControl_Caption", resourceCulture);
+            }
+        }
     }
 }

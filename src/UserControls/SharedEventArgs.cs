@@ -33,20 +33,40 @@ namespace NorvoVik.UserControls
     {
     }
 
+    /// <summary>The gift card picked to sell: a new voucher of its generator.</summary>
     public class GiftCardSelectedEventArgs : EventArgs
     {
+        public GiftCardSelectedEventArgs(Voucher voucher)
+        {
+            Voucher = voucher;
+        }
+
+        public Voucher Voucher { get; }
     }
 
     public class ProductSelectedEventArgs : EventArgs
     {
     }
 
+    /// <summary>The employee picked as the salesman.</summary>
     public class SalesmanSelectedEventArgs : EventArgs
     {
+        public SalesmanSelectedEventArgs(Guid salesmanId, string salesmanName)
+        {
+            SalesmanId = salesmanId;
+            SalesmanName = salesmanName;
+        }
+
+        public Guid SalesmanId { get; }
+        public string SalesmanName { get; }
     }
 
-    public class SalesmanSelectedForGiftCardEventArgs : EventArgs
+    /// <summary>The salesman picked for the gift card being sold.</summary>
+    public class SalesmanSelectedForGiftCardEventArgs : SalesmanSelectedEventArgs
     {
+        public SalesmanSelectedForGiftCardEventArgs(Guid salesmanId, string salesmanName) : base(salesmanId, salesmanName)
+        {
+        }
     }
 
     public class StyleSelectedEventArgs : EventArgs
