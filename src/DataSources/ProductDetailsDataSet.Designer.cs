@@ -88,6 +88,14 @@ namespace NorvoVik.DataSources {
 
             private global::System.Data.DataColumn columnProductName;
 
+            private global::System.Data.DataColumn columnColorName;
+
+            private global::System.Data.DataColumn columnSizeName;
+
+            private global::System.Data.DataColumn columnPrice;
+
+            private global::System.Data.DataColumn columnAvailableStockQuantity;
+
             public POSGetProductDetailsDataTable() {
                 this.TableName = "POSGetProductDetails";
                 this.BeginInit();
@@ -154,6 +162,10 @@ namespace NorvoVik.DataSources {
                 this.columnBarcode = base.Columns["Barcode"];
                 this.columnProductCode = base.Columns["ProductCode"];
                 this.columnProductName = base.Columns["ProductName"];
+                this.columnColorName = base.Columns["ColorName"];
+                this.columnSizeName = base.Columns["SizeName"];
+                this.columnPrice = base.Columns["Price"];
+                this.columnAvailableStockQuantity = base.Columns["AvailableStockQuantity"];
             }
 
             private void InitClass() {
@@ -167,6 +179,14 @@ namespace NorvoVik.DataSources {
                 base.Columns.Add(this.columnProductCode);
                 this.columnProductName = new global::System.Data.DataColumn("ProductName", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnProductName);
+                this.columnColorName = new global::System.Data.DataColumn("ColorName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnColorName);
+                this.columnSizeName = new global::System.Data.DataColumn("SizeName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnSizeName);
+                this.columnPrice = new global::System.Data.DataColumn("Price", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPrice);
+                this.columnAvailableStockQuantity = new global::System.Data.DataColumn("AvailableStockQuantity", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAvailableStockQuantity);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("Constraint1", new global::System.Data.DataColumn[] {
                                 this.columnStyleId}, true));
                 this.columnStyleId.AllowDBNull = false;
@@ -358,6 +378,10 @@ namespace NorvoVik.DataSources.ProductDetailsDataSetTableAdapters {
             tableMapping.ColumnMappings.Add("Barcode", "Barcode");
             tableMapping.ColumnMappings.Add("ProductCode", "ProductCode");
             tableMapping.ColumnMappings.Add("ProductName", "ProductName");
+            tableMapping.ColumnMappings.Add("ColorName", "ColorName");
+            tableMapping.ColumnMappings.Add("SizeName", "SizeName");
+            tableMapping.ColumnMappings.Add("Price", "Price");
+            tableMapping.ColumnMappings.Add("AvailableStockQuantity", "AvailableStockQuantity");
             this._adapter.TableMappings.Add(tableMapping);
         }
 

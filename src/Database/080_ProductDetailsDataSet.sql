@@ -40,11 +40,15 @@ CREATE TABLE IF NOT EXISTS Stocks (
 
 DELIMITER $$
 
--- The styles of a product (a QR code of an electronic invoice names products by ProductId).
+-- The styles of a product (a QR code of an electronic invoice names products by ProductId), with
+-- their price and stock in the store (StylePrices is in 150_Products.sql).
 CREATE OR REPLACE PROCEDURE POSGetProductDetails(IN ProductId NVARCHAR(20), IN StoreId INT)
 BEGIN
-    SELECT S.StyleId, S.ProductId, S.Barcode, S.ProductCode, S.ProductName
+    SELECT S.StyleId, S.ProductId, S.Barcode, S.ProductCode, S.ProductName, S.ColorName, S.SizeName, P.Price,
+           CAST(COALESCE(K.Quantity, 0) AS DECIMAL(19,4)) AS AvailableStockQuantity
     FROM Styles S
+    LEFT JOIN StylePrices P ON P.StoreId = StoreId AND P.StyleId = S.StyleId
+    LEFT JOIN Stocks K ON K.StoreId = StoreId AND K.StyleId = S.StyleId
     WHERE S.ProductId = ProductId AND S.Barcode IS NOT NULL
     ORDER BY S.StyleId;
 END$$

@@ -37,8 +37,15 @@ namespace NorvoVik.UserControls
     {
     }
 
+    /// <summary>The product picked in the finder.</summary>
     public class ProductSelectedEventArgs : EventArgs
     {
+        public ProductSelectedEventArgs(string productId)
+        {
+            ProductId = productId;
+        }
+
+        public string ProductId { get; }
     }
 
     public class SalesmanSelectedEventArgs : EventArgs
@@ -49,8 +56,18 @@ namespace NorvoVik.UserControls
     {
     }
 
+    /// <summary>The style (a product's colour and size) picked, with its barcode.</summary>
     public class StyleSelectedEventArgs : EventArgs
     {
+        public StyleSelectedEventArgs(int styleId, string barcode)
+        {
+            StyleId = styleId;
+            Barcode = barcode;
+        }
+
+        public int StyleId { get; }
+
+        public string Barcode { get; }
     }
 
     public class PrintInvoiceEventArgs : EventArgs
