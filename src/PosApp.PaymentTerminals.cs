@@ -35,7 +35,12 @@ namespace NorvoVik
         /// </summary>
         public static PaymentTerminalBase CreatePaymentTerminal(string terminalCode)
         {
-            string type = GetSettingFromDataBase(terminalCode, "Type", "Payment terminal type: P17, PagaPiano, Satispay or Scalapay", "P17") ?? "";
+            return CreatePaymentTerminal(terminalCode, GetSettingFromDataBase(terminalCode, "Type", "Payment terminal type: P17, PagaPiano, Satispay or Scalapay", "P17") ?? "");
+        }
+
+        /// <summary>The terminal of the type given; the wallets (Satispay, Scalapay) need no terminalCode.</summary>
+        public static PaymentTerminalBase CreatePaymentTerminal(string terminalCode, string type)
+        {
             switch (type.Trim().ToUpperInvariant())
             {
                 case "P17":
