@@ -63,13 +63,13 @@ namespace NorvoVik.Tests
         static int Movements(string code, decimal amount) =>
             Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM MoneyMovements WHERE StoreId = 1 AND CashRegister = 1 AND Code = @p0 AND Amount = @p1", code, amount));
 
-        /// <summary>Answers the next message boxes with OK and collects their text (Mono's message box keeps it in msgbox_text).</summary>
+        /// <summary>Answers the next message boxes with OK and collects their text.</summary>
         static List<string> AnswerOk(int boxes)
         {
             List<string> shown = new List<string>();
             Dialogs.Answer(Enumerable.Repeat<Action<Form>>(form =>
             {
-                shown.Add((string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(form));
+                shown.Add(Dialogs.MessageText(form));
                 Dialogs.Click(form, "OK");
             }, boxes).ToArray());
             return shown;

@@ -23,12 +23,10 @@ namespace NorvoVik.Tests
     /// </summary>
     public class CloseFiscalDayTests : IDisposable
     {
+        readonly MessageBoxes boxes = new MessageBoxes();
         readonly int store = new Random().Next(100000, int.MaxValue);
         readonly Form form = new Form();
         readonly CloseFiscalDayUserControl control = new CloseFiscalDayUserControl { Dock = DockStyle.Fill };
-        readonly List<string> messages = new List<string>();
-        readonly Queue<DialogResult> answers = new Queue<DialogResult>();
-        readonly HashSet<Form> answered = new HashSet<Form>();
 
         public CloseFiscalDayTests()
         {
@@ -44,7 +42,6 @@ namespace NorvoVik.Tests
             foreach (var (type, amount) in new[] { (4, 100m), (1, 40m), (3, 10m) })
                 TestDatabase.ScalarAt("INSERT INTO MoneyMovements (MoneyMovementId, StoreId, CashRegister, MovementType, Code, Amount, " +
                     "PaymentTypeCode, MoneyMovementTypeId, CreateTime) VALUES (@p0, @p1, 1, 'MM', 'MM', @p2, 'CASH', @p3, NOW())", Guid.NewGuid(), store, amount, type);
-            Application.Idle += AnswerMessageBox;
             form.Controls.Add(control);
             form.Show();
             control.LoadUserControl();
@@ -52,7 +49,7 @@ namespace NorvoVik.Tests
 
         public void Dispose()
         {
-            Application.Idle -= AnswerMessageBox;
+            boxes.Dispose();
             form.Dispose();
             PosApp.CloseFiscalPrinter();
             PosApp.StoreId = 1;
@@ -69,17 +66,6 @@ namespace NorvoVik.Tests
             foreach (var payment in payments)
                 TestDatabase.ScalarAt("INSERT INTO ReceiptPayments (ReceiptPaymentId, ReceiptId, PosPaymentTypeId, Amount) " +
                     "SELECT @p0, @p1, PosPaymentTypeId, @p2 FROM PosPaymentTypes WHERE Code = @p3", Guid.NewGuid(), id, payment.Amount, payment.PaymentType);
-        }
-
-        /// <summary>Answers each message box with the next answer (OK when none is left) and keeps its text.</summary>
-        void AnswerMessageBox(object sender, EventArgs e)
-        {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-            if (box == null)
-                return;
-            answered.Add(box);
-            messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-            box.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
         }
 
         T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
@@ -114,9 +100,9 @@ namespace NorvoVik.Tests
             Find<SimpleButton>(count, "sbOk").PerformClick();
             Assert.Equal(75m, Edit("textEditRevCloseDayCash").EditValue);
 
-            answers.Enqueue(DialogResult.Yes);
+            boxes.Answers.Enqueue(DialogResult.Yes);
             Click("simpleButtonSave");
-            Assert.Equal(new[] { Resources.CloseFiscalDayMes1, Resources.CloseFiscalDayMes3 }, messages);
+            Assert.Equal(new[] { Resources.CloseFiscalDayMes1, Resources.CloseFiscalDayMes3 }, boxes.Shown);
             Assert.Equal(75m, Saved("AppCloseDayCash"));
             Assert.Equal(75m, Saved("RevCloseDayCash"));
             Assert.Equal(5m, Saved("AppRefundsCash"));
@@ -128,7 +114,7 @@ namespace NorvoVik.Tests
         public void RefusesToCloseWithoutTheCashCounted()
         {
             Click("simpleButtonSave");
-            Assert.Equal(new[] { Resources.CloseFiscalDayMes2 }, messages);
+            Assert.Equal(new[] { Resources.CloseFiscalDayMes2 }, boxes.Shown);
             Assert.Null(Saved("FiscalDayCloseId"));
         }
 
@@ -137,7 +123,7 @@ namespace NorvoVik.Tests
         {
             Edit("textEditRevCloseDayCash").EditValue = 70m;
             Click("simpleButtonSave");
-            Assert.Equal(new[] { Resources.CloseFiscalDayMes21 }, messages);
+            Assert.Equal(new[] { Resources.CloseFiscalDayMes21 }, boxes.Shown);
             Assert.Null(Saved("FiscalDayCloseId"));
         }
 
@@ -162,7 +148,7 @@ namespace NorvoVik.Tests
 
             Edit("textEditRevCloseDayCash").EditValue = 75m;
             Click("simpleButtonSave");
-            Assert.Equal(new[] { Resources.CloseFiscalDayMes11 }, messages);
+            Assert.Equal(new[] { Resources.CloseFiscalDayMes11 }, boxes.Shown);
             Assert.Equal(1L, Convert.ToInt64(TestDatabase.ScalarAt("SELECT COUNT(*) FROM FiscalDayCloses WHERE StoreId = @p0", store)));
         }
 
@@ -178,7 +164,7 @@ namespace NorvoVik.Tests
             int lines = File.ReadAllLines(DeviceJournal.FilePath).Length;
 
             Click("simpleButtonPrintZReport");
-            Assert.Empty(messages);
+            Assert.Empty(boxes.Shown);
             Assert.Contains(File.ReadAllLines(DeviceJournal.FilePath).Skip(lines), l => l.Contains("ZREPORT"));
         }
     }

@@ -42,9 +42,48 @@ namespace NorvoVik.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
+        /// <summary>The text of a message box (Mono's message box keeps it in msgbox_text).</summary>
+        public static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(box);
+        }
+
         public static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+    }
+
+    /// <summary>
+    /// While it lives, answers every modal dialog shown with the next of Answers (OK when none is
+    /// left) and keeps the message box texts in Shown.
+    /// </summary>
+    public sealed class MessageBoxes : IDisposable
+    {
+        readonly HashSet<Form> answered = new HashSet<Form>();
+
+        public MessageBoxes()
+        {
+            Application.Idle += Answer;
+        }
+
+        public Queue<DialogResult> Answers { get; } = new Queue<DialogResult>();
+
+        public List<string> Shown { get; } = new List<string>();
+
+        void Answer(object sender, EventArgs e)
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
+            if (box == null)
+                return;
+            answered.Add(box);
+            Shown.Add(Dialogs.MessageText(box));
+            box.DialogResult = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.OK;
+        }
+
+        public void Dispose()
+        {
+            Application.Idle -= Answer;
         }
     }
 }

@@ -19,16 +19,14 @@ namespace NorvoVik.Tests
     /// The store day close as StoreDayClosesForm opens it, for a store of its own whose closure
     /// workbook is the program's template stored as the store's layout, with a receipt of the day
     /// (20.00 at VAT 22 %, paid 12.20 cash and 7.80 card). The message boxes it shows are answered
-    /// in turn from answers (OK when none is left) and their texts kept in shown.
+    /// in turn from boxes.Answers (OK when none is left) and their texts kept in boxes.Shown.
     /// </summary>
     public class StoreDayCloseTests : IDisposable
     {
+        readonly MessageBoxes boxes = new MessageBoxes();
         static readonly Guid Admin = new Guid("6f1c2a9e-0000-4000-8000-000000000100");
         readonly int store = new Random().Next(100000, int.MaxValue);
         readonly Guid receiptId = Guid.NewGuid();
-        readonly Queue<DialogResult> answers = new Queue<DialogResult>();
-        readonly List<string> shown = new List<string>();
-        readonly HashSet<Form> answered = new HashSet<Form>();
         StoreDayClosesForm form;
         P17Terminal terminal;
 
@@ -48,12 +46,11 @@ namespace NorvoVik.Tests
             PosApp.User = new PosUser { UserId = Admin, UserCode = 1, UserName = "admin" };
             PosApp.CloseFiscalPrinter();
             PosApp.PaymentTerminal = null;
-            Application.Idle += Answer;
         }
 
         public void Dispose()
         {
-            Application.Idle -= Answer;
+            boxes.Dispose();
             form?.Dispose();
             terminal?.Dispose();
             DeviceStatus.Fault = null;
@@ -64,16 +61,6 @@ namespace NorvoVik.Tests
         }
 
         static void Exec(string sql, params object[] values) => TestDatabase.ScalarAt(sql, values);
-
-        void Answer(object sender, EventArgs e)
-        {
-            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible && !answered.Contains(f));
-            if (box == null)
-                return;
-            answered.Add(box);
-            shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-            box.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
-        }
 
         /// <summary>Sets settings (key, value, ...) of the store, or of its till 1.</summary>
         void Use(bool till, params string[] settings)
@@ -127,7 +114,7 @@ namespace NorvoVik.Tests
         bool Save(params DialogResult[] replies)
         {
             foreach (DialogResult reply in replies)
-                answers.Enqueue(reply);
+                boxes.Answers.Enqueue(reply);
             Find<SimpleButton>("sbSave").PerformClick();
             return Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM StoreDayCloses WHERE StoreId = @p0", store)) > 0;
         }
@@ -155,7 +142,7 @@ namespace NorvoVik.Tests
             Count(sheet.Workbook, 20, 12.2, 7.8);
             Assert.True(Save(DialogResult.Yes));
 
-            Assert.Equal(new[] { Resources.GeneralConfirmationMessage, Resources.StoreDayCloseUserControlFiscalDayPerformed }, shown);
+            Assert.Equal(new[] { Resources.GeneralConfirmationMessage, Resources.StoreDayCloseUserControlFiscalDayPerformed }, boxes.Shown);
             Assert.Equal(DialogResult.OK, form.DialogResult);
             object closeId = TestDatabase.ScalarAt("SELECT StoreDayCloseId FROM StoreDayCloses WHERE StoreId = @p0 AND Document IS NOT NULL AND CashDifferenceValue = 0 AND RunningTotal = 20", store);
             Assert.Equal(closeId, TestDatabase.ScalarAt("SELECT StoreDayCloseId FROM Receipts WHERE ReceiptId = @p0", receiptId));
@@ -174,7 +161,7 @@ namespace NorvoVik.Tests
             Assert.Equal("Day close", book.Worksheets.ActiveWorksheet.Name);
             Assert.True(Find<SpreadsheetControl>("spreadsheetControl1").ReadOnly);
             Assert.False(Find<SimpleButton>("sbSave").Visible);
-            Assert.Empty(shown);
+            Assert.Empty(boxes.Shown);
         }
 
         [Fact]
@@ -182,7 +169,7 @@ namespace NorvoVik.Tests
         {
             Guid id = Guid.NewGuid();
             Open(id);
-            Assert.Equal(Resources.StoreDayClosesUserControlUnableToReadData + Environment.NewLine + Resources.StoreDayClosesNoRecordFoundForStoreDayCloseId + id, shown.Single());
+            Assert.Equal(Resources.StoreDayClosesUserControlUnableToReadData + Environment.NewLine + Resources.StoreDayClosesNoRecordFoundForStoreDayCloseId + id, boxes.Shown.Single());
         }
 
         [Fact]
@@ -191,7 +178,7 @@ namespace NorvoVik.Tests
             Count(Open(), 20, 12.2, 7.8);
             PosApp.RemoteConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=NorvoVik;User ID=sa;Password=norvovik;Encrypt=false;Connect Timeout=1";
             Assert.False(Save(DialogResult.Cancel));
-            Assert.StartsWith(Resources.MainPosConnectionWithStoreServerMessage1, shown.Single());
+            Assert.StartsWith(Resources.MainPosConnectionWithStoreServerMessage1, boxes.Shown.Single());
         }
 
         [Fact]
@@ -199,7 +186,7 @@ namespace NorvoVik.Tests
         {
             Open().Worksheets[0].Cells["F20"].Value = 12.2;
             Assert.False(Save());
-            Assert.Equal("Invalid value for Sale Standard", shown.Single());
+            Assert.Equal("Invalid value for Sale Standard", boxes.Shown.Single());
         }
 
         [Fact]
@@ -209,7 +196,7 @@ namespace NorvoVik.Tests
             Count(book, 20, 12.2, 7.8);
             book.Worksheets[0].Cells["F10"].Value = 5;
             Assert.False(Save());
-            Assert.StartsWith("The value 5 inserted in the VAT totals", shown.Single());
+            Assert.StartsWith("The value 5 inserted in the VAT totals", boxes.Shown.Single());
         }
 
         [Fact]
@@ -218,7 +205,7 @@ namespace NorvoVik.Tests
             Printer();
             Count(Open(), 21, 12, 8);
             Assert.False(Save());
-            Assert.Equal(string.Format(Resources.CloseFiscalDayMes4, 1m, "EUR"), shown.Single());
+            Assert.Equal(string.Format(Resources.CloseFiscalDayMes4, 1m, "EUR"), boxes.Shown.Single());
         }
 
         [Fact]
@@ -228,7 +215,7 @@ namespace NorvoVik.Tests
             Workbook book = Open();
             Count(book, 20, 10, 7.8);
             Assert.False(Save());
-            Assert.Equal(string.Format(Resources.CloseFiscalDayMes5, PosApp.Round(Convert.ToDecimal(10 - 12.2)), "EUR"), shown.Single());
+            Assert.Equal(string.Format(Resources.CloseFiscalDayMes5, PosApp.Round(Convert.ToDecimal(10 - 12.2)), "EUR"), boxes.Shown.Single());
             CellRange reason = book.Worksheets[0].SelectedCell;
             Assert.Equal((27, 5), (reason.RowIndex, reason.ColumnIndex));
         }
@@ -240,7 +227,7 @@ namespace NorvoVik.Tests
             Printer();
             Count(Open(), 20, 12.2, 7.8);
             Assert.False(Save());
-            Assert.Equal(Resources.CloseFiscalDayMes6, shown.Single());
+            Assert.Equal(Resources.CloseFiscalDayMes6, boxes.Shown.Single());
         }
 
         [Fact]
@@ -250,7 +237,7 @@ namespace NorvoVik.Tests
             Terminal(0);
             Count(Open(), 20, 12.2, 7.8);
             Assert.False(Save());
-            Assert.Equal(string.Format(Resources.CloseFiscalDayMes8, PosApp.Round(Convert.ToDecimal(0 - 7.8)), "EUR"), shown.Single());
+            Assert.Equal(string.Format(Resources.CloseFiscalDayMes8, PosApp.Round(Convert.ToDecimal(0 - 7.8)), "EUR"), boxes.Shown.Single());
         }
 
         [Fact]
@@ -258,7 +245,7 @@ namespace NorvoVik.Tests
         {
             Count(Open(), 20, 12.2, 7.8);
             Assert.False(Save(DialogResult.No));
-            Assert.Equal(Resources.GeneralConfirmationMessage, shown.Single());
+            Assert.Equal(Resources.GeneralConfirmationMessage, boxes.Shown.Single());
         }
 
         [Fact]
@@ -269,7 +256,7 @@ namespace NorvoVik.Tests
             Count(book, 20, 12.2, 7.8);
             book.Worksheets[1].Cells["C6"].Value = -5;
             Assert.False(Save());
-            Assert.Equal(Resources.StoreDayClosesUserControl_BankDepositNegativeAmountValidation, shown.Single());
+            Assert.Equal(Resources.StoreDayClosesUserControl_BankDepositNegativeAmountValidation, boxes.Shown.Single());
         }
 
         [Fact]
@@ -279,7 +266,7 @@ namespace NorvoVik.Tests
             Workbook book = Open();
             Count(book, 20, 12.2, 7.8);
             Assert.False(Save(DialogResult.No));
-            Assert.Equal(Resources.StoreDayClosesUserControl_BankDepositValidation, shown.Single());
+            Assert.Equal(Resources.StoreDayClosesUserControl_BankDepositValidation, boxes.Shown.Single());
             Assert.Equal("Store closure", book.Worksheets.ActiveWorksheet.Name);
         }
 
@@ -291,7 +278,7 @@ namespace NorvoVik.Tests
             Count(book, 20, 12.2, 7.8);
             book.Worksheets[1].Cells["C6"].Value = 12.2;
             Assert.False(Save());
-            Assert.Equal(Resources.StoreDayClosesUserControlInsertSafeBoxRevealedValue, shown.Single());
+            Assert.Equal(Resources.StoreDayClosesUserControlInsertSafeBoxRevealedValue, boxes.Shown.Single());
         }
 
         [Fact]
@@ -303,7 +290,7 @@ namespace NorvoVik.Tests
             book.Worksheets[1].Cells["C6"].Value = 12.2;
             book.Worksheets[1].Cells["C8"].Value = 5;
             Assert.False(Save());
-            Assert.Equal(Resources.StoreDayClosesUserControlInsertSafeBoxDiffReason, shown.Single());
+            Assert.Equal(Resources.StoreDayClosesUserControlInsertSafeBoxDiffReason, boxes.Shown.Single());
         }
 
         [Fact]
@@ -313,8 +300,8 @@ namespace NorvoVik.Tests
             Count(Open(), 20, 12.2, 7.8);
             DeviceStatus.Fault = DeviceStatus.CoverOpen;
             Assert.False(Save(DialogResult.Yes, DialogResult.Cancel));
-            Assert.Equal(3, shown.Count);
-            Assert.StartsWith(Resources.StoreDayClosesUserControlUnableToCloseCashRegister, shown[2]);
+            Assert.Equal(3, boxes.Shown.Count);
+            Assert.StartsWith(Resources.StoreDayClosesUserControlUnableToCloseCashRegister, boxes.Shown[2]);
         }
     }
 }
