@@ -11,6 +11,8 @@ if [ -x stubs/Devices/start.sh ]; then bash stubs/Devices/start.sh; fi
 if [ -x stubs/CustomRTServer/start.sh ]; then bash stubs/CustomRTServer/start.sh; fi
 if [ -x stubs/LoyaltyServer/start.sh ]; then bash stubs/LoyaltyServer/start.sh; fi
 if [ -x stubs/EmailVerification/start.sh ]; then bash stubs/EmailVerification/start.sh; fi
+if [ -x stubs/GlobalBlue/start.sh ]; then bash stubs/GlobalBlue/start.sh; fi
+if [ -x stubs/GiftCardService/start.sh ]; then bash stubs/GiftCardService/start.sh; fi
 if [ -n "${DISPLAY:-}" ]; then
     exec mono src/bin/Debug/net48/NorvoVik.exe
 fi

@@ -1,16 +1,28 @@
-using System;
-using BbcCore;
-using NorvoVik.UserControls;
+using BbcCore.TaxFree;
 
 namespace NorvoVik
 {
-    // Out of the build until the types it names exist: Global Blue tax free and the main window.
     public static partial class PosApp
     {
-        /// <summary>The main window, once it is open.</summary>
-        public static MainPosForm MainPosForm { get; set; }
+        private static GlobalBlueClient globalBlue;
 
-        /// <summary>The Global Blue tax free service, when tax free is used.</summary>
-        public static BbcCore.TaxFree.GlobalBlueClient globalBlueClient { get; set; }
+        /// <summary>
+        /// The Global Blue tax free service of this store and till, made from their settings on first
+        /// use; a setting left empty is refused with its message.
+        /// </summary>
+        public static GlobalBlueClient globalBlueClient
+        {
+            get
+            {
+                return globalBlue ?? (globalBlue = new GlobalBlueClient(
+                    Setting("GlobalBlueApiUrl", "Address of Global Blue's tax free API", ""),
+                    Setting("GlobalBlueWebUrl", "Address of Global Blue's issuing web app", ""),
+                    Setting("GlobalBlueUsername", "User of this store at Global Blue", ""),
+                    Setting("GlobalBluePassword", "Password of this store's user at Global Blue", ""),
+                    Setting("GlobalBlueDeskID", "Global Blue desk of this till", "", Scope.Till),
+                    Setting("GlobalBlueShopID", "Global Blue shop id of this store", "")));
+            }
+            set { globalBlue = value; }
+        }
     }
 }

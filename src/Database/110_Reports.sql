@@ -21,7 +21,8 @@ DELIMITER $$
 -- next of the store's documents of that type in the current year, dated now. VAT is worked out per
 -- rate on the rows' totals: VAT excluded = ROUND(VAT included / (1 + rate), 2). With ForOrder the
 -- header's Notes carry the order the receipt belongs to, and each row its order row (OrderDetailId,
--- RowType) through ReceiptRows.ParentOrderDetailId.
+-- RowType) through ReceiptRows.ParentOrderDetailId. The rows carry their subfamily's goods
+-- classification ('' when it has none), which tax free forms of France need.
 CREATE OR REPLACE PROCEDURE POSReceiptInvoiceGetReport(IN StoreId INT, IN CashRegister INT, IN ReceiptId UUID, IN ForOrder BOOLEAN)
 BEGIN
     DECLARE v_Type NVARCHAR(2);
@@ -82,9 +83,10 @@ BEGIN
            RR.GrossPrice AS GrossUnitValueVatIncluded,
            CAST(IF(RR.GrossPrice = 0, 0, RR.TotalDiscountValue / RR.GrossPrice) AS DECIMAL(9,4)) AS Discount,
            RR.NetRowValueVatIncluded, ROUND(RR.NetRowValueVatIncluded / (1 + V.Rate), 2) AS NetRowValueVatExcluded,
-           V.Rate AS VatRate, VT.Code AS VatCode
+           V.Rate AS VatRate, VT.Code AS VatCode, COALESCE(PS.GoodsClassification, '') AS GoodsClassification
     FROM ReceiptRows RR
     JOIN Styles S ON S.StyleId = RR.StyleId
+    LEFT JOIN ProductSubfamilies PS ON PS.Code = S.ProductSubfamilyCode
     JOIN InvoiceReportVats V ON V.VatId <=> RR.VatId
     LEFT JOIN Vats VT ON VT.VatId = RR.VatId
     LEFT JOIN OrderDetails OD ON OD.OrderDetailId = RR.ParentOrderDetailId
