@@ -26,7 +26,7 @@ namespace NorvoVik.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=NorvoVik;User ID=sa;Password=norvovik;Encrypt=false")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=127.0.0.1,1433;Initial Catalog=NorvoVikHQ;User ID=sa;Password=norvovik;Encrypt=false")]
         public string BrasaLixHqDbConnectionString {
             get {
                 return ((string)(this["BrasaLixHqDbConnectionString"]));

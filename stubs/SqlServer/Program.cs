@@ -15,9 +15,10 @@
 //   back as output parameters. Return value: a procedure that returns a value does `SET @RETURN_VALUE = n;` — the
 //   stand-in sets @RETURN_VALUE to NULL before the CALL and sends it back as the return status (0 when NULL).
 // - T-SQL accepted in batches and sp_executesql (see TSql.cs): TOP n, GETDATE(), LEN, ISNULL, [names], dbo./db.dbo.
-//   names, N'…', IF [NOT] EXISTS (…) … ELSE …, EXEC name @p = …, BEGIN TRAN / COMMIT / ROLLBACK, SET NOCOUNT and
-//   other session options (ignored), USE. Anything else goes to MariaDB as written (so MariaDB SQL works too); a batch
-//   that starts with CREATE PROCEDURE / FUNCTION / TRIGGER is passed through whole, in MariaDB dialect.
+//   names, N'…', IF [NOT] EXISTS (…) … ELSE …, EXEC name @p = … (sp_… without a database is master's), BEGIN TRAN /
+//   COMMIT / ROLLBACK, SET NOCOUNT and other session options (ignored), USE. Anything else goes to MariaDB as written
+//   (so MariaDB SQL works too); a batch that starts with CREATE PROCEDURE / FUNCTION / TRIGGER is passed through whole,
+//   in MariaDB dialect.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;

@@ -411,7 +411,8 @@ sealed class Session(TcpClient tcp, Settings cfg)
         var parts = new List<string> { "" };
         foreach (var k in TSql.Lex(fullName.Split(';')[0]))
             if (k.Sym('.')) parts.Add(""); else if (k.Sig) parts[^1] += k.Text;
-        string proc = parts[^1], dbName = parts.Count >= 3 && parts[^3] != "" ? parts[^3] : curDb;
+        string proc = parts[^1], dbName = parts.Count >= 3 && parts[^3] != "" ? parts[^3]
+            : proc.StartsWith("sp_", StringComparison.OrdinalIgnoreCase) ? "master" : curDb; // as SQL Server finds sp_ procedures
         string key = (dbName + "." + proc).ToLowerInvariant();
         var pars = Params(dbName, proc, key);
         var slots = new ProcArg[pars.Count];

@@ -133,8 +133,8 @@ static class TSql
         return false;
     }
 
-    // Statements of a batch: split at top-level ';' and before transaction statements. A CREATE PROCEDURE /
-    // FUNCTION / TRIGGER (MariaDB dialect, with ';' in its body) takes the rest of the batch, untranslated.
+    // Statements of a batch: split at top-level ';', before transaction statements and before a second EXEC. A CREATE
+    // PROCEDURE / FUNCTION / TRIGGER (MariaDB dialect, with ';' in its body) takes the rest of the batch, untranslated.
     public static List<Piece> Split(IList<Tok> t)
     {
         var res = new List<Piece>();
@@ -157,6 +157,8 @@ static class TSql
                 if (k.Sym(';')) { Flush(); continue; }
                 bool tran = k.Is("COMMIT") || k.Is("ROLLBACK") || ((k.Is("BEGIN") || k.Is("SAVE")) && IsTranWord(t, i + 1));
                 if (tran && !empty && !cur.First(x => x.Sig).Is("IF")) Flush();
+                // EXEC a … EXEC b without ';': the second EXEC starts a statement (so IF … EXEC a governs only a).
+                else if ((k.Is("EXEC") || k.Is("EXECUTE")) && !empty && cur.Any(x => x.Is("EXEC") || x.Is("EXECUTE")) && !cur.Last(x => x.Sig).Is("ELSE")) Flush();
             }
             if (k.Sym('(')) par++;
             else if (k.Sym(')')) par--;

@@ -3,8 +3,9 @@
 # Starts MariaDB (own data folder, socket and port 3307 on 127.0.0.1; not the system service), (re)creates the
 # program's database(s) and loads src/Database/*.sql in name order, builds the TDS listener and starts it in the
 # background, then waits until its port accepts. Safe to run again: MariaDB is reused, the listener restarted.
-# Run folder: $NORVOVIK_RUN (default /tmp/norvovik-run). Databases: $NORVOVIK_DATABASES (default NorvoVik; the
-# .sql files are loaded into the first).
+# Run folder: $NORVOVIK_RUN (default /tmp/norvovik-run). Databases: $NORVOVIK_DATABASES (default: the till's NorvoVik,
+# head office's NorvoVikHQ, the import database IPOS_IMP_1 and master); src/Database/*.sql is loaded into the first,
+# then each other database gets the .sql files of its own folder src/Database/<name>/.
 set -euo pipefail
 export LC_ALL=C
 HERE=$(cd "$(dirname "$0")" && pwd)
@@ -13,7 +14,7 @@ RUN=${NORVOVIK_RUN:-/tmp/norvovik-run}
 DATA=$RUN/mariadb
 SOCK=$RUN/mariadb.sock
 ME=$(id -un)
-DBS=(${NORVOVIK_DATABASES:-NorvoVik})
+DBS=(${NORVOVIK_DATABASES:-NorvoVik NorvoVikHQ IPOS_IMP_1 master})
 mkdir -p "$RUN"
 sql() { mariadb --no-defaults --socket="$SOCK" -u "$ME" "$@"; }
 
@@ -39,9 +40,12 @@ sql -e "CREATE USER IF NOT EXISTS 'norvovik'@'localhost' IDENTIFIED BY 'norvovik
         CREATE USER IF NOT EXISTS 'norvovik'@'127.0.0.1' IDENTIFIED BY 'norvovik';
         GRANT ALL ON *.* TO 'norvovik'@'localhost' WITH GRANT OPTION;
         GRANT ALL ON *.* TO 'norvovik'@'127.0.0.1' WITH GRANT OPTION;"
-for f in "$ROOT"/src/Database/*.sql; do
-  [ -e "$f" ] || continue
-  sql "${DBS[0]}" <"$f" || { echo "loading $f failed"; exit 1; }
+for db in "${DBS[@]}"; do
+  dir="$ROOT/src/Database"; [ "$db" = "${DBS[0]}" ] || dir="$dir/$db"
+  for f in "$dir"/*.sql; do
+    [ -e "$f" ] || continue
+    sql "$db" <"$f" || { echo "loading $f failed"; exit 1; }
+  done
 done
 
 # 3. The TDS listener
