@@ -70,9 +70,16 @@ namespace NorvoVik
         /// </summary>
         public static BasicFiscalPrinter CreateFiscalPrinter()
         {
-            string model = PrinterModel.Trim().ToUpperInvariant();
+            return CreateFiscalPrinter(PrinterManufacturer, PrinterModel, PrinterPortType, new PortSerialParams((short)PrinterCOMPort, PrinterBaudRate, PrinterParity, PrinterDataBits, PrinterStopBits),
+                new PortEthernetParams(PrinterEthernetIP, PrinterEthernetPort));
+        }
+
+        /// <summary>A new driver for the printer given (the settings window tries the one it shows).</summary>
+        public static BasicFiscalPrinter CreateFiscalPrinter(string manufacturer, string model, PortType portType, PortSerialParams serial, PortEthernetParams ethernet)
+        {
+            model = model.Trim().ToUpperInvariant();
             BasicFiscalPrinter printer;
-            switch (PrinterManufacturer.Trim().ToUpperInvariant())
+            switch (manufacturer.Trim().ToUpperInvariant())
             {
                 case "EPSON":
                     printer = model == "V2" || model == "RT" ? new EpsonFiscalPrinterV2() : model == "INTELLIGENT" ? new EpsonFiscalPrinterIntelligent() : new EpsonFiscalPrinter();
@@ -82,11 +89,11 @@ namespace NorvoVik
                 case "OLIVETTI": printer = new OlivettiFiscalPrinter(); break;
                 case "GENERICOPOS": printer = new OPOSFiscalPrinter(); break;
                 case "WINDOWS": printer = new WinReceiptPrinter(); break;
-                default: throw new NotSupportedException("Unknown fiscal printer manufacturer: " + PrinterManufacturer);
+                default: throw new NotSupportedException("Unknown fiscal printer manufacturer: " + manufacturer);
             }
-            printer.PortType = PrinterPortType;
-            printer.PortSerialParams = new PortSerialParams((short)PrinterCOMPort, PrinterBaudRate, PrinterParity, PrinterDataBits, PrinterStopBits);
-            printer.PortEthernetParams = new PortEthernetParams(PrinterEthernetIP, PrinterEthernetPort);
+            printer.PortType = portType;
+            printer.PortSerialParams = serial;
+            printer.PortEthernetParams = ethernet;
             return printer;
         }
 

@@ -28,6 +28,12 @@ namespace NorvoVik
             return SettingsHelper.GetSetting(LocalConnectionString, StoreId, keyName, storeId, description, defaultValue, isGlobal, identityUser, prefix, machineName);
         }
 
+        /// <summary>The setting key of this store, or of this till when till is set, as the settings window shows it.</summary>
+        public static string GetStoreSetting(string key, string description, string defaultValue, bool till)
+        {
+            return Setting(key, description, defaultValue, till ? Scope.Till : Scope.Store);
+        }
+
         public static ClosureModes ClosureMode => Choice("ClosureMode", "How the day is closed: CashRegister, CashRegister2 or Operator", ClosureModes.CashRegister);
 
         /// <summary>Tax free forms can be issued; switched off for the session when products miss what the forms need.</summary>

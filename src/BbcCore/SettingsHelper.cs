@@ -43,15 +43,16 @@ namespace BbcCore
         }
 
         /// <summary>
-        /// Sets keyName for one store and till to value, inside the caller's transaction. A new row
-        /// takes description; an existing row keeps its own when description is null.
+        /// Sets keyName for one store and till (a null till: the store's own value) to value, inside
+        /// the caller's transaction. A new row takes description; an existing row keeps its own when
+        /// description is null.
         /// </summary>
-        public static void UpdateStoreSettings(SqlConnection connection, SqlTransaction transaction, int storeId, int cashRegister, string keyName, string description, string value)
+        public static void UpdateStoreSettings(SqlConnection connection, SqlTransaction transaction, int storeId, int? cashRegister, string keyName, string description, string value)
         {
             SqlCommand command = new SqlCommand("SettingsSetValue", connection, transaction) { CommandType = CommandType.StoredProcedure };
             command.Parameters.AddWithValue("@KeyName", keyName);
             command.Parameters.AddWithValue("@StoreId", storeId);
-            command.Parameters.AddWithValue("@CashRegister", cashRegister);
+            command.Parameters.AddWithValue("@CashRegister", (object)cashRegister ?? DBNull.Value);
             command.Parameters.AddWithValue("@Description", (object)description ?? DBNull.Value);
             command.Parameters.AddWithValue("@Value", (object)value ?? DBNull.Value);
             DatabaseOperations.SqlExecuteNonQuery(command);

@@ -27,9 +27,9 @@ sealed class Satispay(Settings cfg)
             return Add("TO_BUSINESS", (long)sent["amount_unit"], "PENDING", (string)sent["name"] ?? "Cliente", null);
         }
         if (!path.StartsWith("/g_business/v1/")) throw new HttpError(404, "Not found");
-        CheckSignature(request, body);
         if (path == "/g_business/v1/authentication_keys")
             throw new HttpError(403, "Activation refused: this service does not activate stores");
+        CheckSignature(request, body);
         if (method == "GET" && path == "/g_business/v1/payments")
         {
             string status = request.QueryString["status"];

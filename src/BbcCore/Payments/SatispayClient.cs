@@ -40,6 +40,15 @@ namespace BbcCore.Payments
             return !string.IsNullOrEmpty(client.KeyId) && !string.IsNullOrEmpty(client.PrivateKey) && !string.IsNullOrEmpty(client.PublicKey);
         }
 
+        /// <summary>
+        /// Activates the store with the code Satispay's dashboard shows: sends the store's new public
+        /// key (from a client made without keys) and returns the key id Satispay gives it.
+        /// </summary>
+        public string Activate(string activationCode, string publicKey)
+        {
+            return (string)Send(HttpMethod.Post, "/g_business/v1/authentication_keys", new { public_key = publicKey, token = activationCode })["key_id"];
+        }
+
         /// <summary>The payments customers sent to the store that wait for the cashier (amounts in cents).</summary>
         public List<SatispayPayment> GetPendingPaymentsList()
         {
@@ -91,19 +100,19 @@ namespace BbcCore.Payments
                 digest = "SHA-256=" + Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(json)));
             string signed = "(request-target): " + method.Method.ToLowerInvariant() + " " + uri.PathAndQuery + "\n" +
                 "host: " + uri.Authority + "\ndate: " + date + "\ndigest: " + digest;
-            string signature;
-            using (RSA rsa = RSA.Create())
-            {
-                rsa.FromXmlString(PrivateKey);
-                signature = Convert.ToBase64String(rsa.SignData(Encoding.UTF8.GetBytes(signed), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
-            }
-
             HttpRequestMessage request = new HttpRequestMessage(method, uri);
             request.Headers.TryAddWithoutValidation("Date", date);
             request.Headers.TryAddWithoutValidation("Digest", digest);
             request.Headers.TryAddWithoutValidation("Accept", "application/json");
-            request.Headers.TryAddWithoutValidation("Authorization", "Signature keyId=\"" + KeyId + "\", algorithm=\"rsa-sha256\", " +
-                "headers=\"(request-target) host date digest\", signature=\"" + signature + "\"");
+            // A client without a key (one that activates the store) cannot sign.
+            if (KeyId != null)
+                using (RSA rsa = RSA.Create())
+                {
+                    rsa.FromXmlString(PrivateKey);
+                    string signature = Convert.ToBase64String(rsa.SignData(Encoding.UTF8.GetBytes(signed), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+                    request.Headers.TryAddWithoutValidation("Authorization", "Signature keyId=\"" + KeyId + "\", algorithm=\"rsa-sha256\", " +
+                        "headers=\"(request-target) host date digest\", signature=\"" + signature + "\"");
+                }
             if (body != null)
                 request.Content = new StringContent(json, Encoding.UTF8, "application/json");
 
