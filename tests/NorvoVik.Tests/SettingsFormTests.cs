@@ -23,7 +23,8 @@ namespace NorvoVik.Tests
 
         public SettingsFormTests()
         {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = PosApp.HQRSyncConnectionString = Cs;
+            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = Cs;
+            PosApp.HQRSyncConnectionString = Cs.Replace("Catalog=NorvoVik;", "Catalog=NorvoVikHQ;");
             PosApp.StoreId = 1;
             PosApp.CashRegister = 1;
             savedModel = PosApp.PrinterModel;
@@ -161,9 +162,9 @@ namespace NorvoVik.Tests
                 Find<TextEdit>(form, "teCashRegister").Text = "9";
                 Click(form, "sbInitializeStore");
                 Assert.Equal(1L, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM CashRegisters WHERE StoreId = 1 AND CashRegister = 9")));
-                long logged = Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ApplicationLog WHERE Text LIKE 'Store history since%'"));
+                long logged = Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM NorvoVikHQ.dbo.ApplicationLog WHERE Text LIKE 'Receipts downloaded:%'"));
                 Click(form, "sbDownloadStoreHistory");
-                Assert.Equal(logged + 1, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM ApplicationLog WHERE Text LIKE 'Store history since%'")));
+                Assert.Equal(logged + 1, Convert.ToInt64(TestDatabase.Scalar("SELECT COUNT(*) FROM NorvoVikHQ.dbo.ApplicationLog WHERE Text LIKE 'Receipts downloaded:%'")));
                 Find<TextEdit>(form, "teStoreCode").Text = "NO-SUCH";
                 Click(form, "sbInitializeStore");
                 Assert.Equal(new[] { "Initialize store: OK.", "Download store history: OK." }, boxes.Shown.Take(2));

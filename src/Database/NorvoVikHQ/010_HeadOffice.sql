@@ -171,9 +171,23 @@ BEGIN
     CALL SyncInPOS(p_StoreId, p_CashRegister, FALSE);
 END$$
 
+-- Sets the till up for the store of that code (the settings window): the till is recorded and its
+-- next sync is its first.
+CREATE OR REPLACE PROCEDURE SyncInitializeStore(IN p_StoreCode NVARCHAR(10), IN p_CashRegister TINYINT)
+BEGIN
+    DECLARE v_StoreId INT;
+    SELECT StoreId INTO v_StoreId FROM NorvoVik.Stores WHERE Code = p_StoreCode;
+    IF v_StoreId IS NULL THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown store code';
+    END IF;
+    INSERT IGNORE INTO NorvoVik.CashRegisters (StoreId, CashRegister, Name) VALUES (v_StoreId, p_CashRegister, CONCAT('Till ', p_CashRegister));
+    CALL NorvoVik.SettingsSetValue('IsFirstSync', v_StoreId, p_CashRegister, NULL, 'True');
+END$$
+
 -- The store's receipts of every till since FromDate, with their rows and payments, that the till
--- does not have yet (a return may name a receipt of another till).
-CREATE OR REPLACE PROCEDURE SyncDownloadStoreHistory(IN p_StoreId INT, IN p_CashRegister TINYINT, IN p_FromDate DATETIME)
+-- does not have yet (a return may name a receipt of another till). The settings window names the
+-- store by its code.
+CREATE OR REPLACE PROCEDURE SyncDownloadStoreHistory(IN p_StoreId INT, IN p_StoreCode NVARCHAR(10), IN p_CashRegister TINYINT, IN p_FromDate DATETIME)
 BEGIN
     DECLARE v_count INT;
     DECLARE v_error TEXT;
@@ -183,6 +197,12 @@ BEGIN
         CALL SyncLog(p_StoreId, p_CashRegister, 'History', v_error, 0);
         RESIGNAL;
     END;
+    IF p_StoreId IS NULL THEN
+        SELECT StoreId INTO p_StoreId FROM NorvoVik.Stores WHERE Code = p_StoreCode;
+    END IF;
+    IF p_StoreId IS NULL THEN
+        SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Unknown store code';
+    END IF;
     INSERT IGNORE INTO NorvoVik.Receipts SELECT * FROM Receipts WHERE StoreId = p_StoreId AND CreateTime >= p_FromDate;
     SET v_count = ROW_COUNT();
     INSERT IGNORE INTO NorvoVik.ReceiptRows
