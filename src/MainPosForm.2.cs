@@ -8,15 +8,10 @@ using System.Linq;
 using System.Windows.Forms;
 using BackOffice;
 using BbcCore;
-using BbcCore.ExcelExport;
-using BbcCore.HtmlEmails;
-using BbcCore.Settings;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using Newtonsoft.Json;
-using BbcCore.BackendJobLogHandler;
-using Dojo.Net.Loader;
 using Newtonsoft.Json.Linq;
 using PromoEngine;
 using PromoEngine.Vouchers;
@@ -24,7 +19,6 @@ using NorvoVik.DataSources;
 using NorvoVik.DataSources.MainPosDataSetTableAdapters;
 using NorvoVik.UserControls;
 using TableAdapterManager = NorvoVik.DataSources.OLSTableAdapters.TableAdapterManager;
-using NorvoVik.Settings;
 
 namespace NorvoVik
 {

@@ -1,11 +1,8 @@
 using BbcCore;
-using BbcCore.Extensions;
-using BbcCore.POSDevices;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using PromoEngine;
 using PromoEngine.Vouchers;
-using NorvoVik.ContactForm;
 using NorvoVik.DataSources;
 using NorvoVik.Properties;
 using NorvoVik.UserControls;

@@ -1,6 +1,4 @@
 using BbcCore;
-using BbcCore.BbcCore;
-using BackOffice.Alerts;
 using System.Drawing;
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -15,24 +13,17 @@ using DevExpress.XtraGrid.Localization;
 using NorvoVik.DataSources;
 using NorvoVik.DataSources.MainPosDataSetTableAdapters;
 using NorvoVik.UserControls;
-using NorvoVik.OrderManagement;
 using NorvoVik.Sync;
-using NorvoVik.Utils;
 using PromoEngine.Core;
 using PromoEngine.Effects;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Dojo.Net.Payment;
 using System.Windows.Forms;
 using System.ServiceModel;
 using System.ServiceModel.Description;
-using BBC.OpenAI;
 using DevExpress.Xpo;
-using BbcCore.XpoClasses;
-using BackOffice.Common;
-using NorvoVik.Utils.Ecr;
 
 
 namespace NorvoVik

@@ -13,9 +13,7 @@ using System.Drawing.Imaging;
 using NorvoVik.Properties;
 using NorvoVik.Sync;
 using System.Drawing.Printing;
-using NorvoVik.Classes;
 using System.Web;
-using NorvoVik.UserControls.MarketPlace;
 using System.Net.Security;
 #endregion
 namespace NorvoVik
@@ -211,7 +209,6 @@ namespace NorvoVik
                 return ++rowId;
             }
         }
-        System.ComponentModel.BackgroundWorker bgwGetStockForProduct;
         /// <summary>
         /// Null when the binding source has no current item, so callers must check before using it.
         /// </summary>

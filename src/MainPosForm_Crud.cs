@@ -1,13 +1,11 @@
 using BbcCore;
 using DevExpress.Xpo;
 using DevExpress.XtraEditors;
-using IPOS.Helpers;
 using IPosXPO;
 using NorvoVik.DataSources;
 using NorvoVik.FiscalPrinters;
 using NorvoVik.FiscalServers;
 using NorvoVik.Properties;
-using NorvoVik.Reporting;
 using NorvoVik.UserControls;
 using System;
 using System.Collections.Generic;

@@ -230,6 +230,9 @@ namespace NorvoVik
             return Convert.ToInt32(DatabaseOperations.SqlExecuteScalar(command)) > 0;
         }
 
+        /// <summary>The main window, once it is open.</summary>
+        public static MainPosForm MainPosForm { get; set; }
+
         /// <summary>The main window's numeric keyboard, which the screens share.</summary>
         public static UserControls.NumericKeyboardUserControl NumericKeyboard { get; set; }
 
