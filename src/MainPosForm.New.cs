@@ -184,7 +184,7 @@ namespace NorvoVik
                 // either a level-2 database or a multi-brand store.
                 if (PosApp.IsSyncEnabled)
                 {
-                    this.syncForm = new POSSyncInXtraForm();
+                    syncForm = new POSSyncInXtraForm();
                     Sync.Sync.SyncStarted += syncForm_SyncStarted;
                     Sync.Sync.SyncFinished += syncForm_SyncFinished;
                     Sync.Sync.SyncProgressChanged += syncForm_SyncProgressChanged;

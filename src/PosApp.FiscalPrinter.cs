@@ -77,7 +77,7 @@ namespace NorvoVik
                 case "EPSON":
                     printer = model == "V2" || model == "RT" ? new EpsonFiscalPrinterV2() : model == "INTELLIGENT" ? new EpsonFiscalPrinterIntelligent() : new EpsonFiscalPrinter();
                     break;
-                case "DATECS": printer = new DatecsFiscalPrinter(); break;
+                case "DATECS": printer = model == "P4DN" ? new P4DNPosPrinter() : new DatecsFiscalPrinter(); break;
                 case "DITRON": printer = model == "RT" || model == "RTU" ? new DitronFiscalPrinterV3() : new DitronFiscalPrinterV2(); break;
                 case "OLIVETTI": printer = new OlivettiFiscalPrinter(); break;
                 case "GENERICOPOS": printer = new OPOSFiscalPrinter(); break;

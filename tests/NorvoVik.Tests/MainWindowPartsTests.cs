@@ -1,0 +1,41 @@
+using System;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace NorvoVik.Tests
+{
+    /// <summary>The pieces of the main window's screens part that work on their own.</summary>
+    public class MainWindowPartsTests
+    {
+        public MainWindowPartsTests()
+        {
+            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
+            PosApp.StoreId = 1;
+            PosApp.CashRegister = 1;
+        }
+
+        [Fact]
+        public void EInvoiceQrCodeGivesLegalContact()
+        {
+            EIContact code = JsonConvert.DeserializeObject<EIContact>("{\"anag\":{\"cf\":\"01234567890\",\"piva\":\"01234567890\",\"denom\":\"ROSSI SRL\"},"
+                + "\"domFisc\":{\"ind\":\"VIA ROMA 1\",\"cap\":\"00100\",\"com\":\"ROMA\",\"prov\":\"RM\",\"naz\":\"IT\"},\"cod\":\"M5UXCR1\"}");
+            Contact contact = code.GetContact();
+            Assert.True(contact.IsLegalPerson);
+            Assert.Equal("ROSSI SRL", contact.FirstName);
+            Assert.Equal("01234567890", code.PersonalInfo.VatCode);
+            Assert.Equal("VIA ROMA 1", contact.StreetName);
+            Assert.Equal("M5UXCR1", contact.EIDestinationCode);
+        }
+
+        [Fact]
+        public void FidelityEngineContactIsStoredWithItsCard()
+        {
+            string card = FidelityTests.NewBarcode("2900");
+            PromoEngine.Contact engineContact = new PromoEngine.Contact { FirstName = "Gino", LastName = "Verdi", FidelityCardCode = card, CountryId = 1 };
+            BbcCore.Helpers.ContactsHelper.CreateUpdate(engineContact, BbcCore.Defaults.CreateStoreServerUnitOfWork());
+            Contact stored = Contact.GetContactByBarcode(card);
+            Assert.Equal("Verdi", stored.LastName);
+            Assert.NotEqual(0, stored.NumericId);
+        }
+    }
+}
