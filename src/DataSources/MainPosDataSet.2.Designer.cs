@@ -342,7 +342,7 @@ namespace NorvoVik.DataSources {
                 this.columnDeleteColumn.DefaultValue = "X";
                 this.columnSN.MaxLength = 100;
                 this.columnPromoEffectCategory.MaxLength = 10;
-                this.columnProductId.MaxLength = 4;
+                this.columnProductId.MaxLength = 20;
                 this.columnFiscalExpenseTypeCode.MaxLength = 50;
             }
             

@@ -874,6 +874,14 @@ namespace NorvoVik.DataSources {
 
             private global::System.Data.DataColumn columnRowIndex;
 
+            private global::System.Data.DataColumn columnReceiptId;
+
+            private global::System.Data.DataColumn columnDiscountCauseId;
+
+            private global::System.Data.DataColumn columnPromotionId;
+
+            private global::System.Data.DataColumn columnDiscountValue;
+
             public WorkReceiptRowsDiscountsDataTable() {
                 this.TableName = "WorkReceiptRowsDiscounts";
                 this.BeginInit();
@@ -914,6 +922,30 @@ namespace NorvoVik.DataSources {
                 }
             }
 
+            public global::System.Data.DataColumn ReceiptIdColumn {
+                get {
+                    return this.columnReceiptId;
+                }
+            }
+
+            public global::System.Data.DataColumn DiscountCauseIdColumn {
+                get {
+                    return this.columnDiscountCauseId;
+                }
+            }
+
+            public global::System.Data.DataColumn PromotionIdColumn {
+                get {
+                    return this.columnPromotionId;
+                }
+            }
+
+            public global::System.Data.DataColumn DiscountValueColumn {
+                get {
+                    return this.columnDiscountValue;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -941,6 +973,10 @@ namespace NorvoVik.DataSources {
                 this.columnStoreId = base.Columns["StoreId"];
                 this.columnCashRegister = base.Columns["CashRegister"];
                 this.columnRowIndex = base.Columns["RowIndex"];
+                this.columnReceiptId = base.Columns["ReceiptId"];
+                this.columnDiscountCauseId = base.Columns["DiscountCauseId"];
+                this.columnPromotionId = base.Columns["PromotionId"];
+                this.columnDiscountValue = base.Columns["DiscountValue"];
             }
 
             private void InitClass() {
@@ -950,6 +986,14 @@ namespace NorvoVik.DataSources {
                 base.Columns.Add(this.columnCashRegister);
                 this.columnRowIndex = new global::System.Data.DataColumn("RowIndex", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRowIndex);
+                this.columnReceiptId = new global::System.Data.DataColumn("ReceiptId", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnReceiptId);
+                this.columnDiscountCauseId = new global::System.Data.DataColumn("DiscountCauseId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDiscountCauseId);
+                this.columnPromotionId = new global::System.Data.DataColumn("PromotionId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPromotionId);
+                this.columnDiscountValue = new global::System.Data.DataColumn("DiscountValue", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDiscountValue);
             }
 
             public WorkReceiptRowsDiscountsRow NewWorkReceiptRowsDiscountsRow() {
@@ -1579,6 +1623,46 @@ namespace NorvoVik.DataSources {
 
             private global::System.Data.DataColumn columnHasLotNumber;
 
+            private global::System.Data.DataColumn columnStyleId;
+
+            private global::System.Data.DataColumn columnBarcode;
+
+            private global::System.Data.DataColumn columnProductCode;
+
+            private global::System.Data.DataColumn columnDescription;
+
+            private global::System.Data.DataColumn columnPrice;
+
+            private global::System.Data.DataColumn columnVatId;
+
+            private global::System.Data.DataColumn columnVatRate;
+
+            private global::System.Data.DataColumn columnFiscalPrinterDepartment;
+
+            private global::System.Data.DataColumn columnUnitOfMeasure;
+
+            private global::System.Data.DataColumn columnUnitOfMeasureCode;
+
+            private global::System.Data.DataColumn columnDecimalPlaces;
+
+            private global::System.Data.DataColumn columnProductFamilyName;
+
+            private global::System.Data.DataColumn columnProductSubfamilyCode;
+
+            private global::System.Data.DataColumn columnWeightInGrams;
+
+            private global::System.Data.DataColumn columnPhoto;
+
+            private global::System.Data.DataColumn columnIsInventoriable;
+
+            private global::System.Data.DataColumn columnIsDiscountEnabled;
+
+            private global::System.Data.DataColumn columnMedicalDevice;
+
+            private global::System.Data.DataColumn columnAllowSendToHealthInsuranceCard;
+
+            private global::System.Data.DataColumn columnVoucherGeneratorId;
+
             public ProductSellingInfoDataTable() {
                 this.TableName = "ProductSellingInfo";
                 this.BeginInit();
@@ -1613,6 +1697,126 @@ namespace NorvoVik.DataSources {
                 }
             }
 
+            public global::System.Data.DataColumn StyleIdColumn {
+                get {
+                    return this.columnStyleId;
+                }
+            }
+
+            public global::System.Data.DataColumn BarcodeColumn {
+                get {
+                    return this.columnBarcode;
+                }
+            }
+
+            public global::System.Data.DataColumn ProductCodeColumn {
+                get {
+                    return this.columnProductCode;
+                }
+            }
+
+            public global::System.Data.DataColumn DescriptionColumn {
+                get {
+                    return this.columnDescription;
+                }
+            }
+
+            public global::System.Data.DataColumn PriceColumn {
+                get {
+                    return this.columnPrice;
+                }
+            }
+
+            public global::System.Data.DataColumn VatIdColumn {
+                get {
+                    return this.columnVatId;
+                }
+            }
+
+            public global::System.Data.DataColumn VatRateColumn {
+                get {
+                    return this.columnVatRate;
+                }
+            }
+
+            public global::System.Data.DataColumn FiscalPrinterDepartmentColumn {
+                get {
+                    return this.columnFiscalPrinterDepartment;
+                }
+            }
+
+            public global::System.Data.DataColumn UnitOfMeasureColumn {
+                get {
+                    return this.columnUnitOfMeasure;
+                }
+            }
+
+            public global::System.Data.DataColumn UnitOfMeasureCodeColumn {
+                get {
+                    return this.columnUnitOfMeasureCode;
+                }
+            }
+
+            public global::System.Data.DataColumn DecimalPlacesColumn {
+                get {
+                    return this.columnDecimalPlaces;
+                }
+            }
+
+            public global::System.Data.DataColumn ProductFamilyNameColumn {
+                get {
+                    return this.columnProductFamilyName;
+                }
+            }
+
+            public global::System.Data.DataColumn ProductSubfamilyCodeColumn {
+                get {
+                    return this.columnProductSubfamilyCode;
+                }
+            }
+
+            public global::System.Data.DataColumn WeightInGramsColumn {
+                get {
+                    return this.columnWeightInGrams;
+                }
+            }
+
+            public global::System.Data.DataColumn PhotoColumn {
+                get {
+                    return this.columnPhoto;
+                }
+            }
+
+            public global::System.Data.DataColumn IsInventoriableColumn {
+                get {
+                    return this.columnIsInventoriable;
+                }
+            }
+
+            public global::System.Data.DataColumn IsDiscountEnabledColumn {
+                get {
+                    return this.columnIsDiscountEnabled;
+                }
+            }
+
+            public global::System.Data.DataColumn MedicalDeviceColumn {
+                get {
+                    return this.columnMedicalDevice;
+                }
+            }
+
+            public global::System.Data.DataColumn AllowSendToHealthInsuranceCardColumn {
+                get {
+                    return this.columnAllowSendToHealthInsuranceCard;
+                }
+            }
+
+            public global::System.Data.DataColumn VoucherGeneratorIdColumn {
+                get {
+                    return this.columnVoucherGeneratorId;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -1639,6 +1843,26 @@ namespace NorvoVik.DataSources {
             internal void InitVars() {
                 this.columnProductId = base.Columns["ProductId"];
                 this.columnHasLotNumber = base.Columns["HasLotNumber"];
+                this.columnStyleId = base.Columns["StyleId"];
+                this.columnBarcode = base.Columns["Barcode"];
+                this.columnProductCode = base.Columns["ProductCode"];
+                this.columnDescription = base.Columns["Description"];
+                this.columnPrice = base.Columns["Price"];
+                this.columnVatId = base.Columns["VatId"];
+                this.columnVatRate = base.Columns["VatRate"];
+                this.columnFiscalPrinterDepartment = base.Columns["FiscalPrinterDepartment"];
+                this.columnUnitOfMeasure = base.Columns["UnitOfMeasure"];
+                this.columnUnitOfMeasureCode = base.Columns["UnitOfMeasureCode"];
+                this.columnDecimalPlaces = base.Columns["DecimalPlaces"];
+                this.columnProductFamilyName = base.Columns["ProductFamilyName"];
+                this.columnProductSubfamilyCode = base.Columns["ProductSubfamilyCode"];
+                this.columnWeightInGrams = base.Columns["WeightInGrams"];
+                this.columnPhoto = base.Columns["Photo"];
+                this.columnIsInventoriable = base.Columns["IsInventoriable"];
+                this.columnIsDiscountEnabled = base.Columns["IsDiscountEnabled"];
+                this.columnMedicalDevice = base.Columns["MedicalDevice"];
+                this.columnAllowSendToHealthInsuranceCard = base.Columns["AllowSendToHealthInsuranceCard"];
+                this.columnVoucherGeneratorId = base.Columns["VoucherGeneratorId"];
             }
 
             private void InitClass() {
@@ -1646,6 +1870,46 @@ namespace NorvoVik.DataSources {
                 base.Columns.Add(this.columnProductId);
                 this.columnHasLotNumber = new global::System.Data.DataColumn("HasLotNumber", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnHasLotNumber);
+                this.columnStyleId = new global::System.Data.DataColumn("StyleId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStyleId);
+                this.columnBarcode = new global::System.Data.DataColumn("Barcode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBarcode);
+                this.columnProductCode = new global::System.Data.DataColumn("ProductCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnProductCode);
+                this.columnDescription = new global::System.Data.DataColumn("Description", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDescription);
+                this.columnPrice = new global::System.Data.DataColumn("Price", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPrice);
+                this.columnVatId = new global::System.Data.DataColumn("VatId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVatId);
+                this.columnVatRate = new global::System.Data.DataColumn("VatRate", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVatRate);
+                this.columnFiscalPrinterDepartment = new global::System.Data.DataColumn("FiscalPrinterDepartment", typeof(short), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnFiscalPrinterDepartment);
+                this.columnUnitOfMeasure = new global::System.Data.DataColumn("UnitOfMeasure", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnitOfMeasure);
+                this.columnUnitOfMeasureCode = new global::System.Data.DataColumn("UnitOfMeasureCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnUnitOfMeasureCode);
+                this.columnDecimalPlaces = new global::System.Data.DataColumn("DecimalPlaces", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDecimalPlaces);
+                this.columnProductFamilyName = new global::System.Data.DataColumn("ProductFamilyName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnProductFamilyName);
+                this.columnProductSubfamilyCode = new global::System.Data.DataColumn("ProductSubfamilyCode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnProductSubfamilyCode);
+                this.columnWeightInGrams = new global::System.Data.DataColumn("WeightInGrams", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnWeightInGrams);
+                this.columnPhoto = new global::System.Data.DataColumn("Photo", typeof(byte[]), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnPhoto);
+                this.columnIsInventoriable = new global::System.Data.DataColumn("IsInventoriable", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsInventoriable);
+                this.columnIsDiscountEnabled = new global::System.Data.DataColumn("IsDiscountEnabled", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnIsDiscountEnabled);
+                this.columnMedicalDevice = new global::System.Data.DataColumn("MedicalDevice", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnMedicalDevice);
+                this.columnAllowSendToHealthInsuranceCard = new global::System.Data.DataColumn("AllowSendToHealthInsuranceCard", typeof(bool), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnAllowSendToHealthInsuranceCard);
+                this.columnVoucherGeneratorId = new global::System.Data.DataColumn("VoucherGeneratorId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVoucherGeneratorId);
             }
 
             public ProductSellingInfoRow NewProductSellingInfoRow() {
@@ -2320,6 +2584,30 @@ namespace NorvoVik.DataSources {
 
             private global::System.Data.DataColumn columnRowIndex;
 
+            private global::System.Data.DataColumn columnReceiptId;
+
+            private global::System.Data.DataColumn columnStyleId;
+
+            private global::System.Data.DataColumn columnBarcode;
+
+            private global::System.Data.DataColumn columnQuantity;
+
+            private global::System.Data.DataColumn columnGrossPrice;
+
+            private global::System.Data.DataColumn columnOriginalProductPrice;
+
+            private global::System.Data.DataColumn columnTotalDiscountValue;
+
+            private global::System.Data.DataColumn columnNetRowValueVatIncluded;
+
+            private global::System.Data.DataColumn columnVatId;
+
+            private global::System.Data.DataColumn columnVatRate;
+
+            private global::System.Data.DataColumn columnParentOrderDetailId;
+
+            private global::System.Data.DataColumn columnOriginalReceiptId;
+
             public WorkReceiptRowsDataTable() {
                 this.TableName = "WorkReceiptRows";
                 this.BeginInit();
@@ -2360,6 +2648,78 @@ namespace NorvoVik.DataSources {
                 }
             }
 
+            public global::System.Data.DataColumn ReceiptIdColumn {
+                get {
+                    return this.columnReceiptId;
+                }
+            }
+
+            public global::System.Data.DataColumn StyleIdColumn {
+                get {
+                    return this.columnStyleId;
+                }
+            }
+
+            public global::System.Data.DataColumn BarcodeColumn {
+                get {
+                    return this.columnBarcode;
+                }
+            }
+
+            public global::System.Data.DataColumn QuantityColumn {
+                get {
+                    return this.columnQuantity;
+                }
+            }
+
+            public global::System.Data.DataColumn GrossPriceColumn {
+                get {
+                    return this.columnGrossPrice;
+                }
+            }
+
+            public global::System.Data.DataColumn OriginalProductPriceColumn {
+                get {
+                    return this.columnOriginalProductPrice;
+                }
+            }
+
+            public global::System.Data.DataColumn TotalDiscountValueColumn {
+                get {
+                    return this.columnTotalDiscountValue;
+                }
+            }
+
+            public global::System.Data.DataColumn NetRowValueVatIncludedColumn {
+                get {
+                    return this.columnNetRowValueVatIncluded;
+                }
+            }
+
+            public global::System.Data.DataColumn VatIdColumn {
+                get {
+                    return this.columnVatId;
+                }
+            }
+
+            public global::System.Data.DataColumn VatRateColumn {
+                get {
+                    return this.columnVatRate;
+                }
+            }
+
+            public global::System.Data.DataColumn ParentOrderDetailIdColumn {
+                get {
+                    return this.columnParentOrderDetailId;
+                }
+            }
+
+            public global::System.Data.DataColumn OriginalReceiptIdColumn {
+                get {
+                    return this.columnOriginalReceiptId;
+                }
+            }
+
             [global::System.ComponentModel.Browsable(false)]
             public int Count {
                 get {
@@ -2387,6 +2747,18 @@ namespace NorvoVik.DataSources {
                 this.columnStoreId = base.Columns["StoreId"];
                 this.columnCashRegister = base.Columns["CashRegister"];
                 this.columnRowIndex = base.Columns["RowIndex"];
+                this.columnReceiptId = base.Columns["ReceiptId"];
+                this.columnStyleId = base.Columns["StyleId"];
+                this.columnBarcode = base.Columns["Barcode"];
+                this.columnQuantity = base.Columns["Quantity"];
+                this.columnGrossPrice = base.Columns["GrossPrice"];
+                this.columnOriginalProductPrice = base.Columns["OriginalProductPrice"];
+                this.columnTotalDiscountValue = base.Columns["TotalDiscountValue"];
+                this.columnNetRowValueVatIncluded = base.Columns["NetRowValueVatIncluded"];
+                this.columnVatId = base.Columns["VatId"];
+                this.columnVatRate = base.Columns["VatRate"];
+                this.columnParentOrderDetailId = base.Columns["ParentOrderDetailId"];
+                this.columnOriginalReceiptId = base.Columns["OriginalReceiptId"];
             }
 
             private void InitClass() {
@@ -2396,6 +2768,30 @@ namespace NorvoVik.DataSources {
                 base.Columns.Add(this.columnCashRegister);
                 this.columnRowIndex = new global::System.Data.DataColumn("RowIndex", typeof(short), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnRowIndex);
+                this.columnReceiptId = new global::System.Data.DataColumn("ReceiptId", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnReceiptId);
+                this.columnStyleId = new global::System.Data.DataColumn("StyleId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStyleId);
+                this.columnBarcode = new global::System.Data.DataColumn("Barcode", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnBarcode);
+                this.columnQuantity = new global::System.Data.DataColumn("Quantity", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnQuantity);
+                this.columnGrossPrice = new global::System.Data.DataColumn("GrossPrice", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnGrossPrice);
+                this.columnOriginalProductPrice = new global::System.Data.DataColumn("OriginalProductPrice", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOriginalProductPrice);
+                this.columnTotalDiscountValue = new global::System.Data.DataColumn("TotalDiscountValue", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnTotalDiscountValue);
+                this.columnNetRowValueVatIncluded = new global::System.Data.DataColumn("NetRowValueVatIncluded", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNetRowValueVatIncluded);
+                this.columnVatId = new global::System.Data.DataColumn("VatId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVatId);
+                this.columnVatRate = new global::System.Data.DataColumn("VatRate", typeof(decimal), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnVatRate);
+                this.columnParentOrderDetailId = new global::System.Data.DataColumn("ParentOrderDetailId", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnParentOrderDetailId);
+                this.columnOriginalReceiptId = new global::System.Data.DataColumn("OriginalReceiptId", typeof(global::System.Guid), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnOriginalReceiptId);
             }
 
             public WorkReceiptRowsRow NewWorkReceiptRowsRow() {
@@ -4580,6 +4976,61 @@ namespace NorvoVik.DataSources {
                     this[this.tableWorkReceiptRowsDiscounts.RowIndexColumn] = value;
                 }
             }
+            public global::System.Guid ReceiptId {
+                get {
+                    try {
+                        return ((global::System.Guid)(this[this.tableWorkReceiptRowsDiscounts.ReceiptIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ReceiptId\' in table \'WorkReceiptRowsDiscounts\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRowsDiscounts.ReceiptIdColumn] = value;
+                }
+            }
+
+            public int DiscountCauseId {
+                get {
+                    try {
+                        return ((int)(this[this.tableWorkReceiptRowsDiscounts.DiscountCauseIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DiscountCauseId\' in table \'WorkReceiptRowsDiscounts\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRowsDiscounts.DiscountCauseIdColumn] = value;
+                }
+            }
+
+            public int PromotionId {
+                get {
+                    try {
+                        return ((int)(this[this.tableWorkReceiptRowsDiscounts.PromotionIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'PromotionId\' in table \'WorkReceiptRowsDiscounts\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRowsDiscounts.PromotionIdColumn] = value;
+                }
+            }
+
+            public decimal DiscountValue {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRowsDiscounts.DiscountValueColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DiscountValue\' in table \'WorkReceiptRowsDiscounts\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRowsDiscounts.DiscountValueColumn] = value;
+                }
+            }
         }
 
         /// <summary>
@@ -4844,6 +5295,345 @@ namespace NorvoVik.DataSources {
 
             public void SetHasLotNumberNull() {
                 this[this.tableProductSellingInfo.HasLotNumberColumn] = global::System.Convert.DBNull;
+            }
+            public int StyleId {
+                get {
+                    try {
+                        return ((int)(this[this.tableProductSellingInfo.StyleIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'StyleId\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.StyleIdColumn] = value;
+                }
+            }
+
+            public string Barcode {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.BarcodeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Barcode\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.BarcodeColumn] = value;
+                }
+            }
+
+            public string ProductCode {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.ProductCodeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ProductCode\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.ProductCodeColumn] = value;
+                }
+            }
+
+            public bool IsProductCodeNull() {
+                return this.IsNull(this.tableProductSellingInfo.ProductCodeColumn);
+            }
+
+            public string Description {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.DescriptionColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Description\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.DescriptionColumn] = value;
+                }
+            }
+
+            public bool IsDescriptionNull() {
+                return this.IsNull(this.tableProductSellingInfo.DescriptionColumn);
+            }
+
+            public decimal Price {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableProductSellingInfo.PriceColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Price\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.PriceColumn] = value;
+                }
+            }
+
+            public bool IsPriceNull() {
+                return this.IsNull(this.tableProductSellingInfo.PriceColumn);
+            }
+
+            public int VatId {
+                get {
+                    try {
+                        return ((int)(this[this.tableProductSellingInfo.VatIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'VatId\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.VatIdColumn] = value;
+                }
+            }
+
+            public decimal VatRate {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableProductSellingInfo.VatRateColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'VatRate\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.VatRateColumn] = value;
+                }
+            }
+
+            public short FiscalPrinterDepartment {
+                get {
+                    try {
+                        return ((short)(this[this.tableProductSellingInfo.FiscalPrinterDepartmentColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'FiscalPrinterDepartment\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.FiscalPrinterDepartmentColumn] = value;
+                }
+            }
+
+            public string UnitOfMeasure {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.UnitOfMeasureColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'UnitOfMeasure\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.UnitOfMeasureColumn] = value;
+                }
+            }
+
+            public bool IsUnitOfMeasureNull() {
+                return this.IsNull(this.tableProductSellingInfo.UnitOfMeasureColumn);
+            }
+
+            public string UnitOfMeasureCode {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.UnitOfMeasureCodeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'UnitOfMeasureCode\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.UnitOfMeasureCodeColumn] = value;
+                }
+            }
+
+            public bool IsUnitOfMeasureCodeNull() {
+                return this.IsNull(this.tableProductSellingInfo.UnitOfMeasureCodeColumn);
+            }
+
+            public int DecimalPlaces {
+                get {
+                    try {
+                        return ((int)(this[this.tableProductSellingInfo.DecimalPlacesColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'DecimalPlaces\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.DecimalPlacesColumn] = value;
+                }
+            }
+
+            public bool IsDecimalPlacesNull() {
+                return this.IsNull(this.tableProductSellingInfo.DecimalPlacesColumn);
+            }
+
+            public string ProductFamilyName {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.ProductFamilyNameColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ProductFamilyName\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.ProductFamilyNameColumn] = value;
+                }
+            }
+
+            public bool IsProductFamilyNameNull() {
+                return this.IsNull(this.tableProductSellingInfo.ProductFamilyNameColumn);
+            }
+
+            public string ProductSubfamilyCode {
+                get {
+                    try {
+                        return ((string)(this[this.tableProductSellingInfo.ProductSubfamilyCodeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ProductSubfamilyCode\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.ProductSubfamilyCodeColumn] = value;
+                }
+            }
+
+            public bool IsProductSubfamilyCodeNull() {
+                return this.IsNull(this.tableProductSellingInfo.ProductSubfamilyCodeColumn);
+            }
+
+            public decimal WeightInGrams {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableProductSellingInfo.WeightInGramsColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'WeightInGrams\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.WeightInGramsColumn] = value;
+                }
+            }
+
+            public bool IsWeightInGramsNull() {
+                return this.IsNull(this.tableProductSellingInfo.WeightInGramsColumn);
+            }
+
+            public byte[] Photo {
+                get {
+                    try {
+                        return ((byte[])(this[this.tableProductSellingInfo.PhotoColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Photo\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.PhotoColumn] = value;
+                }
+            }
+
+            public bool IsPhotoNull() {
+                return this.IsNull(this.tableProductSellingInfo.PhotoColumn);
+            }
+
+            public bool IsInventoriable {
+                get {
+                    try {
+                        return ((bool)(this[this.tableProductSellingInfo.IsInventoriableColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsInventoriable\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.IsInventoriableColumn] = value;
+                }
+            }
+
+            public bool IsIsInventoriableNull() {
+                return this.IsNull(this.tableProductSellingInfo.IsInventoriableColumn);
+            }
+
+            public bool IsDiscountEnabled {
+                get {
+                    try {
+                        return ((bool)(this[this.tableProductSellingInfo.IsDiscountEnabledColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'IsDiscountEnabled\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.IsDiscountEnabledColumn] = value;
+                }
+            }
+
+            public bool IsIsDiscountEnabledNull() {
+                return this.IsNull(this.tableProductSellingInfo.IsDiscountEnabledColumn);
+            }
+
+            public bool MedicalDevice {
+                get {
+                    try {
+                        return ((bool)(this[this.tableProductSellingInfo.MedicalDeviceColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'MedicalDevice\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.MedicalDeviceColumn] = value;
+                }
+            }
+
+            public bool IsMedicalDeviceNull() {
+                return this.IsNull(this.tableProductSellingInfo.MedicalDeviceColumn);
+            }
+
+            public bool AllowSendToHealthInsuranceCard {
+                get {
+                    try {
+                        return ((bool)(this[this.tableProductSellingInfo.AllowSendToHealthInsuranceCardColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'AllowSendToHealthInsuranceCard\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.AllowSendToHealthInsuranceCardColumn] = value;
+                }
+            }
+
+            public bool IsAllowSendToHealthInsuranceCardNull() {
+                return this.IsNull(this.tableProductSellingInfo.AllowSendToHealthInsuranceCardColumn);
+            }
+
+            public int VoucherGeneratorId {
+                get {
+                    try {
+                        return ((int)(this[this.tableProductSellingInfo.VoucherGeneratorIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'VoucherGeneratorId\' in table \'ProductSellingInfo\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableProductSellingInfo.VoucherGeneratorIdColumn] = value;
+                }
+            }
+
+            public bool IsVoucherGeneratorIdNull() {
+                return this.IsNull(this.tableProductSellingInfo.VoucherGeneratorIdColumn);
             }
         }
 
@@ -5782,6 +6572,173 @@ namespace NorvoVik.DataSources {
                 }
                 set {
                     this[this.tableWorkReceiptRows.RowIndexColumn] = value;
+                }
+            }
+            public global::System.Guid ReceiptId {
+                get {
+                    try {
+                        return ((global::System.Guid)(this[this.tableWorkReceiptRows.ReceiptIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ReceiptId\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.ReceiptIdColumn] = value;
+                }
+            }
+
+            public int StyleId {
+                get {
+                    try {
+                        return ((int)(this[this.tableWorkReceiptRows.StyleIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'StyleId\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.StyleIdColumn] = value;
+                }
+            }
+
+            public string Barcode {
+                get {
+                    try {
+                        return ((string)(this[this.tableWorkReceiptRows.BarcodeColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Barcode\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.BarcodeColumn] = value;
+                }
+            }
+
+            public decimal Quantity {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRows.QuantityColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'Quantity\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.QuantityColumn] = value;
+                }
+            }
+
+            public decimal GrossPrice {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRows.GrossPriceColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'GrossPrice\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.GrossPriceColumn] = value;
+                }
+            }
+
+            public decimal OriginalProductPrice {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRows.OriginalProductPriceColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OriginalProductPrice\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.OriginalProductPriceColumn] = value;
+                }
+            }
+
+            public decimal TotalDiscountValue {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRows.TotalDiscountValueColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'TotalDiscountValue\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.TotalDiscountValueColumn] = value;
+                }
+            }
+
+            public decimal NetRowValueVatIncluded {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRows.NetRowValueVatIncludedColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'NetRowValueVatIncluded\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.NetRowValueVatIncludedColumn] = value;
+                }
+            }
+
+            public int VatId {
+                get {
+                    try {
+                        return ((int)(this[this.tableWorkReceiptRows.VatIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'VatId\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.VatIdColumn] = value;
+                }
+            }
+
+            public decimal VatRate {
+                get {
+                    try {
+                        return ((decimal)(this[this.tableWorkReceiptRows.VatRateColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'VatRate\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.VatRateColumn] = value;
+                }
+            }
+
+            public global::System.Guid ParentOrderDetailId {
+                get {
+                    try {
+                        return ((global::System.Guid)(this[this.tableWorkReceiptRows.ParentOrderDetailIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'ParentOrderDetailId\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.ParentOrderDetailIdColumn] = value;
+                }
+            }
+
+            public global::System.Guid OriginalReceiptId {
+                get {
+                    try {
+                        return ((global::System.Guid)(this[this.tableWorkReceiptRows.OriginalReceiptIdColumn]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("The value for column \'OriginalReceiptId\' in table \'WorkReceiptRows\' is DBNull.", e);
+                    }
+                }
+                set {
+                    this[this.tableWorkReceiptRows.OriginalReceiptIdColumn] = value;
                 }
             }
         }
@@ -8836,6 +9793,26 @@ namespace NorvoVik.DataSources.MainPosDataSetTableAdapters {
             tableMapping.DataSetTable = "ProductSellingInfo";
             tableMapping.ColumnMappings.Add("ProductId", "ProductId");
             tableMapping.ColumnMappings.Add("HasLotNumber", "HasLotNumber");
+            tableMapping.ColumnMappings.Add("StyleId", "StyleId");
+            tableMapping.ColumnMappings.Add("Barcode", "Barcode");
+            tableMapping.ColumnMappings.Add("ProductCode", "ProductCode");
+            tableMapping.ColumnMappings.Add("Description", "Description");
+            tableMapping.ColumnMappings.Add("Price", "Price");
+            tableMapping.ColumnMappings.Add("VatId", "VatId");
+            tableMapping.ColumnMappings.Add("VatRate", "VatRate");
+            tableMapping.ColumnMappings.Add("FiscalPrinterDepartment", "FiscalPrinterDepartment");
+            tableMapping.ColumnMappings.Add("UnitOfMeasure", "UnitOfMeasure");
+            tableMapping.ColumnMappings.Add("UnitOfMeasureCode", "UnitOfMeasureCode");
+            tableMapping.ColumnMappings.Add("DecimalPlaces", "DecimalPlaces");
+            tableMapping.ColumnMappings.Add("ProductFamilyName", "ProductFamilyName");
+            tableMapping.ColumnMappings.Add("ProductSubfamilyCode", "ProductSubfamilyCode");
+            tableMapping.ColumnMappings.Add("WeightInGrams", "WeightInGrams");
+            tableMapping.ColumnMappings.Add("Photo", "Photo");
+            tableMapping.ColumnMappings.Add("IsInventoriable", "IsInventoriable");
+            tableMapping.ColumnMappings.Add("IsDiscountEnabled", "IsDiscountEnabled");
+            tableMapping.ColumnMappings.Add("MedicalDevice", "MedicalDevice");
+            tableMapping.ColumnMappings.Add("AllowSendToHealthInsuranceCard", "AllowSendToHealthInsuranceCard");
+            tableMapping.ColumnMappings.Add("VoucherGeneratorId", "VoucherGeneratorId");
             this._adapter.TableMappings.Add(tableMapping);
         }
 
@@ -8845,7 +9822,34 @@ namespace NorvoVik.DataSources.MainPosDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[0];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "dbo.POSGetProductSellingInfo";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.StoredProcedure;
+            this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StoreId", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@Barcode", global::System.Data.SqlDbType.NVarChar, 50, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Select, true)]
+        public virtual global::NorvoVik.DataSources.MainPosDataSet.ProductSellingInfoDataTable GetData(global::System.Nullable<int> StoreId, string Barcode) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((StoreId.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(StoreId.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
+            }
+            if ((Barcode == null)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((string)(Barcode));
+            }
+            global::NorvoVik.DataSources.MainPosDataSet.ProductSellingInfoDataTable dataTable = new global::NorvoVik.DataSources.MainPosDataSet.ProductSellingInfoDataTable();
+            this.Adapter.Fill(dataTable);
+            return dataTable;
         }
     }
 
@@ -9006,7 +10010,36 @@ namespace NorvoVik.DataSources.MainPosDataSetTableAdapters {
         }
 
         private void InitCommandCollection() {
-            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[0];
+            this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
+            this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
+            this._commandCollection[0].Connection = this.Connection;
+            this._commandCollection[0].CommandText = "dbo.POSLoadActivePromotions";
+            this._commandCollection[0].CommandType = global::System.Data.CommandType.StoredProcedure;
+            this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StoreId", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+            this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CashRegister", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
+        }
+
+        [global::System.ComponentModel.Design.HelpKeywordAttribute("vs.data.TableAdapter")]
+        [global::System.ComponentModel.DataObjectMethodAttribute(global::System.ComponentModel.DataObjectMethodType.Fill, true)]
+        public virtual int Fill(global::NorvoVik.DataSources.MainPosDataSet.PromotionsDataTable dataTable, global::System.Nullable<int> StoreId, global::System.Nullable<int> CashRegister) {
+            this.Adapter.SelectCommand = this.CommandCollection[0];
+            if ((StoreId.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[0].Value = ((int)(StoreId.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[0].Value = global::System.DBNull.Value;
+            }
+            if ((CashRegister.HasValue == true)) {
+                this.Adapter.SelectCommand.Parameters[1].Value = ((int)(CashRegister.Value));
+            }
+            else {
+                this.Adapter.SelectCommand.Parameters[1].Value = global::System.DBNull.Value;
+            }
+            if ((this.ClearBeforeFill == true)) {
+                dataTable.Clear();
+            }
+            int returnValue = this.Adapter.Fill(dataTable);
+            return returnValue;
         }
     }
 

@@ -117,7 +117,31 @@ CREATE TABLE IF NOT EXISTS Promotions (
     Name NVARCHAR(500) NOT NULL,
     StartDate DATETIME NULL,
     EndDate DATETIME NULL,
-    IsEnabled BIT NOT NULL DEFAULT 1
+    IsEnabled BIT NOT NULL DEFAULT 1,
+    -- What the promotion does (EffectCategory, the PROMO_ codes of MainPosForm: PDV value off each
+    -- unit, PD% fraction off, PPC price cut, PNP new price, NxM take N pay M, RDV/RD% off the
+    -- receipt from TriggerValueStep1 on, PM a message), its value (EffectValueStep1), and how it
+    -- runs: on every product (ContainsAllProducts) or those of PromotionDetails, alone on a row
+    -- (IsExclusive), by PriorityIndex, on the enabled weekdays (1 Monday .. 7 Sunday).
+    PromotionTypeId INT NOT NULL DEFAULT 1,
+    EffectCategory NVARCHAR(10) NULL,
+    TriggerValueStep1 DECIMAL(19,4) NULL,
+    EffectValueStep1 DECIMAL(19,4) NULL,
+    NxMTotalProductQty TINYINT NULL,
+    NxMPromoProductQty TINYINT NULL,
+    ContainsAllProducts BIT NOT NULL DEFAULT 0,
+    IsExclusive BIT NOT NULL DEFAULT 0,
+    PriorityIndex INT NOT NULL DEFAULT 0,
+    ColorName NVARCHAR(50) NULL,
+    PromoMessage NVARCHAR(500) NULL,
+    WeekDay1Enabled BIT NOT NULL DEFAULT 1,
+    WeekDay2Enabled BIT NOT NULL DEFAULT 1,
+    WeekDay3Enabled BIT NOT NULL DEFAULT 1,
+    WeekDay4Enabled BIT NOT NULL DEFAULT 1,
+    WeekDay5Enabled BIT NOT NULL DEFAULT 1,
+    WeekDay6Enabled BIT NOT NULL DEFAULT 1,
+    WeekDay7Enabled BIT NOT NULL DEFAULT 1,
+    IssueVoucherForTotalDiscountValue BIT NOT NULL DEFAULT 0
 );
 
 CREATE TABLE IF NOT EXISTS PromotionDetails (
