@@ -39,6 +39,8 @@ namespace NorvoVik
         {
             if (!TryLogin(textEditUser.Text, textEditPassword.Text))
                 return;
+            if (startPos)
+                StartForm = PosApp.MainPosForm = new MainPosForm();
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
