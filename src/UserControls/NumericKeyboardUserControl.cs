@@ -7,14 +7,16 @@ namespace NorvoVik.UserControls
 {
     /// <summary>
     /// The numeric keypad the screens share (PosApp.NumericKeyboard): its keys type into the editor
-    /// given to SetParameters, or else into the main window's keyboard display. A key that would
-    /// take the value past the limit of KeyboardInputParams is ignored.
+    /// given to SetParameters, or else into the main window's keyboard display; the first key after
+    /// SetParameters types over the initial value. A key that would take the value past the limit
+    /// of KeyboardInputParams is ignored.
     /// </summary>
     public class NumericKeyboardUserControl : BaseUserControl
     {
         private readonly LabelControl labelControlMsg;
         private KeyboardInputParams parameters;
         private TextEdit target;
+        private bool typeOver;
 
         public NumericKeyboardUserControl()
         {
@@ -65,6 +67,7 @@ namespace NorvoVik.UserControls
             if (KeyboardDisplayUserControl != null)
                 KeyboardDisplayUserControl.Message.Text = parameters.Message;
             Value = parameters.InitialValue;
+            typeOver = true;
         }
 
         public void FocusInputValueTextBox()
@@ -78,7 +81,8 @@ namespace NorvoVik.UserControls
             TextEdit input = Input;
             if (input == null)
                 return;
-            string text = input.Text ?? "";
+            string text = typeOver ? "" : input.Text ?? "";
+            typeOver = false;
             if (key == "\b")
                 text = text.Length > 0 ? text.Substring(0, text.Length - 1) : "";
             else if (key == "-")

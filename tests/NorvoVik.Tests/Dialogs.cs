@@ -42,6 +42,21 @@ namespace NorvoVik.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
+        /// <summary>Clicks a cell of a grid's table, as a tap on it does.</summary>
+        public static void CellClick(DataGridView table, int column, int row)
+        {
+            typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(table, new object[] { new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)) });
+        }
+
+        /// <summary>Types text into the box and presses Enter, as a barcode scanner does.</summary>
+        public static void Scan(TextBox box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+        }
+
         /// <summary>The text of a message box (Mono's message box keeps it in msgbox_text).</summary>
         public static string MessageText(Form box)
         {

@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using NorvoVik.UserControls;
+using Xunit;
+
+namespace NorvoVik.Tests
+{
+    /// <summary>
+    /// The main window as the start creates it after the login, at a new till of store 1 (its first
+    /// day: the opening float is asked), with the Epson printer of the device stand-ins connected.
+    /// </summary>
+    public class MainWindowTests : IDisposable
+    {
+        readonly byte Till = (byte)new Random().Next(10, 120);
+        readonly MessageBoxes boxes = new MessageBoxes();
+        readonly MainPosForm form;
+
+        public MainWindowTests()
+        {
+            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
+            TestDatabase.ScalarAt("INSERT IGNORE INTO CashRegisters (StoreId, CashRegister, Name) VALUES (1, @p0, 'Test till')", Till);
+            TestDatabase.ScalarAt("INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, CreateTime) SELECT 'IsPrinterConnected', 1, @p0, 'True', NOW() " +
+                "FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'IsPrinterConnected' AND StoreId = 1 AND CashRegister = @p0)", Till);
+            PosApp.StoreId = 1;
+            PosApp.CashRegister = Till;
+            PosApp.CloseFiscalPrinter();
+            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1"), UserCode = 1, UserName = "admin" };
+            form = PosApp.MainPosForm = new MainPosForm();
+            form.Show();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            boxes.Dispose();
+            PosApp.CloseFiscalPrinter();
+            PosApp.CashRegister = 1;
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
+
+        static void Click(Control parent, string text) =>
+            Dialogs.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text).PerformClick();
+
+        static string Journal() => File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR") ?? "/tmp/norvovik-run/devices", "journal.txt"));
+
+        [Fact]
+        public void ASaleOfTwoScannedProductsIsPaidInCashPrintedAndSaved()
+        {
+            // The opening float of the till's first start of the day.
+            OpenDayCashUserControl openDayCash = Dialogs.All(form).OfType<OpenDayCashUserControl>().First();
+            Assert.True(openDayCash.Visible);
+            Click(openDayCash, Properties.Resources.GeneralOk);
+            Assert.True(PosApp.ExistsOpenDayCash());
+
+            TextBox barcode = Find<TextBox>(form, "tbBarcode");
+            Dialogs.Scan(barcode, "8001000000016");
+            Dialogs.Scan(barcode, "8001000000047");
+            Assert.Equal(2, form.mainPosDataSet.TicketRows.Count);
+            decimal total = form.mainPosDataSet.TicketRows.Sum(r => r.NetRowValue);
+            Assert.Equal(69.80m, total);
+
+            int printed = Journal().Length;
+            Click(form.mainMenuUserControl1, Properties.Resources.MainMenuPayment);
+            NewPaymentUserControl payment = Dialogs.All(form).OfType<NewPaymentUserControl>().First();
+            Click(payment, "Cash");
+            Click(payment, Properties.Resources.GeneralOk);
+
+            Assert.Empty(form.mainPosDataSet.TicketRows);
+            Guid receiptId = (Guid)TestDatabase.ScalarAt("SELECT ReceiptId FROM Receipts WHERE StoreId = 1 AND CashRegister = @p0 ORDER BY CreateTime DESC LIMIT 1", Till);
+            Assert.Equal(total, Convert.ToDecimal(TestDatabase.ScalarAt("SELECT TotalAmount FROM Receipts WHERE ReceiptId = @p0", receiptId)));
+            Assert.Equal(2, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM ReceiptRows WHERE ReceiptId = @p0", receiptId)));
+            Assert.Equal(total, Convert.ToDecimal(TestDatabase.ScalarAt("SELECT SUM(Amount) FROM ReceiptPayments WHERE ReceiptId = @p0", receiptId)));
+            string receipt = Journal().Substring(printed);
+            Assert.Contains("ITEM", receipt);
+            Assert.Contains("PAYMENT", receipt);
+            Assert.Contains("TOTAL\t69.80", receipt);
+            Assert.Empty(boxes.Shown);
+        }
+
+        /// <summary>Past the opening float, with one scanned product in the ticket.</summary>
+        void StartSale()
+        {
+            Click(Dialogs.All(form).OfType<OpenDayCashUserControl>().First(), Properties.Resources.GeneralOk);
+            Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), "8001000000016");
+        }
+
+        SimpleButton Back() => (SimpleButton)Find<Control>(form, "panelBackAndMsg").Controls["sbBack"];
+
+        [Fact]
+        public void BackGoesToThePreviousScreenAndThenToTheFirst()
+        {
+            StartSale();
+            Control screens = Find<Control>(form, "panelUserControls");
+            Assert.False(screens.Visible);
+            form.ActionMenuButtonPressed(ButtonActions.ChangeVat);
+            form.ActionMenuButtonPressed(ButtonActions.ChangeRowDiscount);
+            Assert.True(Dialogs.All(screens).OfType<DiscountCausesUserControl>().Single().Visible);
+
+            Back().PerformClick();
+            Assert.True(Dialogs.All(screens).OfType<ChangeVatUserControl>().Single().Visible);
+            Back().PerformClick();
+            Assert.False(screens.Visible);
+            Assert.Empty(boxes.Shown);
+        }
+
+        [Fact]
+        public void TheQuantityIsChangedOnlyWithThePermission()
+        {
+            StartSale();
+            DataGridView table = Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Single();
+            int quantity = table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == Properties.Resources.GeneralQtyAbbreviation).Index;
+            TestDatabase.ScalarAt("DELETE FROM UserPermissions WHERE UserId = @p0 AND Permission = 'allowModifyQuantity'", PosApp.User.UserId);
+            Dialogs.CellClick(table, quantity, 0);
+            Assert.NotEqual(ButtonActions.ChangeQuantity, form.currentSelectedAction);
+
+            TestDatabase.ScalarAt("INSERT INTO UserPermissions (UserId, Permission) VALUES (@p0, 'allowModifyQuantity')", PosApp.User.UserId);
+            Dialogs.CellClick(table, quantity, 0);
+            Find<SimpleButton>(PosApp.NumericKeyboard, "button3").PerformClick();
+            Find<SimpleButton>(form.acceptCancelUserControl1, "sbAccept").PerformClick();
+            Assert.Equal(3m, form.mainPosDataSet.TicketRows[0].Quantity);
+            Assert.Empty(boxes.Shown);
+        }
+    }
+}
