@@ -226,6 +226,9 @@ namespace NorvoVik
                         ShowUserControl(MoneyMovementsUserControl);
                         break;
                     default:
+                        // The other actions of the menu, by area (MainPosForm.Actions*.cs).
+                        if (!DispatchReturnAndSalesAction(action) && !DispatchCashAction(action))
+                            DispatchClientAndProductAction(action);
                         break;
                 }
             }
