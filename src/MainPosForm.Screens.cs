@@ -801,13 +801,18 @@ namespace NorvoVik
             try
             {
                 if (currentSelectedAction != ButtonActions.ReturnProduct)
+                {
+                    PrintReceiptCopy(e);
                     return;
+                }
                 DataRow receipt = PosApp.GetReceipt(e.ReceiptId.ToString());
                 if (receipt == null || receipt["ReceiptBarcode"] == DBNull.Value)
                 {
                     Messages.ShowMessageExclamation(Resources.MainPosFormBarcodeNotValid);
                     return;
                 }
+                if (receipt["ZReportNumber"] == DBNull.Value && !AskReferenceReceipt())
+                    return;
                 ProcessReceiptBarcode((string)receipt["ReceiptBarcode"]);
                 List<MainPosDataSet.TicketRowsRow> returnedRows = mainPosDataSet.TicketRows.Where(r => r.RowState != DataRowState.Deleted
                     && r.RowTypeId == (int)TicketRowTypeId.ProductReturn && r.IsReturnProductReasonIdNull()).ToList();

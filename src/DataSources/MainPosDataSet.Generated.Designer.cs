@@ -9007,7 +9007,8 @@ namespace NorvoVik.DataSources.MainPosDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT R.ReturnProductReasonId, R.Name, R.Type FROM ReturnProductReasons R WHERE R.LanguageCode = @LanguageCode AND (R.StoreId IS NULL OR R.StoreId = @StoreId) ORDER BY R.Name";
+            // The invariant culture (IV: a system without a language) reads the reasons in English, the language of the resources.
+            this._commandCollection[0].CommandText = "SELECT R.ReturnProductReasonId, R.Name, R.Type FROM ReturnProductReasons R WHERE R.LanguageCode = CASE @LanguageCode WHEN 'IV' THEN 'EN' ELSE @LanguageCode END AND (R.StoreId IS NULL OR R.StoreId = @StoreId) ORDER BY R.Name";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StoreId", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@LanguageCode", global::System.Data.SqlDbType.NVarChar, 2147483647, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
