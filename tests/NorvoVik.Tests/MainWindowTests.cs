@@ -14,7 +14,7 @@ namespace NorvoVik.Tests
     /// </summary>
     public class MainWindowTests : IDisposable
     {
-        readonly byte Till = (byte)new Random().Next(10, 120);
+        readonly byte Till = (byte)new Random().Next(10, 100);
         readonly MessageBoxes boxes = new MessageBoxes();
         readonly MainPosForm form;
 
