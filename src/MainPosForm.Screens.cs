@@ -936,8 +936,16 @@ namespace NorvoVik
                 }
                 if (currentSelectedAction == ButtonActions.ActionReserve)
                 {
+                    // The reservation is made for the sale's client.
+                    ProcessContact(chosenContact);
                     ReserveProductUserControl.SetParameters(chosenContact);
                     ShowUserControl(ReserveProductUserControl);
+                    return;
+                }
+                if (currentSelectedAction == ButtonActions.SelectInvoiceContact)
+                {
+                    InvoiceContactUserControl.SetParameters(chosenContact);
+                    ShowUserControl(InvoiceContactUserControl);
                     return;
                 }
                 ProcessContact(chosenContact);

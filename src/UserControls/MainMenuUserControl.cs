@@ -27,7 +27,7 @@ namespace NorvoVik.UserControls
             [ButtonActions.DiscountSubmenu] = new[] { ButtonActions.ChangeRowDiscount, ButtonActions.ChangeRowPrice, ButtonActions.TicketDiscount,
                 ButtonActions.TicketPrice, ButtonActions.FidelityPoints },
             [ButtonActions.ClientSubmenu] = new[] { ButtonActions.SearchClient, ButtonActions.SelectInvoiceContact, ButtonActions.SelectTaxFreeInvoiceContact,
-                ButtonActions.ScanPaybackCard, ButtonActions.ActionScanClientOrder, ButtonActions.ActionOpenOrder, ButtonActions.ActionViewReservations },
+                ButtonActions.ScanPaybackCard, ButtonActions.ActionScanClientOrder, ButtonActions.ActionViewReservations },
             [ButtonActions.SalesSubmenu] = new[] { ButtonActions.ViewSalesPerReceipt, ButtonActions.ViewDailySalesPerProduct,
                 ButtonActions.ActionReprintOldReceipt, ButtonActions.ActionCourtesyReceipt },
             [ButtonActions.UtilityActions] = new[] { ButtonActions.ActionOpenCashDrawer, ButtonActions.ActionStoreExpenses,
@@ -91,7 +91,6 @@ namespace NorvoVik.UserControls
                 case ButtonActions.SelectTaxFreeInvoiceContact: return Resources.MainMenuUserControlTaxFree;
                 case ButtonActions.ScanPaybackCard: return Resources.MainMenuUserControlPayback;
                 case ButtonActions.ActionScanClientOrder: return Resources.MainMenuUserControlClientOrder;
-                case ButtonActions.ActionOpenOrder: return Resources.MainMenuUserControlOrdersList;
                 case ButtonActions.ActionViewReservations: return Resources.MainMenuOrderList;
                 case ButtonActions.ViewSalesPerReceipt: return Resources.MainMenuViewSalesReceipt;
                 case ButtonActions.ViewDailySalesPerProduct: return Resources.MainMenuViewDailySales;

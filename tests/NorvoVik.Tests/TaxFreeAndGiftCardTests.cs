@@ -71,7 +71,7 @@ namespace NorvoVik.Tests
         }
 
         /// <summary>Does what the browser does: the first page loaded, the issuing page posted, its events sent to the form.</summary>
-        static void PlayPage(Form form)
+        internal static void PlayPage(Form form)
         {
             GlobalBlueForm globalBlueForm = (GlobalBlueForm)form;
             globalBlueForm.InitialDocumentLoadCompleted(null, new WebBrowserDocumentCompletedEventArgs(new Uri(PosApp.globalBlueClient.WebUrl)));
