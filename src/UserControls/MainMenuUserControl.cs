@@ -31,7 +31,7 @@ namespace NorvoVik.UserControls
             [ButtonActions.SalesSubmenu] = new[] { ButtonActions.ViewSalesPerReceipt, ButtonActions.ViewDailySalesPerProduct,
                 ButtonActions.ActionReprintOldReceipt, ButtonActions.ActionCourtesyReceipt },
             [ButtonActions.UtilityActions] = new[] { ButtonActions.ActionOpenCashDrawer, ButtonActions.ActionStoreExpenses,
-                ButtonActions.ModifyVoucherSettings, ButtonActions.ChangeVoucherToMoney },
+                ButtonActions.ModifyVoucherSettings },
             [ButtonActions.FinanceActions] = new[] { ButtonActions.ActionCashIn, ButtonActions.ActionCashOut, ButtonActions.CreateManualMoneyMovement,
                 ButtonActions.ActionBankDeposit, ButtonActions.OperatorClosure, ButtonActions.ActionPrintJournal, ButtonActions.ActionCloseDay },
         };
@@ -99,7 +99,6 @@ namespace NorvoVik.UserControls
                 case ButtonActions.ActionOpenCashDrawer: return Resources.GeneralOpenDrawer;
                 case ButtonActions.ActionStoreExpenses: return Resources.SubMenuOtherActionsStoreExpenses;
                 case ButtonActions.ModifyVoucherSettings: return Resources.VoucherSettingsFormText;
-                case ButtonActions.ChangeVoucherToMoney: return Resources.GeneralChangeVoucherToMoney;
                 case ButtonActions.ActionCashIn: return Resources.MainMenuUserControlCashPayment;
                 case ButtonActions.ActionCashOut: return Resources.MainMenuUserControlCashWithdrawal;
                 case ButtonActions.CreateManualMoneyMovement: return Resources.GeneralMoneyMovements;

@@ -17,7 +17,8 @@ namespace NorvoVik.Tests
     /// </summary>
     public class ClientActionsTests : IDisposable
     {
-        readonly byte Till = (byte)new Random().Next(10, 120);
+        // Tills above those of MainWindowTests, whose first start of the day it expects; a till used before is past its opening float.
+        readonly byte Till = (byte)new Random().Next(121, 128);
         readonly MessageBoxes boxes = new MessageBoxes();
         readonly MainPosForm form;
 
@@ -300,6 +301,18 @@ namespace NorvoVik.Tests
                 .Single(i => i.Text == Resources.MainPosForm_barButtonItemKeyboard_Caption);
             item.PerformClick();
             Assert.True(Application.OpenForms.OfType<QwertyKeyboardXtraForm>().Single().Visible);
+        }
+
+        [Fact]
+        public void ThePointsOfTheClientsCardAreShown()
+        {
+            Contact client = FidelityTests.NewContact();
+            FidelityTests.Register(client, 1, null).Dispose();
+            Scan(client.FidelityCard.FidelityCardCode);
+            Click(form.mainMenuUserControl1, Resources.MainMenuPriceDiscount);
+            Click(form.mainMenuUserControl1, Resources.GeneralPoints);
+            Assert.True(Screen<FidelityPointsUserControl>().Visible);
+            Assert.Empty(boxes.Shown);
         }
 
         [Fact]
