@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using BbcCore;
 using NorvoVik.Properties;
@@ -176,6 +177,26 @@ namespace NorvoVik
             catch (Exception ex)
             {
                 ErrorHandling.HandleException(ex);
+            }
+        }
+
+        /// <summary>
+        /// The printed gift cards sold (vouchers whose code the cashier typed, OP) are activated at
+        /// the gift card service for the value paid; a card that could not be is reported.
+        /// </summary>
+        private void TryActivateGiftCards()
+        {
+            foreach (Voucher giftCard in financialVouchersList.Where(v => v.VoucherAction == VoucherStates.Creation && v.CodeAssignmentMode == "OP"))
+            {
+                try
+                {
+                    new GiftCards.GiftCardClient().Activate(giftCard);
+                    LogHandling.LogMessageToDisk(string.Format("Gift card {0} activated: {1:N2}", giftCard.VoucherCode, giftCard.Amount));
+                }
+                catch (Exception ex)
+                {
+                    ErrorHandling.HandleException(ex, Resources.GiftCardActivatedError + " " + giftCard.VoucherCode);
+                }
             }
         }
 

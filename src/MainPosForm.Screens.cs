@@ -1027,6 +1027,7 @@ namespace NorvoVik
             }
             TryMarkOrderActionAsProcessed();
             TryUseReservation();
+            TryActivateGiftCards();
             TrySendNotification();
             if (e.RestValue > 0)
                 PosApp.ShowMessageOnDisplay(Resources.MainPosFormPrintTiketChange, e.RestValue);

@@ -229,17 +229,39 @@ namespace NorvoVik.Tests
             Assert.Equal(new[] { Resources.VoucherSettingsUnableToCheckTheCode }, boxes.Shown);
         }
 
-        [Fact]
-        public void AGiftCardIsChosenForItsSalesmanAndAnUnknownCardRefused()
+        /// <summary>The gift card screen of the salesman's sale, with the card's code and value typed.</summary>
+        VoucherSettingsUserControl GiftCard(string code, string value)
         {
             Click(form.mainMenuUserControl1, Resources.GeneralProducts);
             Click(form.mainMenuUserControl1, Resources.MainMenuGiftCard);
             Press(Screen<SalesmanUserControl>(), "sb1");
             Press(Screen<GiftCardSelectorUserControl>(), "sb30");
             VoucherSettingsUserControl card = Screen<VoucherSettingsUserControl>();
-            Type(card, "teVoucherCode", "2990" + new Random().Next(100000000, 999999999));
-            Type(card, "teVoucherValue", "50");
-            Press(card, "sbOk");
+            Type(card, "teVoucherCode", code);
+            Type(card, "teVoucherValue", value);
+            return card;
+        }
+
+        [Fact]
+        public void APrintedGiftCardSoldIsActivatedAtTheServiceForItsValue()
+        {
+            // A printed card, known to the store with no value yet.
+            string code = "2990" + new Random().Next(100000000, 999999999);
+            TestDatabase.ScalarAt("INSERT INTO Vouchers (VoucherCode, VoucherGeneratorId, Name, DiscountValue) VALUES (@p0, 30, 'Gift card', 0)", code);
+            Press(GiftCard(code, "50"), "sbOk");
+            Assert.Contains(code, form.mainPosDataSet.TicketRows.Single().Description);
+            form.ActionMenuButtonPressed(ButtonActions.Payment);
+            PayCash();
+
+            Assert.Empty(form.mainPosDataSet.TicketRows);
+            Assert.Equal(50m, new GiftCards.GiftCardClient().GetGiftCard(code).Amount);
+            Assert.Equal(new string[0], boxes.Shown);
+        }
+
+        [Fact]
+        public void AGiftCardTheStoreDoesNotKnowIsRefused()
+        {
+            Press(GiftCard("2990" + new Random().Next(100000000, 999999999), "50"), "sbOk");
             Assert.Equal(new[] { Resources.VoucherSettingsUnableToCheckTheCode }, boxes.Shown);
             Assert.Empty(form.mainPosDataSet.TicketRows);
         }
