@@ -941,8 +941,16 @@ namespace NorvoVik
                 }
                 if (currentSelectedAction == ButtonActions.ActionReserve)
                 {
+                    // The reservation is made for the sale's client.
+                    ProcessContact(chosenContact);
                     ReserveProductUserControl.SetParameters(chosenContact);
                     ShowUserControl(ReserveProductUserControl);
+                    return;
+                }
+                if (currentSelectedAction == ButtonActions.SelectInvoiceContact)
+                {
+                    InvoiceContactUserControl.SetParameters(chosenContact);
+                    ShowUserControl(InvoiceContactUserControl);
                     return;
                 }
                 ProcessContact(chosenContact);
@@ -1024,6 +1032,7 @@ namespace NorvoVik
             }
             TryMarkOrderActionAsProcessed();
             TryUseReservation();
+            TryActivateGiftCards();
             TrySendNotification();
             if (e.RestValue > 0)
                 PosApp.ShowMessageOnDisplay(Resources.MainPosFormPrintTiketChange, e.RestValue);

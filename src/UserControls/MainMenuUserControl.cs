@@ -27,11 +27,11 @@ namespace NorvoVik.UserControls
             [ButtonActions.DiscountSubmenu] = new[] { ButtonActions.ChangeRowDiscount, ButtonActions.ChangeRowPrice, ButtonActions.TicketDiscount,
                 ButtonActions.TicketPrice, ButtonActions.FidelityPoints },
             [ButtonActions.ClientSubmenu] = new[] { ButtonActions.SearchClient, ButtonActions.SelectInvoiceContact, ButtonActions.SelectTaxFreeInvoiceContact,
-                ButtonActions.ScanPaybackCard, ButtonActions.ActionScanClientOrder, ButtonActions.ActionOpenOrder, ButtonActions.ActionViewReservations },
+                ButtonActions.ScanPaybackCard, ButtonActions.ActionScanClientOrder, ButtonActions.ActionViewReservations },
             [ButtonActions.SalesSubmenu] = new[] { ButtonActions.ViewSalesPerReceipt, ButtonActions.ViewDailySalesPerProduct,
                 ButtonActions.ActionReprintOldReceipt, ButtonActions.ActionCourtesyReceipt },
             [ButtonActions.UtilityActions] = new[] { ButtonActions.ActionOpenCashDrawer, ButtonActions.ActionStoreExpenses,
-                ButtonActions.ModifyVoucherSettings, ButtonActions.ChangeVoucherToMoney },
+                ButtonActions.ModifyVoucherSettings },
             [ButtonActions.FinanceActions] = new[] { ButtonActions.ActionCashIn, ButtonActions.ActionCashOut, ButtonActions.CreateManualMoneyMovement,
                 ButtonActions.ActionBankDeposit, ButtonActions.OperatorClosure, ButtonActions.ActionPrintJournal, ButtonActions.ActionCloseDay },
         };
@@ -91,7 +91,6 @@ namespace NorvoVik.UserControls
                 case ButtonActions.SelectTaxFreeInvoiceContact: return Resources.MainMenuUserControlTaxFree;
                 case ButtonActions.ScanPaybackCard: return Resources.MainMenuUserControlPayback;
                 case ButtonActions.ActionScanClientOrder: return Resources.MainMenuUserControlClientOrder;
-                case ButtonActions.ActionOpenOrder: return Resources.MainMenuUserControlOrdersList;
                 case ButtonActions.ActionViewReservations: return Resources.MainMenuOrderList;
                 case ButtonActions.ViewSalesPerReceipt: return Resources.MainMenuViewSalesReceipt;
                 case ButtonActions.ViewDailySalesPerProduct: return Resources.MainMenuViewDailySales;
@@ -100,7 +99,6 @@ namespace NorvoVik.UserControls
                 case ButtonActions.ActionOpenCashDrawer: return Resources.GeneralOpenDrawer;
                 case ButtonActions.ActionStoreExpenses: return Resources.SubMenuOtherActionsStoreExpenses;
                 case ButtonActions.ModifyVoucherSettings: return Resources.VoucherSettingsFormText;
-                case ButtonActions.ChangeVoucherToMoney: return Resources.GeneralChangeVoucherToMoney;
                 case ButtonActions.ActionCashIn: return Resources.MainMenuUserControlCashPayment;
                 case ButtonActions.ActionCashOut: return Resources.MainMenuUserControlCashWithdrawal;
                 case ButtonActions.CreateManualMoneyMovement: return Resources.GeneralMoneyMovements;
