@@ -23,7 +23,7 @@ namespace NorvoVik.UserControls
             [ButtonActions.ProductSubmenu] = new[] { ButtonActions.SearchForProduct, ButtonActions.ChangeQuantity, ButtonActions.ChangeSalesman,
                 ButtonActions.ChangeVat, ButtonActions.ActionAddRowNote, ButtonActions.DeleteRow, ButtonActions.ReturnProduct,
                 ButtonActions.DefectiveProduct, ButtonActions.GiftCard, ButtonActions.ViewStock, ButtonActions.ActionReserve,
-                ButtonActions.ActionLostSales, ButtonActions.ActionPrintLabels, ButtonActions.ActionProductsContainer },
+                ButtonActions.ActionLostSales, ButtonActions.ActionProductsContainer },
             [ButtonActions.DiscountSubmenu] = new[] { ButtonActions.ChangeRowDiscount, ButtonActions.ChangeRowPrice, ButtonActions.TicketDiscount,
                 ButtonActions.TicketPrice, ButtonActions.FidelityPoints },
             [ButtonActions.ClientSubmenu] = new[] { ButtonActions.SearchClient, ButtonActions.SelectInvoiceContact, ButtonActions.SelectTaxFreeInvoiceContact,
@@ -79,7 +79,6 @@ namespace NorvoVik.UserControls
                 case ButtonActions.ViewStock: return Resources.MainMenuUserControlViewStock;
                 case ButtonActions.ActionReserve: return Resources.GeneralReserveFromStock;
                 case ButtonActions.ActionLostSales: return Resources.MainMenuUserControlLostSale;
-                case ButtonActions.ActionPrintLabels: return Resources.GeneralPrintLabels;
                 case ButtonActions.ActionProductsContainer: return Resources.GeneralContainerType;
                 case ButtonActions.ChangeRowDiscount: return Resources.GeneralDiscount;
                 case ButtonActions.ChangeRowPrice: return Resources.SubMenuDiscountProductPrice;
