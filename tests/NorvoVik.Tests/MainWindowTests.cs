@@ -14,13 +14,16 @@ namespace NorvoVik.Tests
     /// </summary>
     public class MainWindowTests : IDisposable
     {
-        readonly byte Till = (byte)new Random().Next(10, 100);
+        readonly byte Till;
         readonly MessageBoxes boxes = new MessageBoxes();
         readonly MainPosForm form;
 
         public MainWindowTests()
         {
             PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
+            // A two-digit till (the receipt barcode holds two) whose day has not started.
+            Till = (byte)Enumerable.Range(10, 90).First(t => Convert.ToInt32(TestDatabase.ScalarAt(
+                "SELECT COUNT(*) FROM MoneyMovements WHERE StoreId = 1 AND CashRegister = @p0 AND Code = 'OPENDAYCASH' AND CreateTime >= CURDATE()", t)) == 0);
             TestDatabase.ScalarAt("INSERT IGNORE INTO CashRegisters (StoreId, CashRegister, Name) VALUES (1, @p0, 'Test till')", Till);
             TestDatabase.ScalarAt("INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, CreateTime) SELECT 'IsPrinterConnected', 1, @p0, 'True', NOW() " +
                 "FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'IsPrinterConnected' AND StoreId = 1 AND CashRegister = @p0)", Till);
