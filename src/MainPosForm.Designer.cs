@@ -526,7 +526,7 @@ namespace NorvoVik
             // 
             // colVatRate
             // 
-            colVatRate.DisplayFormat.FormatString = "0.##";
+            colVatRate.DisplayFormat.FormatString = "p0";
             colVatRate.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             colVatRate.FieldName = "VatRate";
             colVatRate.Name = "colVatRate";
