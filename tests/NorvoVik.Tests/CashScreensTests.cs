@@ -18,35 +18,21 @@ namespace NorvoVik.Tests
     /// expenses, closed fiscal days, contact search, legal-person editor, invoice client), on the
     /// database of the start command.
     /// </summary>
-    public class CashScreensTests : IDisposable
+    public class CashScreensTests : ScreenTests
     {
-        readonly Form host = new Form();
         readonly string folder = Path.Combine(Path.GetTempPath(), "norvovik-reports-" + Guid.NewGuid().ToString("N"));
 
         public CashScreensTests()
         {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = 1;
-            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1"), UserName = "admin" };
             Environment.SetEnvironmentVariable("NORVOVIK_REPORTS_DIR", folder);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            host.Dispose();
+            base.Dispose();
             Environment.SetEnvironmentVariable("NORVOVIK_REPORTS_DIR", null);
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
         }
-
-        T Show<T>(T control) where T : Control
-        {
-            host.Controls.Add(control);
-            host.Show();
-            return control;
-        }
-
-        static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
 
         static void Click(Control control, string name) => Find<SimpleButton>(control, name).PerformClick();
 

@@ -9,32 +9,8 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>The main menu, the on-screen keyboard and the small screens the menu opens, used as the main window uses them.</summary>
-    public class MenuScreensTests : IDisposable
+    public class MenuScreensTests : ScreenTests
     {
-        readonly Form host = new Form();
-
-        public MenuScreensTests()
-        {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = 1;
-            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1") };
-        }
-
-        public void Dispose()
-        {
-            host.Dispose();
-        }
-
-        T Show<T>(T control) where T : Control
-        {
-            host.Controls.Add(control);
-            host.Show();
-            return control;
-        }
-
-        static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
-
         static void Click(Control control, string button) => Find<SimpleButton>(control, button).PerformClick();
 
         [Fact]

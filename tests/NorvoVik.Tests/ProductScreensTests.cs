@@ -13,19 +13,15 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>The product screens the main window shows, each used as it uses them, on products each test adds.</summary>
-    public class ProductScreensTests : IDisposable
+    public class ProductScreensTests : ScreenTests
     {
         static readonly Random Random = new Random();
-        readonly Form host = new Form();
         readonly int styleId;
         readonly string productId;
 
         /// <summary>Adds a product "P&lt;styleId&gt;" (a red jacket) in sizes M and L, priced 25, with stock 1 and 2 in store 1.</summary>
         public ProductScreensTests()
         {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = 1;
             lock (Random)
                 styleId = Random.Next(1, 100000000) * 10;
             productId = "P" + styleId;
@@ -38,20 +34,6 @@ namespace NorvoVik.Tests
                 TestDatabase.ScalarAt("INSERT INTO StylePrices (StoreId, StyleId, Price) VALUES (1, @p0, 25)", styleId + i);
             }
         }
-
-        public void Dispose()
-        {
-            host.Dispose();
-        }
-
-        T Show<T>(T control) where T : Control
-        {
-            host.Controls.Add(control);
-            host.Show();
-            return control;
-        }
-
-        static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
 
         static void Click(Control control, string button) => Find<SimpleButton>(control, button).PerformClick();
 

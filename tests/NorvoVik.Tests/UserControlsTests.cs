@@ -9,32 +9,8 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>The user controls the main window shows, each created as it creates them, on the database of the start command.</summary>
-    public class UserControlsTests : IDisposable
+    public class UserControlsTests : ScreenTests
     {
-        readonly Form host = new Form();
-
-        public UserControlsTests()
-        {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = 1;
-            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1") };
-        }
-
-        public void Dispose()
-        {
-            host.Dispose();
-        }
-
-        T Show<T>(T control) where T : Control
-        {
-            host.Controls.Add(control);
-            host.Show();
-            return control;
-        }
-
-        static T Find<T>(Control control, string name) where T : Control => (T)control.Controls.Find(name, true)[0];
-
         [Fact]
         public void ChangeVatListsTheVatsAndRaisesTheChosenOne()
         {
