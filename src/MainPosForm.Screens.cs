@@ -1002,7 +1002,8 @@ namespace NorvoVik
             newReceiptId = Guid.NewGuid();
             transactionSign = ticketType == TicketType.Refund || ticketType == TicketType.ReturnAdvance || totalReceiptNetValue < 0 ? -1 : 1;
 
-            if (IsStoreServerConnectionRequired(financialVouchersList))
+            // The vouchers the payment took or gave count too, as their movements are written there.
+            if (IsStoreServerConnectionRequired(financialVouchersList.Union(PaymentVouchers().Select(p => p.Item1)).ToList()))
                 ExecuteStoreServerDatabaseOperations(financialVouchersList);
 
             if (PosApp.IsPrinterConnected && canAllowReceiptToBeIssued)

@@ -27,6 +27,8 @@ CREATE TABLE VoucherGenerators (
     ValidityDays INT NOT NULL DEFAULT 365,
     VoucherMessage NVARCHAR(200) NULL
 );
-INSERT INTO VoucherGenerators (VoucherGeneratorId, Code, Name, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays) VALUES
-    (1, 'BR', 'Return voucher', NULL, 'FIN', 0.01, 100000, 365),
-    (2, 'FID', 'Fidelity voucher', NULL, 'FIN', 10, 10, 90);
+-- The two generators of a first start issue their vouchers on the store's server, where the sale
+-- is saved.
+INSERT INTO VoucherGenerators (VoucherGeneratorId, Code, Name, IsolationLevel, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays) VALUES
+    (1, 'BR', 'Return voucher', 'STORE', NULL, 'FIN', 0.01, 100000, 365),
+    (2, 'FID', 'Fidelity voucher', 'STORE', NULL, 'FIN', 10, 10, 90);

@@ -127,5 +127,28 @@ namespace NorvoVik.Tests
             Assert.Equal(3m, form.mainPosDataSet.TicketRows[0].Quantity);
             Assert.Empty(boxes.Shown);
         }
+
+        [Fact]
+        public void AVoucherPaysPartOfASaleAndIsSpent()
+        {
+            StartSale();
+            Guid contactId = Guid.NewGuid();
+            TestDatabase.ScalarAt("INSERT INTO Contacts (ContactId, CreateTime, LastName) VALUES (@p0, NOW(), 'Voucher')", contactId);
+            Guid voucherId = BbcCore.ContactOperations.GenerateVoucherForContact(contactId, 2, TestDatabase.ConnectionString);
+            string code = (string)TestDatabase.ScalarAt("SELECT VoucherCode FROM Vouchers WHERE VoucherId = @p0", voucherId);
+
+            Click(form.mainMenuUserControl1, Properties.Resources.MainMenuPayment);
+            NewPaymentUserControl payment = Dialogs.All(form).OfType<NewPaymentUserControl>().First();
+            Find<TextEdit>(payment, "teVoucherCode").Text = code;
+            Click(payment, "Voucher");
+            Click(payment, "Cash");
+            Click(payment, Properties.Resources.GeneralOk);
+
+            Assert.Empty(form.mainPosDataSet.TicketRows);
+            Assert.True(Convert.ToBoolean(TestDatabase.ScalarAt("SELECT IsUsed FROM Vouchers WHERE VoucherId = @p0", voucherId)));
+            Assert.Equal(9.90m, Convert.ToDecimal(TestDatabase.ScalarAt("SELECT P.Amount FROM ReceiptPayments P JOIN Receipts R ON R.ReceiptId = P.ReceiptId " +
+                "WHERE R.StoreId = 1 AND R.CashRegister = @p0 AND P.VoucherCode IS NULL", Till)));
+            Assert.Empty(boxes.Shown);
+        }
     }
 }
