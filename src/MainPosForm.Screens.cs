@@ -630,7 +630,7 @@ namespace NorvoVik
             ComputeTotals();
             bool allowSendToHealthInsuranceCard = mainPosDataSet.TicketRows.Any(r => r.RowState != DataRowState.Deleted
                 && !r.IsNull("AllowSendToHealthInsuranceCard") && r.AllowSendToHealthInsuranceCard);
-            PaymentUserControl.SetParameters(Math.Abs(totalReceiptNetValue), contact, PosApp.CountryCode == "ROU", false, allowSendToHealthInsuranceCard, saleOrder, ticketType);
+            PaymentUserControl.SetParameters(Math.Abs(totalReceiptNetValue), contact, PosApp.CountryCode == "ROU", invoiceClientInfoData != null, allowSendToHealthInsuranceCard, saleOrder, ticketType);
             if (ticketType == TicketType.Refund)
             {
                 PaymentUserControl.HideAllPayments();
@@ -1014,6 +1014,7 @@ namespace NorvoVik
                     PrintChangeVoucherToMoneyTicket();
             }
 
+            Reports.IposInvoiceReport invoice = null;
             using (SqlConnection connection = new SqlConnection(PosApp.LocalConnectionString))
             {
                 connection.Open();
@@ -1021,8 +1022,18 @@ namespace NorvoVik
                 SaveInfo(e.RestValue, connection, transaction, e.AllowSentToHealthEnsuranceCard);
                 if (PosApp.EnableTransactionsSigning)
                     TrySignReceipt(newReceiptId.Value, connection, transaction);
+                // The invoice asked for the sale's client (SelectInvoiceContact) is numbered with it.
+                if (e.PrintInvoice)
+                {
+                    invoice = new Reports.IposInvoiceReport(connection, transaction, newReceiptId.Value, saleOrder);
+                    invoice.FillReportDasource();
+                    invoice.SaveInvoiceIfNew();
+                }
                 transaction.Commit();
             }
+            if (invoice != null)
+                using (invoice)
+                    invoice.Print();
             LogHandling.LogMessageToDisk(string.Format("Sale {0} saved, change {1:N2}", newReceiptId, e.RestValue));
 
             if (PosApp.IsPrinterConnected)

@@ -356,7 +356,7 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void TheInvoiceClientIsSearchedConfirmedAndItsDataKeptForTheSale()
+        public void TheInvoiceClientIsSearchedConfirmedAndTheSaleInvoicedToIt()
         {
             string lastName = UniqueName();
             InvoiceClient(lastName);
@@ -374,6 +374,11 @@ namespace NorvoVik.Tests
 
             Assert.Equal("Via Roma", form.invoiceClientInfoData.StreetName);
             Assert.Contains(lastName, ClientName);
+
+            form.ActionMenuButtonPressed(ButtonActions.Payment);
+            PayCash();
+            Assert.Equal(1, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM Invoices I JOIN Receipts R ON R.ReceiptId = I.ReceiptId " +
+                "JOIN Contacts C ON C.ContactId = R.ContactId WHERE C.LastName = @p0", lastName)));
         }
 
         [Fact]
