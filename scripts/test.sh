@@ -5,14 +5,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build tests/NorvoVik.Tests/NorvoVik.Tests.csproj -nologo -v q
-if [ -x stubs/SqlServer/start.sh ]; then bash stubs/SqlServer/start.sh; fi
-if [ -x stubs/PaymentServers/start.sh ]; then bash stubs/PaymentServers/start.sh; fi
-if [ -x stubs/Devices/start.sh ]; then bash stubs/Devices/start.sh; fi
-if [ -x stubs/CustomRTServer/start.sh ]; then bash stubs/CustomRTServer/start.sh; fi
-if [ -x stubs/LoyaltyServer/start.sh ]; then bash stubs/LoyaltyServer/start.sh; fi
-if [ -x stubs/EmailVerification/start.sh ]; then bash stubs/EmailVerification/start.sh; fi
-if [ -x stubs/GlobalBlue/start.sh ]; then bash stubs/GlobalBlue/start.sh; fi
-if [ -x stubs/GiftCardService/start.sh ]; then bash stubs/GiftCardService/start.sh; fi
+bash scripts/services.sh
 runner="$(find ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48 -name xunit.console.exe | head -1)"
 results="$(mktemp -d)/results.xml"
 status=0
