@@ -15,40 +15,13 @@ namespace NorvoVik.Tests
     /// through the dispatcher as the main window is started, at a new till of store 1 past its
     /// opening float, on the running database and stand-ins.
     /// </summary>
-    public class ClientActionsTests : IDisposable
+    public class ClientActionsTests : MainWindowFixture
     {
-        // Tills above those of MainWindowTests, whose first start of the day it expects; a till used before is past its opening float.
-        readonly byte Till = (byte)new Random().Next(121, 128);
-        readonly MessageBoxes boxes = new MessageBoxes();
-        readonly MainPosForm form;
-
         public ClientActionsTests()
         {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            TestDatabase.ScalarAt("INSERT IGNORE INTO CashRegisters (StoreId, CashRegister, Name) VALUES (1, @p0, 'Test till')", Till);
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = Till;
-            PosApp.CloseFiscalPrinter();
-            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1"), UserCode = 1, UserName = "admin" };
-            form = PosApp.MainPosForm = new MainPosForm();
-            form.Show();
-            OpenDayCashUserControl openDayCash = Dialogs.All(form).OfType<OpenDayCashUserControl>().FirstOrDefault(c => c.Visible);
-            if (openDayCash != null)
-                Click(openDayCash, Resources.GeneralOk);
+            // Tills above those of MainWindowTests, whose first start of the day it expects.
+            Open((byte)new Random().Next(121, 128), false, true);
         }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            boxes.Dispose();
-            PosApp.CloseFiscalPrinter();
-            PosApp.CashRegister = 1;
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
-
-        static void Click(Control parent, string text) =>
-            Dialogs.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text).PerformClick();
 
         static void Press(Control parent, string name) => Find<Button>(parent, name).PerformClick();
 
@@ -56,8 +29,6 @@ namespace NorvoVik.Tests
 
         /// <summary>Types into the editor and presses Enter.</summary>
         static void Enter(Control parent, string name, string text) => Dialogs.Scan(Find<Control>(parent, name).Controls.OfType<TextBox>().Single(), text);
-
-        T Screen<T>() where T : Control => Dialogs.All(Find<Control>(form, "panelUserControls")).OfType<T>().Single(c => c.Visible);
 
         void Scan(string barcode) => Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), barcode);
 

@@ -12,43 +12,14 @@ namespace NorvoVik.Tests
     /// The main window as the start creates it after the login, at a new till of store 1 (its first
     /// day: the opening float is asked), with the Epson printer of the device stand-ins connected.
     /// </summary>
-    public class MainWindowTests : IDisposable
+    public class MainWindowTests : MainWindowFixture
     {
-        readonly byte Till;
-        readonly MessageBoxes boxes = new MessageBoxes();
-        readonly MainPosForm form;
-
         public MainWindowTests()
         {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
             // A two-digit till (the receipt barcode holds two) whose day has not started.
-            Till = (byte)Enumerable.Range(10, 90).First(t => Convert.ToInt32(TestDatabase.ScalarAt(
-                "SELECT COUNT(*) FROM MoneyMovements WHERE StoreId = 1 AND CashRegister = @p0 AND Code = 'OPENDAYCASH' AND CreateTime >= CURDATE()", t)) == 0);
-            TestDatabase.ScalarAt("INSERT IGNORE INTO CashRegisters (StoreId, CashRegister, Name) VALUES (1, @p0, 'Test till')", Till);
-            TestDatabase.ScalarAt("INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, CreateTime) SELECT 'IsPrinterConnected', 1, @p0, 'True', NOW() " +
-                "FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'IsPrinterConnected' AND StoreId = 1 AND CashRegister = @p0)", Till);
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = Till;
-            PosApp.CloseFiscalPrinter();
-            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1"), UserCode = 1, UserName = "admin" };
-            form = PosApp.MainPosForm = new MainPosForm();
-            form.Show();
+            Open((byte)Enumerable.Range(10, 90).First(t => Convert.ToInt32(TestDatabase.ScalarAt(
+                "SELECT COUNT(*) FROM MoneyMovements WHERE StoreId = 1 AND CashRegister = @p0 AND Code = 'OPENDAYCASH' AND CreateTime >= CURDATE()", t)) == 0), true, false);
         }
-
-        public void Dispose()
-        {
-            form.Dispose();
-            boxes.Dispose();
-            PosApp.CloseFiscalPrinter();
-            PosApp.CashRegister = 1;
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
-
-        static void Click(Control parent, string text) =>
-            Dialogs.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text).PerformClick();
-
-        static string Journal() => File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR") ?? "/tmp/norvovik-run/devices", "journal.txt"));
 
         [Fact]
         public void ASaleOfTwoScannedProductsIsPaidInCashPrintedAndSaved()

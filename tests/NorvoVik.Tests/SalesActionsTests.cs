@@ -10,49 +10,21 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>The menu actions of returns and past sales, from the main window of a till of store 1 with its Epson printer.</summary>
-    public class SalesActionsTests : IDisposable
+    public class SalesActionsTests : MainWindowFixture
     {
-        // Tills of two digits, as the receipt barcode holds them, that no other test uses.
-        readonly byte Till = (byte)new Random().Next(2, 9);
-        readonly MessageBoxes boxes = new MessageBoxes();
-        readonly MainPosForm form;
-
         public SalesActionsTests()
         {
-            PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            TestDatabase.ScalarAt("INSERT IGNORE INTO CashRegisters (StoreId, CashRegister, Name) VALUES (1, @p0, 'Test till')", Till);
-            TestDatabase.ScalarAt("INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, CreateTime) SELECT 'IsPrinterConnected', 1, @p0, 'True', NOW() " +
-                "FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'IsPrinterConnected' AND StoreId = 1 AND CashRegister = @p0)", Till);
-            PosApp.StoreId = 1;
-            PosApp.CashRegister = Till;
-            PosApp.CloseFiscalPrinter();
-            PosApp.User = new PosUser { UserId = (Guid)TestDatabase.Scalar("SELECT UserId FROM Users WHERE UserCode = 1"), UserCode = 1, UserName = "admin" };
-            form = PosApp.MainPosForm = new MainPosForm();
-            form.Show();
-            OpenDayCashUserControl openDayCash = Dialogs.All(form).OfType<OpenDayCashUserControl>().FirstOrDefault(c => c.Visible);
-            if (openDayCash != null)
-                Click(openDayCash, Properties.Resources.GeneralOk);
+            // Tills of two digits, as the receipt barcode holds them, that no other test uses.
+            Open((byte)new Random().Next(2, 9), true, true);
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            form.Dispose();
-            boxes.Dispose();
-            PosApp.CloseFiscalPrinter();
+            base.Dispose();
             ForgetPrinterModel();
-            PosApp.CashRegister = 1;
         }
 
         void ForgetPrinterModel() => TestDatabase.ScalarAt("DELETE FROM Settings WHERE KeyName = 'PrinterModel' AND StoreId = 1 AND CashRegister = @p0", Till);
-
-        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).First();
-
-        static void Click(Control parent, string text) =>
-            Dialogs.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text).PerformClick();
-
-        static string Journal() => File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR") ?? "/tmp/norvovik-run/devices", "journal.txt"));
-
-        T Screen<T>() where T : Control => Dialogs.All(Find<Control>(form, "panelUserControls")).OfType<T>().Single(c => c.Visible);
 
         /// <summary>Scans the products, pays them in cash and gives the receipt saved.</summary>
         Guid Sell(params string[] barcodes)
