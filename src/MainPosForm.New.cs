@@ -393,6 +393,7 @@ namespace NorvoVik
                             cashRegisterDayState = 'O';
                     }
                 }
+                CreateLocalSession();
                 if (PosApp.IsPrinterConnected)
                     CheckAndSetFiscalPrinterDate();
 

@@ -131,18 +131,18 @@ namespace NorvoVik
                         ShowUserControl(ProductsFilterUserControl);
                         break;
                     case ButtonActions.ChangeQuantity:
-                        if (HasSelectedRow())
+                        if (HasSelectedRow() && IsRowActionAllowed(action))
                             ShowKeypad(Resources.GeneralQuantity, selectedTicketRow.Quantity);
                         break;
                     case ButtonActions.ChangeSalesman:
-                        if (HasSelectedRow())
+                        if (HasSelectedRow() && IsRowActionAllowed(action))
                         {
                             SalesmanUserControl.SetParameters(false);
                             ShowUserControl(SalesmanUserControl);
                         }
                         break;
                     case ButtonActions.DeleteRow:
-                        if (HasSelectedRow())
+                        if (HasSelectedRow() && IsRowActionAllowed(action))
                             ActionDeleteRow(true);
                         break;
                     case ButtonActions.CancelAll:
@@ -162,7 +162,7 @@ namespace NorvoVik
                     case ButtonActions.TicketDiscount:
                     case ButtonActions.TicketPrice:
                         // The cause is picked first; the keypad then takes the discount or the price.
-                        if (HasSelectedRow())
+                        if (HasSelectedRow() && IsRowActionAllowed(action))
                             ShowUserControl(DiscountCausesUserControl);
                         break;
                     case ButtonActions.ActionAddRowNote:
@@ -245,6 +245,40 @@ namespace NorvoVik
             Messages.ShowMessageExclamation(Resources.MainPosMessAddProducts);
             currentSelectedAction = ButtonActions.None;
             return false;
+        }
+
+        /// <summary>
+        /// The refusals a tap on the row's cell makes (gridView1_RowCellClick), whichever way a row
+        /// action is reached: lines of an order's detail take none; order lines keep their quantity;
+        /// a refund line of a return keeps its salesman, price and discount, and its quantity unless
+        /// POSAllowQuantityChange; the quantity needs the allowModifyQuantity permission; a row not
+        /// discountable keeps its price and discount, and no refund line takes a row discount. The
+        /// ticket's own discount and price are no row action.
+        /// </summary>
+        private bool IsRowActionAllowed(ButtonActions action)
+        {
+            MainPosDataSet.TicketRowsRow row = selectedTicketRow;
+            bool returned = row.Quantity < 0 && !row.IsReturnProductMovementIdNull(), allowed = false;
+            if (action == ButtonActions.TicketDiscount || action == ButtonActions.TicketPrice)
+                allowed = true;
+            else if (!row.IsNull("ParentOrderDetailId")) { }
+            else if ((action == ButtonActions.DeleteRow || action == ButtonActions.ChangeQuantity) && !row.IsOrderDetailIdNull())
+                Messages.ShowMessageExclamation(Resources.DisableModifyQuantityOrder);
+            else if (action == ButtonActions.ChangeQuantity)
+                allowed = (!returned || PosApp.POSAllowQuantityChange) && PosApp.User.CheckHasPermission("allowModifyQuantity");
+            else if (action == ButtonActions.ChangeSalesman)
+                allowed = !returned;
+            else if (action == ButtonActions.DeleteRow)
+                allowed = true;
+            else if (!row.IsIsDiscountEnabledNull() && !row.IsDiscountEnabled)
+                Messages.ShowMessageExclamation(Resources.MainPosArticleIsNotDiscountable);
+            else if (returned)
+                Messages.ShowMessageExclamation(Resources.MainPosFormChangePriceWarning);
+            else
+                allowed = action == ButtonActions.ChangeRowPrice || row.Quantity >= 0;
+            if (!allowed)
+                currentSelectedAction = ButtonActions.None;
+            return allowed;
         }
 
         /// <summary>The value still to pay: the rows' net values (negative for a refund).</summary>
@@ -1013,6 +1047,9 @@ namespace NorvoVik
                 else if (ticketType == TicketType.ChangeVoucherToMoney)
                     PrintChangeVoucherToMoneyTicket();
             }
+            // The fiscal server registers the receipt printed; SaveInfo saves its answer.
+            if (PosApp.IsFiscalServerConnected && canAllowReceiptToBeIssued && (ticketType == TicketType.Receipt || ticketType == TicketType.Refund))
+                fiscalServerTransactionResult = PosApp.RegisterOnFiscalServer(NewReceiptInfo(), NewReceiptPrintRequest());
 
             Reports.IposInvoiceReport invoice = null;
             using (SqlConnection connection = new SqlConnection(PosApp.LocalConnectionString))
@@ -1043,11 +1080,18 @@ namespace NorvoVik
                 TryPrintGiftCards();
             }
             TryMarkOrderActionAsProcessed();
+            TryNotifyFinishedReceipt();
             TryUseReservation();
             TryActivateGiftCards();
             TrySendNotification();
             if (e.RestValue > 0)
                 PosApp.ShowMessageOnDisplay(Resources.MainPosFormPrintTiketChange, e.RestValue);
+            // The courtesy receipt asked at the payment is printed as View Sales prints one.
+            if (e.PrintCourtesy)
+            {
+                currentSelectedAction = ButtonActions.ActionCourtesyReceipt;
+                PrintReceiptCopy(new ReceiptSelectedEventArgs(PosApp.CashRegister, DateTime.Now, nextReceiptNumber, newReceiptId.Value, null, contact, transactionSign, null, null, null));
+            }
 
             StartNewSale();
             ShowFirstUserControl();
@@ -1055,7 +1099,17 @@ namespace NorvoVik
 
         private void PrintReceipt()
         {
-            ReceiptPrintRequest request = new ReceiptPrintRequest
+            ReceiptPrintRequest request = NewReceiptPrintRequest();
+            if (ticketType == TicketType.Refund)
+                PosApp.basicFiscalPrinter.PrintRefundTicket(request);
+            else
+                PosApp.basicFiscalPrinter.PrintReceipt(request);
+        }
+
+        /// <summary>What the sale's receipt prints.</summary>
+        private ReceiptPrintRequest NewReceiptPrintRequest()
+        {
+            return new ReceiptPrintRequest
             {
                 MainPosDataSet = mainPosDataSet,
                 PaymentDataSet = paymentDataSet,
@@ -1068,10 +1122,19 @@ namespace NorvoVik
                 ReturnProductTicketNumber = referenceReceiptNumber,
                 ReturnProductTicketDate = receiptDate
             };
-            if (ticketType == TicketType.Refund)
-                PosApp.basicFiscalPrinter.PrintRefundTicket(request);
-            else
-                PosApp.basicFiscalPrinter.PrintReceipt(request);
+        }
+
+        /// <summary>The sale's receipt as the fiscal server registers it: its type, numbers and total.</summary>
+        private MainPosDataSet.ReceiptsInfoRow NewReceiptInfo()
+        {
+            MainPosDataSet.ReceiptsInfoRow receipt = new MainPosDataSet().ReceiptsInfo.NewReceiptsInfoRow();
+            receipt.ReceiptId = newReceiptId.Value;
+            receipt.ReceiptType = ticketType == TicketType.Refund ? "Reso" : "Vendita";
+            receipt.ReceiptNumber = nextReceiptNumber;
+            receipt.ReceiptFiscalNumber = Convert.ToInt32(GetReceiptFiscalNumber());
+            receipt.ZReportNumber = PosApp.IsPrinterConnected ? Convert.ToInt32(PosApp.basicFiscalPrinter.ZReportNumber) : 0;
+            receipt.TotalAmount = totalReceiptNetValue;
+            return receipt;
         }
         #endregion
 

@@ -657,10 +657,11 @@ namespace NorvoVik
             Messages.ShowMessageInfo(Resources.GlobalBlueTaxFreeServiceDeactivated);
         }
 
-        // Trying Global Blue needs its client, BbcCore.TaxFree.GlobalBlueClient (GetToken), which is
-        // not written yet.
+        /// <summary>Global Blue gives the user shown a session token.</summary>
         private void sbTestConnectionGB_Click(object sender, EventArgs e)
         {
+            Run(lbGlobalBlue.Text, () => new BbcCore.TaxFree.GlobalBlueClient(teApiUrlGB.Text.Trim(), teWebUrlGB.Text.Trim(), teUsernameGB.Text.Trim(),
+                tePasswordGB.Text, teDeskIdGB.Text.Trim(), teShopIdGB.Text.Trim()).GetToken());
         }
     }
 }

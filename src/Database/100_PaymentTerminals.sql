@@ -23,3 +23,8 @@ INSERT INTO Settings (KeyName, StoreId, Value, Description, CreateTime) VALUES
     (N'SatispayPublicKey', 1, N'<RSAKeyValue><Modulus>qbDN2G1jMVcEsiPBr/lItPEv8DRseimqGJI+XlTDJKTCcaddjizHLp27FBC0Xtihmn8z3pwWAvf7F2ZqbaU7odZ5XyLtgKH/MAsdmCZ5Z91kDz2Xz5WrWON7VeLQJXCgYrg1baJiPU1D88W1EyfTmecwWWSftX43oolYkENU4/EeGYMegVfBIpMiIxD7jSqw6ymq0NkitS3XVNPQHJnrfK+x6k+OykFEPD7Iw8jas/4gvomvowuqrptr4qBJl3soj2A5BJrofBICDa/+zceQyAStxYfrFEbn0apYPw6hXiDYpidhtObQQyvBkcPSN/mAmpR/4FO64JOJbIfXrXaS3w==</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>', N'This store''s Satispay public key (RSA, .NET XML form)', NOW()),
     (N'ScalapayApiUrl', 1, N'http://127.0.0.1:18620', N'Address of the Scalapay in-store service', NOW()),
     (N'ScalapayApiKey', 1, N'sp_standin_device_1', N'Key of this store''s Scalapay in-store device', NOW());
+
+-- Till 1 uses both terminals.
+INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, Description, CreateTime) VALUES
+    (N'IsPOSTerminal1Enabled', 1, 1, N'True', N'The main payment terminal is used', NOW()),
+    (N'IsPOSTerminal2Enabled', 1, 1, N'True', N'The alternative payment terminal is used', NOW());

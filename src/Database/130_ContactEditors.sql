@@ -20,3 +20,10 @@ WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'EmailVerificationServi
 INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, Description, CreateTime)
 SELECT 'EmailVerificationServiceUrl', NULL, NULL, 'http://127.0.0.1:18710/', 'Address of the outside e-mail verification service', NOW()
 WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'EmailVerificationServiceUrl' AND StoreId IS NULL);
+
+-- The welcome voucher a new contact of store 1 is issued and sent.
+INSERT IGNORE INTO VoucherGenerators (VoucherGeneratorId, Code, Name, IsolationLevel, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays) VALUES
+    (3, 'WEL', 'Welcome voucher', 'STORE', NULL, 'FIN', 5, 5, 30);
+INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, Description, CreateTime)
+SELECT 'WelcomeVoucherGeneratorId', 1, NULL, '3', 'Voucher generator of welcome vouchers; empty for none', NOW()
+WHERE NOT EXISTS (SELECT 1 FROM Settings WHERE KeyName = 'WelcomeVoucherGeneratorId' AND StoreId = 1);

@@ -2,13 +2,26 @@
 -- running in the store, the stock of a style, lots, lost sales, and the commit of a receipt. The
 -- till fills the work tables (rows, row discounts, receipt discounts and payments of the receipt
 -- being closed, keyed by store and till) in the transaction of the commit, and POSCommitSale1_17_0
--- moves them to Receipts, ReceiptRows, ReceiptRowDiscounts and ReceiptPayments. Promotions and
+-- moves them to Receipts, ReceiptRows, ReceiptRowDiscounts and ReceiptPayments (and the fiscal
+-- server's answer to ReceiptFiscalServerTransactions). Promotions and
 -- PromotionDetails are in 080_MainPosDataSet.sql, Styles and Stocks in 080_ProductDetailsDataSet.sql,
 -- StylePrices in 150_Products.sql.
 
 -- Quantities and values as the receipt keeps them: positive for a refund (its TransactionSign is
 -- -1), negative for a returned row of a sale. TotalDiscountValue is the discount of one unit,
 -- VatRate a percentage.
+-- What the fiscal server answered when it registered a receipt.
+CREATE TABLE IF NOT EXISTS ReceiptFiscalServerTransactions (
+    ReceiptId UUID NOT NULL PRIMARY KEY,
+    TransactionStartTime DATETIME NULL,
+    TransactionEndTime DATETIME NULL,
+    TransactionNumber INT NOT NULL,
+    FiscalServerSN NVARCHAR(50) NULL,
+    SignatureCounter INT NULL,
+    Signature TEXT NULL,
+    ProcessData TEXT NULL
+);
+
 CREATE TABLE IF NOT EXISTS WorkReceiptRows (
     StoreId INT NOT NULL,
     CashRegister TINYINT NOT NULL,
@@ -244,6 +257,12 @@ BEGIN
     WHERE W.StoreId = p_StoreId AND W.CashRegister = p_CashRegister AND COALESCE(S.IsInventoriable, 1) = 1
     GROUP BY W.StyleId
     ON DUPLICATE KEY UPDATE Quantity = Stocks.Quantity + VALUES(Quantity);
+
+    IF p_TransactionNumber IS NOT NULL THEN
+        INSERT INTO ReceiptFiscalServerTransactions (ReceiptId, TransactionStartTime, TransactionEndTime, TransactionNumber, FiscalServerSN,
+            SignatureCounter, Signature, ProcessData)
+        VALUES (v_ReceiptId, p_TransactionStartTime, p_TransactionEndTime, p_TransactionNumber, p_FiscalServerSN, p_SignatureCounter, p_Signature, p_ProcessData);
+    END IF;
 
     DELETE FROM WorkReceiptRows WHERE StoreId = p_StoreId AND CashRegister = p_CashRegister;
     DELETE FROM WorkReceiptRowsDiscounts WHERE StoreId = p_StoreId AND CashRegister = p_CashRegister;

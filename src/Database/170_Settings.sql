@@ -13,3 +13,12 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+-- The Dojo card terminal service and the Cashmatic cash machine that the settings window tries:
+-- their stand-ins (stubs/Dojo, stubs/Cashmatic) on this machine.
+INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, Description, CreateTime) VALUES
+    ('DojoApiUrl', 1, NULL, 'http://127.0.0.1:18740', 'Address of the Dojo service', NOW()),
+    ('DojoApiKey', 1, NULL, 'sk_standin_norvovik', 'Key of this store at the Dojo service', NOW()),
+    ('CashmaticAddress', 1, 1, '127.0.0.1:18750', 'Address (host:port) of the Cashmatic cash machine', NOW()),
+    ('CashmaticUsername', 1, 1, 'norvovik', 'User of the Cashmatic cash machine', NOW()),
+    ('CashmaticPassword', 1, 1, 'cashmatic', 'Password of the Cashmatic cash machine', NOW());

@@ -37,3 +37,8 @@ SELECT V.KeyName, 1, V.CashRegister, V.Value, V.Description, NOW() FROM (
 ) V
 WHERE NOT EXISTS (SELECT 1 FROM Settings S WHERE S.KeyName = V.KeyName AND S.StoreId = 1 AND S.CashRegister <=> V.CashRegister
     AND S.IdentityUser IS NULL AND S.MachineName IS NULL);
+
+-- Printed gift cards the store holds, not sold yet (no value): the gift card service activates one
+-- when it is sold.
+INSERT IGNORE INTO Vouchers (VoucherCode, VoucherGeneratorId, Name, DiscountValue) VALUES
+    ('2990000001016', 30, 'Gift card', 0), ('2990000001023', 30, 'Gift card', 0), ('2990000001030', 30, 'Gift card', 0);

@@ -39,8 +39,8 @@ namespace NorvoVik.FiscalPrinters
         {
             private System.Text.StringBuilder sbFile;
             /// <summary>
-            /// Field initializers read the static elaDir, which must end with a backslash because
-            /// it is joined by plain concatenation.
+            /// Field initializers read the static elaDir, which ends with a directory separator
+            /// because it is joined by plain concatenation.
             /// </summary>
             private String ElaInputDir = elaDir + "EE_IN";
             private String ElaOutputDir = elaDir + "EE_OUT";

@@ -35,6 +35,11 @@ namespace NorvoVik.UserControls
 
     public delegate void OpenContactsEditorUserControlLegalEvent(object sender, Contact receivedContact);
 
+    /// <summary>
+    /// Reports with a plain flag whether the card registration succeeded.
+    /// </summary>
+    public delegate void PayBackCardRegisterFinished(object sender, bool isRegistered);
+
     public delegate void PaymentConfirmedEventHandler(object sender, PaymentConfirmedEventArgs e);
 
     public delegate void ProductSelectedEventHandler(object sender, ProductSelectedEventArgs e);

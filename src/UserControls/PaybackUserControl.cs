@@ -8,11 +8,6 @@ using PromoEngine.Fidelity.FidelityInterfaces;
 namespace NorvoVik.UserControls
 {
     /// <summary>
-    /// Reports with a plain flag whether the card registration succeeded.
-    /// </summary>
-    public delegate void PayBackCardRegisterFinished(object sender, bool isRegistered);
-
-    /// <summary>
     /// Registers a customer's Payback card: shows the card and its points, asks for the e-mail
     /// address, the terms and the consents, and enrols the customer at the card's service.
     /// </summary>

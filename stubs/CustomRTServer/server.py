@@ -117,11 +117,14 @@ def handle(page, data, body):
             if str(data.get('type')) == '15':
                 answer = ok(version='RT-STANDIN 1.0')
             else:
+                # Per rate (vatvalue, in hundredths of a percent) the gross in cents and the VAT it
+                # holds, prices including VAT.
                 vats = {}
                 for doc in state['documents']:
                     for i in doc['items']:
                         vats[i.get('vatvalue')] = vats.get(i.get('vatvalue'), 0) + float(i.get('amount') or 0)
-                answer = ok(arrayRow=[dict(dtime=now()[:10], vatvalue=k, gross=str(int(v)), tax='0') for k, v in vats.items()])
+                answer = ok(arrayRow=[dict(dtime=now()[:10], vatvalue=k, gross=str(round(v)), tax=str(round(v - v / (1 + float(k or 0) / 10000))))
+                                      for k, v in vats.items()])
         else:
             return None
         save(state)

@@ -103,19 +103,22 @@ namespace EpsonFP2
         public int opApriScontrinoFiscale(short mode) => Print(() => device.BeginFiscal());
         public int opRepartoLight(short mode, float quantity, string description, decimal unitPrice, short department, enumEPS_ALIGNLIGHT align)
             => Print(() => device.Item(description, (decimal)quantity, unitPrice, department));
-        public int opValMinusLight(short mode, string description, decimal amount, short multiplier, short department, short align) => Print(() => device.Discount(description, amount));
+        public int opValMinusLight(short mode, string description, decimal amount, short multiplier, short department, short align) => Print(() => device.Discount(description, amount, department));
         public int opRepartoResoLight(short mode, string description, float quantity, decimal amount, short department, short align)
             => Print(() => device.Refund(description, (decimal)quantity * amount, department));
         public int opRepartoStornoLight(short mode, string description, float quantity, decimal unitPrice, short department, short align)
             => Print(() => { device.Refund(description, (decimal)quantity * unitPrice, department); device.Log(JournalKinds.Void, description); });
         public int opStampaVisSubtotale(short mode, enumTipoStampaVisSubTotale view, string text) => Print(device.Subtotal);
         public int opSubTotAbbuono(short mode, decimal amount) => Print(() => device.Discount("SUBTOTAL DISCOUNT", amount));
+        /// <summary>A payment; a credit note (negative total) paid in full is closed, as the printer closes it.</summary>
         public int opPaymentLight(short mode, string description, decimal payment, enumPAYMENT_TYPE type, short skipDrawer, short align)
             => Print(() =>
             {
                 device.Payment(description + " (" + type + ")", payment);
                 if (skipDrawer == 0 && type == enumPAYMENT_TYPE.PAY_CASH)
                     device.Log(JournalKinds.Drawer, "opened");
+                if (device.Total < 0 && device.Paid >= -device.Total)
+                    device.EndFiscal();
             });
         public int opPrintBarcodeExtended(short mode, short margin, short height, short width, short font, short height2, string a, string b, short type, string code)
             => Print(() => device.Log(JournalKinds.Barcode, code));
@@ -147,7 +150,7 @@ namespace EpsonFP2
         public int opReadStatoRT(short code) => Result(false);
         public int opReadMatrFisc(short code) => Result(false);
         public int opReadTotaleFinanziarioContanti(enumEPS_PERIODO period) { LastTotaleImportiLetti = device.DaySales; return Result(false); }
-        public int opReadTotaleFinanziarioNoteDiCredito(enumEPS_PERIODO period) { LastTotaleImportiLetti = 0; return Result(false); }
+        public int opReadTotaleFinanziarioNoteDiCredito(enumEPS_PERIODO period) { LastTotaleImportiLetti = device.CreditNotes; return Result(false); }
         public int opReadTotaleFinanziarioReparto(enumEPS_PERIODO period, short department)
         {
             LastTotaleImportiLetti = device.DepartmentSales.TryGetValue(department, out decimal sold) ? sold : 0;

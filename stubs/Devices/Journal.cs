@@ -79,6 +79,8 @@ namespace Devices
     {
         private readonly string name;
         private decimal total, paid;
+        /// <summary>The open receipt's sales per department, after its discounts.</summary>
+        private readonly Dictionary<int, decimal> receiptDepartments = new Dictionary<int, decimal>();
 
         public FiscalDevice(string name, string serialNumber)
         {
@@ -96,9 +98,10 @@ namespace Devices
         public string OpenDocument { get; private set; }
         public decimal Total => total;
         public decimal Paid => paid;
-        /// <summary>Fiscal sales since the last Z report, and per department.</summary>
+        /// <summary>Fiscal sales since the last Z report, and per department; the credit notes (refunds) since then.</summary>
         public decimal DaySales { get; private set; }
         public Dictionary<int, decimal> DepartmentSales { get; } = new Dictionary<int, decimal>();
+        public decimal CreditNotes { get; private set; }
 
         public void Log(string kind, string text) => DeviceJournal.Append(name, kind, text);
 
@@ -106,6 +109,7 @@ namespace Devices
         {
             OpenDocument = "fiscal";
             total = paid = 0;
+            receiptDepartments.Clear();
             Log(JournalKinds.Open, "fiscal receipt " + (ReceiptNumber + 1) + (text == null ? "" : " " + text));
         }
 
@@ -121,7 +125,7 @@ namespace Devices
             EnsureOpen();
             decimal amount = Math.Round(quantity * unitPrice, 2);
             total += amount;
-            DepartmentSales[department] = (DepartmentSales.TryGetValue(department, out decimal sold) ? sold : 0) + amount;
+            receiptDepartments[department] = (receiptDepartments.TryGetValue(department, out decimal sold) ? sold : 0) + amount;
             Log(JournalKinds.Item, string.Format(CultureInfo.InvariantCulture, "{0} | {1:0.###} x {2} = {3} | dept {4}", description, quantity,
                 DeviceJournal.Money(unitPrice), DeviceJournal.Money(amount), department));
         }
@@ -133,9 +137,17 @@ namespace Devices
             Log(JournalKinds.Refund, description + " | -" + DeviceJournal.Money(amount) + " | dept " + department);
         }
 
-        public void Discount(string description, decimal amount)
+        /// <summary>A discount of the department's sales; without one, of the receipt's, shared by its departments as their sales are.</summary>
+        public void Discount(string description, decimal amount, int? department = null)
         {
             EnsureOpen();
+            decimal sales = receiptDepartments.Values.Sum(), left = amount;
+            foreach (int d in department != null ? new[] { department.Value } : receiptDepartments.Keys.ToArray())
+            {
+                decimal share = d == receiptDepartments.Keys.Last() || department != null || sales == 0 ? left : Math.Round(amount * receiptDepartments[d] / sales, 2);
+                receiptDepartments[d] = (receiptDepartments.TryGetValue(d, out decimal sold) ? sold : 0) - share;
+                left -= share;
+            }
             total -= amount;
             Log(JournalKinds.Discount, description + " | -" + DeviceJournal.Money(amount));
         }
@@ -152,12 +164,16 @@ namespace Devices
             Log(JournalKinds.Payment, description + " | " + DeviceJournal.Money(amount));
         }
 
-        /// <summary>Closes the receipt: writes its total and change and counts it.</summary>
+        /// <summary>Closes the receipt: writes its total and change and counts it; one whose total is negative is a credit note.</summary>
         public void EndFiscal()
         {
-            Log(JournalKinds.Total, DeviceJournal.Money(total) + (paid > total ? " | change " + DeviceJournal.Money(paid - total) : ""));
+            Log(JournalKinds.Total, DeviceJournal.Money(total) + (paid > total && total >= 0 ? " | change " + DeviceJournal.Money(paid - total) : ""));
             ReceiptNumber++;
             DaySales += total;
+            if (total < 0)
+                CreditNotes -= total;
+            foreach (var sold in receiptDepartments)
+                DepartmentSales[sold.Key] = (DepartmentSales.TryGetValue(sold.Key, out decimal day) ? day : 0) + sold.Value;
             OpenDocument = null;
             Log(JournalKinds.Close, "fiscal receipt " + ReceiptNumber);
             Save();
@@ -190,7 +206,7 @@ namespace Devices
             ZReportCount++;
             Log(JournalKinds.ZReport, "Z " + ZReportCount + " | receipts " + ReceiptNumber + " | sales " + DeviceJournal.Money(DaySales));
             ReceiptNumber = 0;
-            DaySales = 0;
+            DaySales = CreditNotes = 0;
             DepartmentSales.Clear();
             Save();
         }

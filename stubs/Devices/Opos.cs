@@ -107,7 +107,7 @@ namespace POS.Devices
         public int BeginFiscalReceipt(bool printHeader) => device.OpenDocument != null ? OPOS_E_ILLEGAL : Print(() => device.BeginFiscal());
         public int PrintRecItem(string description, decimal price, int quantity, int vatInfo, decimal unitPrice, string unitName)
             => InFiscal(() => device.Item(description, quantity == 0 ? 1 : quantity, quantity == 0 ? price : unitPrice, vatInfo));
-        public int PrintRecItemAdjustment(int adjustmentType, string description, decimal amount, int vatInfo) => InFiscal(() => device.Discount(description, amount));
+        public int PrintRecItemAdjustment(int adjustmentType, string description, decimal amount, int vatInfo) => InFiscal(() => device.Discount(description, amount, vatInfo));
         public int PrintRecRefund(string description, decimal amount, int vatInfo) => InFiscal(() => device.Refund(description, amount, vatInfo));
         public int PrintRecMessage(string message) => InFiscal(() => device.Log(JournalKinds.Text, message));
         public int PrintRecSubtotal(decimal amount) => InFiscal(device.Subtotal);

@@ -4,27 +4,20 @@ calls: HTTP on 127.0.0.1 (port in settings.json). POST /verifications with JSON 
 Language} "sends" the address a verification message of that template: it is refused (400) without
 a template or a valid address, else kept with a token and answered {"Sent": true, "Token": ...}.
 GET /verifications?email=... lists the messages sent to an address. Nothing is kept across starts."""
-import json, os, re, uuid
-from http.server import ThreadingHTTPServer, BaseHTTPRequestHandler
+import os, re, sys, uuid
 from urllib.parse import urlparse, parse_qs
+sys.path.insert(0, os.path.join(os.path.dirname(os.path.abspath(__file__)), '..'))
+import jsonhttp
 
-SETTINGS = json.load(open(os.path.join(os.path.dirname(os.path.abspath(__file__)), 'settings.json')))
+SETTINGS = jsonhttp.settings(__file__)
 sent = []
 
 
-class Handler(BaseHTTPRequestHandler):
-    def answer(self, status, body):
-        data = json.dumps(body).encode()
-        self.send_response(status)
-        self.send_header('Content-Type', 'application/json')
-        self.send_header('Content-Length', str(len(data)))
-        self.end_headers()
-        self.wfile.write(data)
-
+class Handler(jsonhttp.JsonHandler):
     def do_POST(self):
         if urlparse(self.path).path.rstrip('/') != '/verifications':
             return self.answer(404, {'Error': 'unknown path'})
-        request = json.loads(self.rfile.read(int(self.headers.get('Content-Length', 0))) or b'{}')
+        request = self.request_json()
         if not request.get('Template') or not re.match(r'^[^@\s]+@[^@\s]+\.[^@\s]+$', request.get('Email') or ''):
             return self.answer(400, {'Sent': False, 'Error': 'a template and a valid e-mail address are needed'})
         message = dict(request, Token=uuid.uuid4().hex)
@@ -38,8 +31,5 @@ class Handler(BaseHTTPRequestHandler):
         email = parse_qs(url.query).get('email', [''])[0].lower()
         self.answer(200, [m for m in sent if m['Email'].lower() == email])
 
-    def log_message(self, *args):
-        pass
 
-
-ThreadingHTTPServer(('127.0.0.1', SETTINGS['Port']), Handler).serve_forever()
+jsonhttp.serve(SETTINGS['Port'], Handler)

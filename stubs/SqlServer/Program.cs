@@ -36,6 +36,8 @@ sealed class Settings
     public string MariaDbUser { get; set; } = "norvovik";
     public string MariaDbPassword { get; set; } = "norvovik";
     public string DefaultDatabase { get; set; } = "NorvoVik";
+    public string Login { get; set; } = "sa"; // the one SQL login accepted (name ignores case)
+    public string Password { get; set; } = "norvovik";
 
     public string MariaDbConnectionString() => new MySqlConnectionStringBuilder
     {

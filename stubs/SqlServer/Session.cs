@@ -129,6 +129,16 @@ sealed class Session(TcpClient tcp, Settings cfg)
     {
         string Field(int at) => Encoding.Unicode.GetString(d, BitConverter.ToUInt16(d, at), BitConverter.ToUInt16(d, at + 2) * 2);
         packetSize = Math.Clamp(BitConverter.ToInt32(d, 8), 512, 32767);
+        // The password comes obfuscated: each byte had its nibbles swapped, then XOR 0xA5.
+        var pw = d.AsSpan(BitConverter.ToUInt16(d, 44), BitConverter.ToUInt16(d, 46) * 2).ToArray();
+        for (int i = 0; i < pw.Length; i++) { int b = pw[i] ^ 0xA5; pw[i] = (byte)(b << 4 | b >> 4); }
+        string user = Field(40);
+        if (!string.Equals(user, cfg.Login, StringComparison.OrdinalIgnoreCase) || Encoding.Unicode.GetString(pw) != cfg.Password)
+        {
+            o.Message(true, 18456, $"Login failed for user '{user}'.", 14);
+            o.Done(Done, Error);
+            return false;
+        }
         loginDb = curDb = Field(68) is { Length: > 0 } n ? n : cfg.DefaultDatabase;
         try
         {

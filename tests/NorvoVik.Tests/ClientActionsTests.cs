@@ -86,6 +86,14 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void AFiscalCodeScannedBringsHeadOfficesContactToTheTicket()
+        {
+            Scan("VRDGLI90A41F205X");
+            Assert.Equal("Giulia Verdi", ClientName);
+            Assert.Empty(boxes.Shown);
+        }
+
+        [Fact]
         public void ASearchThatFindsNobodySaysSo()
         {
             form.ActionMenuButtonPressed(ButtonActions.SearchClient);
@@ -420,7 +428,7 @@ namespace NorvoVik.Tests
                 Find<LookUpEdit>(registration, "lueFidelity").EditValue = 1;
                 Find<RadioGroup>(registration, "rgCardType").SelectedIndex = 1;
                 Dialogs.Click(registration, Resources.GeneralOk);
-            }, welcomeVoucher => welcomeVoucher.DialogResult = DialogResult.No);
+            });
             Press(editor, "sbAccept");
             Assert.Contains(lastName, ClientName);
             Assert.StartsWith("2900", Find<Control>(form, "textEditCardNumber").Text);

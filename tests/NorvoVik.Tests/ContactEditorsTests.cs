@@ -68,29 +68,23 @@ namespace NorvoVik.Tests
         public void TheIndividualEditorSavesANewContactFromAScannedFiscalCodeWithItsClusterAndWelcomeVoucher()
         {
             TestDatabase.ScalarAt("INSERT IGNORE INTO ContactClusters (ContactClusterId, Name) VALUES (9900, 'Test cluster')");
-            SetSetting("WelcomeVoucherGeneratorId", "2");
-            try
-            {
-                var editor = new ContactsEditorUserControlIndividual();
-                form.Controls.Add(editor);
-                form.Show();
-                editor.SetParameters(null, "RSSMRA85M01H501Q");
-                Find<CheckedComboBoxEdit>(editor, "pceContactClusters").EditValue = "9900";
-                string lastName = UniqueName(), email = lastName + "@example.org";
-                Contact saved = Accept(editor, lastName, email);
+            var editor = new ContactsEditorUserControlIndividual();
+            form.Controls.Add(editor);
+            form.Show();
+            editor.SetParameters(null, "RSSMRA85M01H501Q");
+            Find<CheckedComboBoxEdit>(editor, "pceContactClusters").EditValue = "9900";
+            string lastName = UniqueName(), email = lastName + "@example.org";
+            Contact saved = Accept(editor, lastName, email);
 
-                Assert.Equal(lastName, saved.LastName);
-                Assert.Equal(new DateTime(1985, 8, 1), saved.BirthDate);
-                Assert.Equal("M", TestDatabase.ScalarAt("SELECT Gender FROM Contacts WHERE ContactId = @p0", saved.ContactId));
-                Assert.Equal(9900, Convert.ToInt32(TestDatabase.ScalarAt("SELECT ContactClusterId FROM ContactClusterContacts WHERE ContactId = @p0", saved.ContactId)));
-                Assert.Equal(1, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM Vouchers WHERE ContactId = @p0", saved.ContactId)));
-                using (WebClient web = new WebClient())
-                    Assert.Contains("EMAIL_VER", web.DownloadString("http://127.0.0.1:18710/verifications?email=" + email));
-            }
-            finally
-            {
-                SetSetting("WelcomeVoucherGeneratorId", "");
-            }
+            Assert.Equal(lastName, saved.LastName);
+            Assert.Equal(new DateTime(1985, 8, 1), saved.BirthDate);
+            Assert.Equal("M", TestDatabase.ScalarAt("SELECT Gender FROM Contacts WHERE ContactId = @p0", saved.ContactId));
+            Assert.Equal(9900, Convert.ToInt32(TestDatabase.ScalarAt("SELECT ContactClusterId FROM ContactClusterContacts WHERE ContactId = @p0", saved.ContactId)));
+            // The welcome voucher of the store's generator, sent by e-mail.
+            string voucher = (string)TestDatabase.ScalarAt("SELECT VoucherCode FROM Vouchers WHERE ContactId = @p0 AND VoucherGeneratorId = 3", saved.ContactId);
+            Assert.Contains(voucher, (string)TestDatabase.ScalarAt("SELECT Body FROM OutgoingMessages WHERE Recipient = @p0", email));
+            using (WebClient web = new WebClient())
+                Assert.Contains("EMAIL_VER", web.DownloadString("http://127.0.0.1:18710/verifications?email=" + email));
         }
 
         [Fact]

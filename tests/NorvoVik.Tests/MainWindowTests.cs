@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -52,6 +53,71 @@ namespace NorvoVik.Tests
             Assert.Contains("ITEM", receipt);
             Assert.Contains("PAYMENT", receipt);
             Assert.Contains("TOTAL\t69.80", receipt);
+            // Handed to the import database.
+            Assert.Equal(total, Convert.ToDecimal(TestDatabase.ScalarAt("SELECT TotalAmount FROM IPOS_IMP_1.dbo.DocTestate WHERE ReceiptId = @p0", receiptId)));
+            Assert.Empty(boxes.Shown);
+        }
+
+        /// <summary>Pays the ticket in cash, with the courtesy receipt when asked, and gives the receipt saved.</summary>
+        Guid PayCash(bool courtesy)
+        {
+            form.ActionMenuButtonPressed(ButtonActions.Payment);
+            NewPaymentUserControl payment = Screen<NewPaymentUserControl>();
+            Find<CheckButton>(payment, "checkButtonPrintCourtesy").Checked = courtesy;
+            Click(payment, "Cash");
+            Click(payment, Properties.Resources.GeneralOk);
+            return (Guid)TestDatabase.ScalarAt("SELECT ReceiptId FROM Receipts WHERE StoreId = 1 AND CashRegister = @p0 ORDER BY CreateTime DESC LIMIT 1", Till);
+        }
+
+        [Fact]
+        public void ACourtesyReceiptAskedAtThePaymentIsPrintedAfterTheReceipt()
+        {
+            StartSale();
+            int printed = Journal().Length;
+            Guid receiptId = PayCash(true);
+            string slips = Journal().Substring(printed);
+            Assert.Contains("NONFISCAL\t" + Properties.Resources.MainMenuUserControlCourtesyReceipt.ToUpper(), slips.Substring(slips.IndexOf("CLOSE\tfiscal receipt")));
+            Assert.Contains("BARCODE\t" + TestDatabase.ScalarAt("SELECT ReceiptBarcode FROM Receipts WHERE ReceiptId = @p0", receiptId), slips);
+            Assert.Empty(boxes.Shown);
+        }
+
+        [Fact]
+        public void AReceiptIsRegisteredOnTheFiscalServerOfTheTill()
+        {
+            // As the first till has it.
+            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
+                foreach (string key in new[] { "IsFiscalServerConnected", "FiscalServerEthernetIP" })
+                    BbcCore.SettingsHelper.UpdateStoreSettings(connection, null, 1, Till, key, null,
+                        (string)TestDatabase.ScalarAt("SELECT Value FROM Settings WHERE KeyName = @p0 AND StoreId = 1 AND CashRegister = 1", key));
+            PosApp.CashRegister = Till;
+            StartSale();
+            Guid receiptId = PayCash(false);
+            int document = Convert.ToInt32(TestDatabase.ScalarAt("SELECT TransactionNumber FROM ReceiptFiscalServerTransactions WHERE ReceiptId = @p0", receiptId));
+            Assert.Contains("CustomRT\tCLOSE\tfiscal document " + document, Journal());
+            Assert.Empty(boxes.Shown);
+        }
+
+        [Fact]
+        public void TheLoginSessionOpensTheOperatorsDayOnlyAtItsFirstStart()
+        {
+            Func<int> opened = () => Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM Sessions WHERE StoreId = 1 AND CashRegister = @p0 AND OperatorDayState = 'O'", Till));
+            Func<int> sessions = () => Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM Sessions WHERE StoreId = 1 AND CashRegister = @p0", Till));
+            Assert.Equal((0, 1), (opened(), sessions()));
+            TestDatabase.ScalarAt("UPDATE Settings SET Value = 'Operator' WHERE KeyName = 'ClosureMode' AND StoreId = 1");
+            try
+            {
+                for (int start = 1; start <= 2; start++)
+                {
+                    form.Dispose();
+                    Open(Till, true, false);
+                    Assert.Equal((1, 1 + start), (opened(), sessions()));
+                }
+            }
+            finally
+            {
+                TestDatabase.ScalarAt("UPDATE Settings SET Value = 'CashRegister' WHERE KeyName = 'ClosureMode' AND StoreId = 1");
+                PosApp.StoreId = 1;
+            }
             Assert.Empty(boxes.Shown);
         }
 

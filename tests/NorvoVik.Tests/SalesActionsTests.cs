@@ -96,6 +96,28 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void TheMenusRowButtonsRefuseWhatATapOnTheRowRefuses()
+        {
+            Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), "8001000000016");
+            TestDatabase.ScalarAt("DELETE FROM UserPermissions WHERE UserId = @p0 AND Permission = 'allowModifyQuantity'", PosApp.User.UserId);
+            try
+            {
+                form.ActionMenuButtonPressed(ButtonActions.ChangeQuantity);
+                Assert.Equal(ButtonActions.None, form.currentSelectedAction);
+            }
+            finally
+            {
+                TestDatabase.ScalarAt("INSERT INTO UserPermissions (UserId, Permission) VALUES (@p0, 'allowModifyQuantity')", PosApp.User.UserId);
+            }
+            Pay();
+            PickReceipt(ButtonActions.ReturnProduct, LastReceipt());
+            Click(Screen<ReturnProductReasonsUserControl>(), "Changed mind");
+            form.ActionMenuButtonPressed(ButtonActions.ChangeRowDiscount);
+            Assert.Equal(new[] { Properties.Resources.MainPosArticleIsNotDiscountable }, boxes.Shown);
+            Assert.False(Find<Control>(form, "panelUserControls").Visible);
+        }
+
+        [Fact]
         public void ADefectiveProductBroughtBackWithoutItsReceiptIsRefundedAgainstTheReceiptTypedOnAnRTPrinter()
         {
             ForgetPrinterModel();

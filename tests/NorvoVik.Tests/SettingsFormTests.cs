@@ -119,7 +119,7 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void TheTestButtonsReachTheTerminalTheFiscalServerTheDisplayAndTheWallets()
+        public void TheTestButtonsReachTheTerminalTheFiscalServerTheDisplayTheWalletsAndTheServices()
         {
             using (SettingsForm form = Open("Payment terminals"))
             using (MessageBoxes boxes = new MessageBoxes())
@@ -130,13 +130,18 @@ namespace NorvoVik.Tests
                 Find<SpinEdit>(form, "spinEditConn1EthernetPort").Value = 12346;
                 Click(form, "simpleButtonTestPOSTerminal1");
                 foreach (var (panel, button) in new[] { ("Fiscal server", "sbFiscalServerTestConnection"), ("External display", "sbTestDisplayConnection"),
-                    ("Satispay", "sbTestConnectionSAT"), ("Scalapay Terminal", "sbTestScalapayTransaction") })
+                    ("Satispay", "sbTestConnectionSAT"), ("Scalapay Terminal", "sbTestScalapayTransaction"), ("Global Blue", "sbTestConnectionGB"),
+                    ("Cashmatic", "sbTestCashmaticConnection"), ("Dojo", "sbDojoUpdateTerminals") })
                 {
                     Pick(form, panel);
                     Find<CheckEdit>(form, "ceEnableDisplay").Checked = true;
                     Click(form, button);
                 }
-                Assert.Equal(new[] { "Main terminal: OK.", "Fiscal server: OK.", "External display: OK.", "Satispay: OK.", "Scalapay Terminal: OK." }, boxes.Shown);
+                ComboBoxEdit terminal = Find<ComboBoxEdit>(form, "cbDojoTerminalId");
+                terminal.EditValue = terminal.Properties.Items[0];
+                Click(form, "sbTestDojoTranscation");
+                Assert.Equal(new[] { "Main terminal: OK.", "Fiscal server: OK.", "External display: OK.", "Satispay: OK.", "Scalapay Terminal: OK.",
+                    "Global Blue: OK.", "Cashmatic: OK.", "Dojo: OK.", "Dojo: OK." }, boxes.Shown);
             }
         }
 

@@ -45,7 +45,7 @@ namespace NorvoVik.Tests
             PosApp.CashRegister = 1;
             PosApp.User = new PosUser { UserId = Admin, UserCode = 1, UserName = "admin" };
             PosApp.CloseFiscalPrinter();
-            PosApp.PaymentTerminal = null;
+            PosApp.PaymentTerminal = PosApp.PaymentTerminal2 = null;
         }
 
         public void Dispose()
@@ -55,7 +55,7 @@ namespace NorvoVik.Tests
             terminal?.Dispose();
             DeviceStatus.Fault = null;
             PosApp.CloseFiscalPrinter();
-            PosApp.PaymentTerminal = null;
+            PosApp.PaymentTerminal = PosApp.PaymentTerminal2 = null;
             PosApp.RemoteConnectionString = TestDatabase.ConnectionString;
             PosApp.StoreId = 1;
         }
@@ -124,7 +124,9 @@ namespace NorvoVik.Tests
         {
             BasicFiscalPrinter printer = Printer();
             printer.BeginFiscalReceipt(false);
-            printer.PrintRecItem("SHIRT", 20m, 1, 1, 20m, "");
+            // The printer's sales of the department are net of the receipt's subtotal discount.
+            printer.PrintRecItem("SHIRT", 22m, 1, 1, 22m, "");
+            printer.PrintRecSubtotalAdjustment(Microsoft.PointOfService.FiscalAdjustment.AmountDiscount, "DISCOUNT", 2m);
             printer.PrintRecTotal(20m, 20m, "CASH");
             printer.EndFiscalReceipt(false);
             Terminal(7.8m);

@@ -128,7 +128,8 @@ namespace NorvoVik.Tests
             control.SetParameters(contact, 250, 0, new PromoEngine.CardInfo { AvailablePointsAmount = 250 });
 
             Button[] tiles = Dialogs.All(control).OfType<Button>().ToArray();
-            Assert.Equal(3, tiles.Length);
+            // Two point ranges, the voucher and the welcome voucher of a contact made today.
+            Assert.Equal(4, tiles.Length);
             tiles.Single(b => b.Text.StartsWith("200 ")).PerformClick();
             Assert.Equal(12m, amount.Amount);
             tiles.Single(b => b.Text.StartsWith("Fidelity voucher")).PerformClick();

@@ -9,6 +9,10 @@ CREATE TABLE IF NOT EXISTS ReceiptRows LIKE NorvoVik.ReceiptRows;
 CREATE TABLE IF NOT EXISTS ReceiptPayments LIKE NorvoVik.ReceiptPayments;
 CREATE TABLE IF NOT EXISTS Sessions LIKE NorvoVik.Sessions;
 CREATE TABLE IF NOT EXISTS ApplicationLog LIKE NorvoVik.ApplicationLog;
+-- The contacts of every store; a till downloads one by its fiscal code (SyncInDownloadContactByFiscalCode).
+CREATE TABLE IF NOT EXISTS Contacts LIKE NorvoVik.Contacts;
+INSERT IGNORE INTO Contacts (ContactId, CreateTime, CreateStoreId, FirstName, LastName, FiscalCode, Email, Gender, CountryId, IsLegalPerson)
+    VALUES ('6f1c2b1e-3d4a-4f5b-9c6d-7e8f90a1b2c3', '2025-03-01', 2, 'Giulia', 'Verdi', 'VRDGLI90A41F205X', 'giulia.verdi@example.com', 'F', 1, 0);
 
 -- The catalogue and prices head office keeps; ModifyTime tells a sync in what changed since a
 -- till's last one (SyncInTimes).
@@ -210,6 +214,14 @@ BEGIN
     INSERT IGNORE INTO NorvoVik.ReceiptPayments
         SELECT P.* FROM ReceiptPayments P JOIN Receipts R ON R.ReceiptId = P.ReceiptId WHERE R.StoreId = p_StoreId AND R.CreateTime >= p_FromDate;
     CALL SyncLog(p_StoreId, p_CashRegister, 'History', CONCAT('Receipts downloaded: ', v_count), 1);
+END$$
+
+-- Runs on the till's database: copies head office's contact with that fiscal code there, and returns
+-- 1 when the till has it, 0 when head office does not know it.
+CREATE OR REPLACE PROCEDURE NorvoVik.SyncInDownloadContactByFiscalCode(IN p_StoreId INT, IN p_FiscalCode NVARCHAR(20))
+BEGIN
+    INSERT IGNORE INTO NorvoVik.Contacts SELECT * FROM NorvoVikHQ.Contacts WHERE FiscalCode = p_FiscalCode;
+    SET @RETURN_VALUE = (SELECT COUNT(*) > 0 FROM NorvoVik.Contacts WHERE FiscalCode = p_FiscalCode);
 END$$
 
 DELIMITER ;
