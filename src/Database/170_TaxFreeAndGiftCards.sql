@@ -21,6 +21,8 @@ INSERT IGNORE INTO Styles (StyleId, ProductId, ProductCode, ProductName, Barcode
     (1300, 'GC100', 'GC100', 'Gift card', '8001000013009', 'Gift cards', 4, 0);
 INSERT IGNORE INTO VoucherGenerators (VoucherGeneratorId, Code, Name, StyleId, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays, VoucherMessage) VALUES
     (30, 'GFT', 'Gift card', 1300, 'OP', 'FIN', 10, 500, 365, 'Gift card');
+-- Its tile among the vouchers of the tile menu, offered while the sale is empty.
+INSERT IGNORE INTO TileMenuStyles (TileMenuCategoryId, Barcode, IsMultiUseGiftCard) VALUES (-1, '8001000013009', 1);
 
 INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, Description, CreateTime)
 SELECT V.KeyName, 1, V.CashRegister, V.Value, V.Description, NOW() FROM (

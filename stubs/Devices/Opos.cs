@@ -129,13 +129,26 @@ namespace POS.Devices
         public int PrintNormal(int station, string data) => Print(() => device.Log(nonFiscal ? JournalKinds.NonFiscal : JournalKinds.Text, data.TrimEnd('\n')));
         public int PrintZReport() => device.OpenDocument != null ? OPOS_E_ILLEGAL : Print(device.ZReport);
 
+        /// <summary>How far the printer's clock is from this machine's; the printer keeps it while the program restarts.</summary>
+        private static TimeSpan clock;
+
         public int GetDate(out string date)
         {
-            date = DateTime.Now.ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture);
+            date = (DateTime.Now + clock).ToString("ddMMyyyyHHmm", CultureInfo.InvariantCulture);
             return Ready();
         }
 
-        public int SetDate(string date) => DayOpened ? OPOS_E_ILLEGAL : Ready();
+        /// <summary>Sets the clock, which the printer refuses while its day is open.</summary>
+        public int SetDate(string date)
+        {
+            int result = DayOpened ? OPOS_E_ILLEGAL : Ready();
+            if (result == OPOS_SUCCESS)
+            {
+                clock = DateTime.ParseExact(date, "ddMMyyyyHHmm", CultureInfo.InvariantCulture) - DateTime.Now;
+                device.Log(JournalKinds.Setting, "clock " + date);
+            }
+            return result;
+        }
         public int SetHeaderLine(int lineNumber, string text, bool doubleWidth) => Print(() => device.Log(JournalKinds.Setting, "header " + lineNumber + " " + text));
 
         /// <summary>4 uploads a logo (path in the string), 5 clears the logos, 15 selects the tender basket (1 sale, 2 credit note).</summary>

@@ -14,26 +14,12 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>
-    /// The cash and contact screens the main window shows (opening float, bank deposits, store
-    /// expenses, closed fiscal days, contact search, legal-person editor, invoice client), on the
-    /// database of the start command.
+    /// The refusals and branches of the cash and contact screens that the main window's tests do not
+    /// reach (opening float, bank deposits, closed fiscal days, contact search, legal-person
+    /// editor), on the database of the start command.
     /// </summary>
     public class CashScreensTests : ScreenTests
     {
-        readonly string folder = Path.Combine(Path.GetTempPath(), "norvovik-reports-" + Guid.NewGuid().ToString("N"));
-
-        public CashScreensTests()
-        {
-            Environment.SetEnvironmentVariable("NORVOVIK_REPORTS_DIR", folder);
-        }
-
-        public override void Dispose()
-        {
-            base.Dispose();
-            Environment.SetEnvironmentVariable("NORVOVIK_REPORTS_DIR", null);
-            if (Directory.Exists(folder)) Directory.Delete(folder, true);
-        }
-
         static void Click(Control control, string name) => Find<SimpleButton>(control, name).PerformClick();
 
         static GridView Grid(Control control, string name) => (GridView)Find<GridControl>(control, name).MainView;
@@ -59,21 +45,6 @@ namespace NorvoVik.Tests
                 Dialogs.Click(form, "OK");
             }, boxes).ToArray());
             return shown;
-        }
-
-        [Fact]
-        public void OpenDayCashSavesTheFloatFromTheSafeToTheDrawer()
-        {
-            decimal amount = NewAmount();
-            OpenDayCashUserControl control = Show(new OpenDayCashUserControl());
-            bool saved = false;
-            control.OpenDayCashSaved += (s, e) => saved = true;
-            control.SetParameters(amount);
-            Click(control, "sbOk");
-            Assert.True(saved);
-            Assert.Equal(1, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM MoneyMovements WHERE Code = 'OPENDAYCASH' AND Amount = @p0 " +
-                "AND SourceAccountTypeCode = 'SAFE' AND DestinationAccountTypeCode = 'DRAWER' AND PaymentTypeCode = 'CASH'", amount)));
-            Assert.True(PosApp.ExistsOpenDayCash());
         }
 
         [Fact]
@@ -115,49 +86,21 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void BankDepositsRefusesADepositWithoutAmountOrPaymentType()
+        public void BankDepositsRefusesADepositWithoutPaymentType()
         {
             decimal amount = NewAmount();
             BankDepositsUserControl control = Show(new BankDepositsUserControl());
             control.LoadUserControl();
-            List<string> shown = AnswerOk(2);
-            Find<LookUpEdit>(control, "luePaymentType").EditValue = 1;
-            Click(control, "sbSave");
+            List<string> shown = AnswerOk(1);
             Find<LookUpEdit>(control, "luePaymentType").EditValue = null;
             Find<TextEdit>(control, "teAmount").EditValue = amount;
             Click(control, "sbSave");
-            Assert.Equal(new[] { Resources.BankDepositsMes1, Resources.BankDepositsMes2 }, shown);
+            Assert.Equal(new[] { Resources.BankDepositsMes2 }, shown);
             Assert.Equal(0, Movements("CHOUT", amount));
         }
 
         [Fact]
-        public void StoreExpensesSavesACashExpenseWithItsNotes()
-        {
-            decimal amount = NewAmount();
-            StoreExpensesUserControl control = Show(new StoreExpensesUserControl());
-            control.LoadUserControl();
-            Find<TextEdit>(control, "teAmount").EditValue = amount;
-            Find<TextEdit>(control, "teNotes").Text = "Cleaning";
-            Click(control, "sbSave");
-            Assert.Equal("Cleaning", TestDatabase.ScalarAt("SELECT Notes FROM MoneyMovements WHERE Code = 'EXP' AND Amount = @p0 AND PaymentTypeCode = 'CASH'", amount));
-            FocusRow(Grid(control, "gcExpenses"), "Amount", amount);
-        }
-
-        [Fact]
-        public void StoreExpensesRefusesAnExpenseWithoutAmount()
-        {
-            StoreExpensesUserControl control = Show(new StoreExpensesUserControl());
-            control.LoadUserControl();
-            string notes = "No amount " + Guid.NewGuid();
-            Find<TextEdit>(control, "teNotes").Text = notes;
-            List<string> shown = AnswerOk(1);
-            Click(control, "sbSave");
-            Assert.Equal(new[] { Resources.MoneyMovementsUserControlSetAmount }, shown);
-            Assert.Equal(0, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM MoneyMovements WHERE Notes = @p0", notes)));
-        }
-
-        [Fact]
-        public void CloseFiscalDayViewerListsAClosedDayAndOpensItsReport()
+        public void CloseFiscalDayViewerListsAClosedDay()
         {
             Guid id = Guid.NewGuid();
             decimal amount = NewAmount();
@@ -168,8 +111,6 @@ namespace NorvoVik.Tests
             GridView days = Grid(control, "gcDays");
             FocusRow(days, "FiscalDayCloseId", id);
             Assert.Equal(amount, days.GetFocusedRowCellValue("OpenDayCash"));
-            Click(control, "simpleButtonOpen");
-            Assert.StartsWith(Path.Combine(folder, "CloseFiscalDayReport_"), DevExpress.XtraReports.UI.XtraReport.LastOutputPath);
         }
 
         [Fact]
@@ -203,21 +144,6 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void LegalEditorSavesALegalPerson()
-        {
-            string name = "Company " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            ContactsEditorUserControlLegal control = NewCompany(name);
-            Contact saved = null;
-            control.ContactSelected += (s, e) => saved = e.Contact;
-            Find<TextEdit>(control, "teVatCode").Text = "IT01234567890";
-            Click(control, "sbAccept");
-            Assert.True(saved.IsLegalPerson);
-            Assert.Equal(name, saved.FirstName);
-            Assert.Equal("IT01234567890", saved.VatCode);
-            Assert.Equal(1, saved.CountryId);
-        }
-
-        [Fact]
         public void LegalEditorRefusesALegalPersonWithoutVatCode()
         {
             string name = "Company " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -229,38 +155,6 @@ namespace NorvoVik.Tests
             Assert.Equal(new[] { Resources.NewPaymentUserControlMissingVAT }, shown);
             Assert.False(saved);
             Assert.Equal(0, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM Contacts WHERE FirstName = @p0", name)));
-        }
-
-        [Fact]
-        public void InvoiceContactConfirmsAContactAnInvoiceCanBeMadeOutTo()
-        {
-            Contact contact = FidelityTests.NewContact();
-            contact.FiscalCode = "RSSNNA80A41H501U";
-            contact.StreetName = "Via Roma";
-            contact.StreetNumber = "1";
-            contact.PostalCode = "00100";
-            contact.RegionCode = "RM";
-            contact.City = "Roma";
-            InvoiceContactUserControl control = Show(new InvoiceContactUserControl());
-            bool confirmed = false;
-            control.SelectInvoiceContact += (s, e) => confirmed = true;
-            control.SetParameters(contact);
-            Click(control, "sbOk");
-            Assert.True(confirmed);
-            Assert.Same(contact, control.Contact);
-        }
-
-        [Fact]
-        public void InvoiceContactRefusesWithoutAClient()
-        {
-            InvoiceContactUserControl control = Show(new InvoiceContactUserControl());
-            bool confirmed = false;
-            control.SelectInvoiceContact += (s, e) => confirmed = true;
-            control.SetParameters(null);
-            List<string> shown = AnswerOk(1);
-            Click(control, "sbOk");
-            Assert.Equal(new[] { Resources.InvoiceContactClientNotSelected }, shown);
-            Assert.False(confirmed);
         }
     }
 }

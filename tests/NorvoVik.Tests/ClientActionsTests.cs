@@ -77,6 +77,10 @@ namespace NorvoVik.Tests
             Type(editor, "teMobile", "3331234567");
             Press(editor, "sbAccept");
             Assert.Contains(lastName, ClientName);
+            // The welcome voucher of the store, sent by SMS.
+            string voucher = (string)TestDatabase.ScalarAt("SELECT V.VoucherCode FROM Vouchers V JOIN Contacts C ON C.ContactId = V.ContactId " +
+                "WHERE C.LastName = @p0 AND V.VoucherGeneratorId = 3", lastName);
+            Assert.Equal(1, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM OutgoingMessages WHERE Channel = 'SMS' AND Body LIKE @p0", "%" + voucher)));
 
             Press(form, "sbClearContact");
             Assert.DoesNotContain(lastName, ClientName);
@@ -390,7 +394,7 @@ namespace NorvoVik.Tests
             Assert.Equal(new[] { Resources.ReceiptNotEligibleForTaxFree }, boxes.Shown);
 
             boxes.Dispose();
-            Dialogs.Answer(TaxFreeAndGiftCardTests.PlayPage);
+            Dialogs.Answer(TaxFreeTests.PlayPage);
             pick(withClient);
             Assert.NotNull(TestDatabase.ScalarAt("SELECT TaxFreeCode FROM Receipts WHERE ReceiptId = @p0", withClient));
             Assert.False(Find<Control>(form, "panelUserControls").Visible);

@@ -65,7 +65,7 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void TheIndividualEditorSavesANewContactFromAScannedFiscalCodeWithItsClusterAndWelcomeVoucher()
+        public void TheIndividualEditorSavesANewContactFromAScannedFiscalCodeWithItsClusterAndVerifiesItsEmail()
         {
             TestDatabase.ScalarAt("INSERT IGNORE INTO ContactClusters (ContactClusterId, Name) VALUES (9900, 'Test cluster')");
             var editor = new ContactsEditorUserControlIndividual();
@@ -80,9 +80,6 @@ namespace NorvoVik.Tests
             Assert.Equal(new DateTime(1985, 8, 1), saved.BirthDate);
             Assert.Equal("M", TestDatabase.ScalarAt("SELECT Gender FROM Contacts WHERE ContactId = @p0", saved.ContactId));
             Assert.Equal(9900, Convert.ToInt32(TestDatabase.ScalarAt("SELECT ContactClusterId FROM ContactClusterContacts WHERE ContactId = @p0", saved.ContactId)));
-            // The welcome voucher of the store's generator, sent by e-mail.
-            string voucher = (string)TestDatabase.ScalarAt("SELECT VoucherCode FROM Vouchers WHERE ContactId = @p0 AND VoucherGeneratorId = 3", saved.ContactId);
-            Assert.Contains(voucher, (string)TestDatabase.ScalarAt("SELECT Body FROM OutgoingMessages WHERE Recipient = @p0", email));
             using (WebClient web = new WebClient())
                 Assert.Contains("EMAIL_VER", web.DownloadString("http://127.0.0.1:18710/verifications?email=" + email));
         }

@@ -78,18 +78,6 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void AVirtualCardOfTheOwnEngineGetsAFreeNumberOfItsType()
-        {
-            Contact contact = NewContact();
-            using (FidelityRegistrationForm form = Register(contact, 1, null))
-            {
-                Assert.StartsWith("2900", form.GetCardBarcode());
-                Assert.Equal(13, form.GetCardBarcode().Length);
-            }
-            Assert.Equal(contact.ContactId, Contact.GetContactByBarcode(contact.FidelityCard.FidelityCardCode).ContactId);
-        }
-
-        [Fact]
         public void ACardEnrolledAtTheLoyaltyServiceIsFoundThereWithItsContact()
         {
             TestDatabase.Scalar("UPDATE Settings SET Value = 'WhenExternalCodeIsNull' WHERE KeyName = 'ContactEditingMode'");

@@ -34,7 +34,8 @@ namespace NorvoVik.Tests
         {
             DeviceStatus.Fault = null;
             PosApp.CloseFiscalPrinter();
-            Use("IsPrinterConnected", "False", "IsFiscalServerConnected", "False");
+            // As the first till ships.
+            Use("IsPrinterConnected", "True", "PrinterManufacturer", "Epson", "PrinterModel", "", "PrinterPortType", "Serial");
             PosApp.LocalConnectionString = savedLocal;
             PosApp.RemoteConnectionString = savedRemote;
             PosApp.User = savedUser;
@@ -123,28 +124,6 @@ namespace NorvoVik.Tests
             Assert.Contains(report, l => l.Contains("PRODUCT A") && l.TrimEnd().EndsWith("20.00"));
             Assert.Contains(report, l => l.Contains("PROMO") && l.TrimEnd().EndsWith("-3.00"));
             Assert.Contains(report, l => l.Contains("TOTAL") && l.TrimEnd().EndsWith("22.50"));
-        }
-
-        [Fact]
-        public void TheCustomRtServerRegistersTheReceipt()
-        {
-            Use("IsFiscalServerConnected", "True");
-            MainPosDataSet.ReceiptsInfoRow info = new MainPosDataSet().ReceiptsInfo.NewReceiptsInfoRow();
-            info.ReceiptId = Guid.NewGuid();
-            info.ReceiptType = "Vendita";
-            info.ReceiptNumber = 12;
-            info.ZReportNumber = 3;
-            info.ReceiptFiscalNumber = 12;
-            info.TotalAmount = 22.5m;
-            int from = JournalLength();
-
-            FiscalServers.FiscalServerTransactionResult result = PosApp.RegisterOnFiscalServer(info, Receipt());
-
-            Assert.True(result.TransactionNumber > 0);
-            string[] journal = JournalOf("CustomRT", from);
-            Assert.StartsWith("OPEN sale 12 z 3 | till 1 | operator 7", journal[0]);
-            Assert.Contains(journal, l => l.StartsWith("ITEM PRODUCT A | 2 x = 17.65"));
-            Assert.Contains("TOTAL 22.50", journal);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using NorvoVik.Properties;
 using Xunit;
 
 namespace NorvoVik.Tests
@@ -7,16 +8,19 @@ namespace NorvoVik.Tests
     public class FormsTests
     {
         [Fact]
-        public void TicketInfoFormAcceptsTheChequeNumberTypedInItsEditor()
+        public void TicketInfoFormClosesOnlyWithAChequeNumber()
         {
             using (TicketInfoForm form = new TicketInfoForm())
+            using (MessageBoxes boxes = new MessageBoxes())
             {
                 form.Show();
-                string changed = null;
-                form.teCheckNo.EditValueChanged += (s, e) => changed = (string)form.teCheckNo.EditValue;
+                SimpleButton ok = (SimpleButton)form.Controls.Find("sbOK", true)[0];
+                form.teCheckNo.Text = " ";
+                ok.PerformClick();
+                Assert.Equal(new[] { Resources.ErrorMessageTicketRequired }, boxes.Shown);
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
                 form.teCheckNo.Text = "000123";
-                ((SimpleButton)form.Controls.Find("sbOK", true)[0]).PerformClick();
-                Assert.Equal("000123", changed);
+                ok.PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }
         }

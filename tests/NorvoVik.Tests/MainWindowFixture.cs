@@ -49,6 +49,32 @@ namespace NorvoVik.Tests
         protected static void Click(Control parent, string text) =>
             Dialogs.All(parent).OfType<Button>().First(b => b.Visible && b.Text.Replace("&", "") == text).PerformClick();
 
+        /// <summary>Taps the row of the grid whose column holds value, scrolled into view as the cashier would.</summary>
+        protected static void Tap(DevExpress.XtraGrid.GridControl grid, string column, object value)
+        {
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            int row = Enumerable.Range(0, view.RowCount).Single(i => Equals(view.GetDataRow(i)[column], value));
+            DataGridView table = grid.Controls.OfType<DataGridView>().Single();
+            table.CurrentCell = table.Rows[row].Cells[0];
+            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(0, row, false);
+            Dialogs.MouseUp(table, cell.X + 2, cell.Y + 2);
+        }
+
+        /// <summary>Sets the till's setting as the settings window saves it.</summary>
+        protected void UseTillSetting(string key, string value)
+        {
+            using (System.Data.SqlClient.SqlConnection connection = new System.Data.SqlClient.SqlConnection(TestDatabase.ConnectionString))
+                BbcCore.SettingsHelper.UpdateStoreSettings(connection, null, 1, Till, key, null, value);
+            PosApp.CashRegister = Till;
+        }
+
+        /// <summary>Starts the window again, as a new login at the till does.</summary>
+        protected void Restart(bool pastOpeningFloat)
+        {
+            form.Dispose();
+            Open(Till, true, pastOpeningFloat);
+        }
+
         /// <summary>The screen of that type the window shows.</summary>
         protected T Screen<T>() where T : Control => Dialogs.All(Find<Control>(form, "panelUserControls")).OfType<T>().Single(c => c.Visible);
 

@@ -15,19 +15,6 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void EInvoiceQrCodeGivesLegalContact()
-        {
-            EIContact code = JsonConvert.DeserializeObject<EIContact>("{\"anag\":{\"cf\":\"01234567890\",\"piva\":\"01234567890\",\"denom\":\"ROSSI SRL\"},"
-                + "\"domFisc\":{\"ind\":\"VIA ROMA 1\",\"cap\":\"00100\",\"com\":\"ROMA\",\"prov\":\"RM\",\"naz\":\"IT\"},\"cod\":\"M5UXCR1\"}");
-            Contact contact = code.GetContact();
-            Assert.True(contact.IsLegalPerson);
-            Assert.Equal("ROSSI SRL", contact.FirstName);
-            Assert.Equal("01234567890", code.PersonalInfo.VatCode);
-            Assert.Equal("VIA ROMA 1", contact.StreetName);
-            Assert.Equal("M5UXCR1", contact.EIDestinationCode);
-        }
-
-        [Fact]
         public void FidelityEngineContactIsStoredWithItsCard()
         {
             string card = FidelityTests.NewBarcode("2900");

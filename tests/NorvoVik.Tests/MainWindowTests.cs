@@ -98,6 +98,87 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void ATicketDiscountOfACausesPercentageLowersTheTotalPrinted()
+        {
+            StartSale();
+            Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), "8001000000047");
+            form.ActionMenuButtonPressed(ButtonActions.TicketDiscount);
+            Tap(Find<DevExpress.XtraGrid.GridControl>(Screen<DiscountCausesUserControl>(), "gridControl1"), "Name", "Discount");
+            foreach (string key in new[] { "1", "0" })
+                Find<SimpleButton>(PosApp.NumericKeyboard, "button" + key).PerformClick();
+            Find<SimpleButton>(form.acceptCancelUserControl1, "sbAccept").PerformClick();
+            Assert.Equal(62.82m, form.mainPosDataSet.TicketRows.Sum(r => r.NetRowValue));
+
+            int printed = Journal().Length;
+            Guid receiptId = PayCash(false);
+            Assert.Equal(62.82m, Convert.ToDecimal(TestDatabase.ScalarAt("SELECT TotalAmount FROM Receipts WHERE ReceiptId = @p0", receiptId)));
+            Assert.Contains("TOTAL\t62.82", Journal().Substring(printed));
+            Assert.Empty(boxes.Shown);
+        }
+
+        [Fact]
+        public void TheFirstStartOfAYearOpensItForTheStore()
+        {
+            TestDatabase.ScalarAt("DELETE FROM StoreOpenYears WHERE StoreId = 1 AND Year = @p0", DateTime.Today.Year);
+            Restart(false);
+            Assert.Equal(1, Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM StoreOpenYears WHERE StoreId = 1 AND Year = @p0", DateTime.Today.Year)));
+        }
+
+        [Fact]
+        public void ThePrintersClockIsSetAtTheStartWhenItIsOffByMoreThanTenMinutes()
+        {
+            // An OPOS printer whose day is not open yet, in a devices folder of its own.
+            string devices = Path.Combine(Path.GetTempPath(), "norvovik-clock-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", devices);
+            try
+            {
+                UseTillSetting("PrinterManufacturer", "GenericOPOS");
+                PosApp.CloseFiscalPrinter();
+                PosApp.basicFiscalPrinter.SetDate(DateTime.Now.AddMinutes(-30));
+                Restart(false);
+                Assert.InRange(PosApp.basicFiscalPrinter.GetDate(), DateTime.Now.AddMinutes(-2), DateTime.Now);
+            }
+            finally
+            {
+                form.Dispose();
+                PosApp.CloseFiscalPrinter();
+                Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", null);
+                Directory.Delete(devices, true);
+            }
+        }
+
+        [Fact]
+        public void TheTicketShowsTheColumnsOfTheTillsSettingsAndTheDiscountsOnDemand()
+        {
+            DataGridView Table() => Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Single();
+            Assert.DoesNotContain(Table().Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.HeaderText == Properties.Resources.GeneralSalesman);
+            UseTillSetting("IsColSalesmanVisible", "True");
+            Restart(false);
+            Assert.Contains(Table().Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.HeaderText == Properties.Resources.GeneralSalesman);
+
+            Control discounts = Find<Control>(form, "panelControlDiscountGrids");
+            Assert.False(discounts.Visible);
+            Dialogs.All(form).OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>())
+                .Single(i => i.Text == Properties.Resources.MainPosForm_barCheckItemDiscountGrids_Caption).PerformClick();
+            Assert.True(discounts.Visible);
+        }
+
+        [Fact]
+        public void TheGiftCardTileIsOfferedOnlyOnAnEmptySale()
+        {
+            var click = typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            Func<string[]> tiles = () =>
+            {
+                click.Invoke(Find<Control>(form, "pictureBoxBarcode"), new object[] { EventArgs.Empty });
+                return Dialogs.All(Find<Control>(Screen<TileMenuUserControl>(), "tileControlStyles")).OfType<Button>().Select(b => b.Text).ToArray();
+            };
+            Click(Dialogs.All(form).OfType<OpenDayCashUserControl>().First(), Properties.Resources.GeneralOk);
+            Assert.Contains("Gift card", tiles());
+            Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), "8001000000016");
+            Assert.DoesNotContain("Gift card", tiles());
+        }
+
+        [Fact]
         public void TheLoginSessionOpensTheOperatorsDayOnlyAtItsFirstStart()
         {
             Func<int> opened = () => Convert.ToInt32(TestDatabase.ScalarAt("SELECT COUNT(*) FROM Sessions WHERE StoreId = 1 AND CashRegister = @p0 AND OperatorDayState = 'O'", Till));
@@ -108,8 +189,7 @@ namespace NorvoVik.Tests
             {
                 for (int start = 1; start <= 2; start++)
                 {
-                    form.Dispose();
-                    Open(Till, true, false);
+                    Restart(false);
                     Assert.Equal((1, 1 + start), (opened(), sessions()));
                 }
             }

@@ -156,23 +156,6 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void StockViewerListsAStylesStockByStoreAndOrdersItFromTheFocusedStore()
-        {
-            int storeId = styleId + 7;
-            TestDatabase.ScalarAt("INSERT INTO Stores (StoreId, CompanyId, Code, Name, CountryId) SELECT @p0, CompanyId, 'STK', 'Stock store', CountryId FROM Stores WHERE StoreId = 1", storeId);
-            TestDatabase.ScalarAt("INSERT INTO Stocks (StoreId, StyleId, Quantity) VALUES (@p0, @p1, 7)", storeId, styleId);
-            VisualizeStockUserControl stock = Show(new VisualizeStockUserControl());
-            CreateClientOrderEventArgs order = null;
-            stock.CreateClientOrder += e => order = e;
-            stock.LoadProductStock(styleId);
-            GridView stores = View(stock, "gcStock");
-            Assert.Equal(new object[] { 1m, 7m }, Column(stores, "Quantity"));
-            stores.FocusedRowHandle = Array.IndexOf(Column(stores, "StoreId"), storeId);
-            Click(stock, "sbCreateOrder");
-            Assert.Equal((storeId, styleId), (order.SelectedStoreId, order.StyleId));
-        }
-
-        [Fact]
         public void RowDiscountsListTheManualDiscountsOfTheTicketRowsAndKeepThoseNotDeleted()
         {
             MainPosDataSet ticket = new MainPosDataSet { EnforceConstraints = false };
@@ -196,42 +179,6 @@ namespace NorvoVik.Tests
                 form.Close();
                 Assert.Equal(new[] { "Staff" }, form.remainingManualDiscounts.Select(d => d.DiscountCauseName));
             }
-        }
-
-        [Fact]
-        public void ReturnScreenListsTheMovementsOfAProduct()
-        {
-            int number = InsertSale(styleId + 1);
-            ReturnProductUserControl movements = Show(new ReturnProductUserControl());
-            movements.SetParametersProductId(productId, "Product " + productId);
-            GridView rows = View(movements, "gcMovements");
-            Assert.Equal(new object[] { number }, Column(rows, "ReceiptNumber"));
-            Assert.Equal(new object[] { "B" + (styleId + 1) }, Column(rows, "Barcode"));
-        }
-
-        [Fact]
-        public void AdvancedFilterFindsTheStylesThatHoldAText()
-        {
-            AdvancedFilterUserControl filter = Show(new AdvancedFilterUserControl());
-            AdvancedFilterUserControl.ObjectSelectedEventArgs selected = null;
-            filter.ObjectSelected += (s, e) => selected = e;
-            Assert.False(filter.StartAdvancedFilter("X" + Guid.NewGuid().ToString("N")));
-            Assert.True(filter.StartAdvancedFilter("B" + (styleId + 1)));
-            Click(filter, "sbOk");
-            Assert.Equal(("PRD", "B" + (styleId + 1), productId), (selected.filterRow.Type, selected.filterRow.Code, selected.filterRow.Key));
-        }
-
-        [Fact]
-        public void DailyArticleSalesListAndPrintTheArticlesSoldToday()
-        {
-            InsertSale(styleId);
-            DailyArticleSalesUserControl sales = Show(new DailyArticleSalesUserControl());
-            sales.LoadUserControl();
-            GridView articles = View(sales, "gcSales");
-            int row = Array.IndexOf(Column(articles, "ProductCode"), productId);
-            Assert.Equal(2m, (decimal)articles.GetRowCellValue(row, "Quantity"));
-            Click(sales, "simpleButtonPrint");
-            Assert.Contains(productId, File.ReadAllText(XtraReport.LastOutputPath));
         }
     }
 }

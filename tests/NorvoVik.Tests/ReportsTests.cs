@@ -236,55 +236,6 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void CloseFiscalDayReportPrintsTheRecordedAndCountedTotals()
-        {
-            Guid id = Guid.NewGuid();
-            Exec("INSERT INTO FiscalDayCloses (FiscalDayCloseId, StoreId, CashRegister, FiscalDayCloseDate, AppOpenDayCash, AppSalesCash, RevSalesCash, " +
-                 "AppFiscalDepartmentVatRate1, AppFiscalDepartmentVatRate2, AppFiscalDepartmentValue1, AppFiscalDepartmentValue2, AppFiscalDepartmentValue3, AppFiscalDepartmentValue4, " +
-                 "RevFiscalDepartmentValue1, RevFiscalDepartmentValue2, RevFiscalDepartmentValue3, RevFiscalDepartmentValue4) " +
-                 "VALUES (@Id, 1, 1, @Date, 150, 300.5, 298, 0.22, 0.10, 100, 50, 0, 25, 100, 50, 0, 20)", ("@Id", id), ("@Date", new DateTime(2023, 7, 8)));
-
-            using (CloseFiscalDayReport report = new CloseFiscalDayReport())
-            {
-                report.FillReportDataSource(id);
-                report.ShowPreview();
-            }
-            string[] text = Output();
-            Assert.Contains(text, l => l.Contains("Main store"));
-            Assert.Contains(text, l => l.Contains(new DateTime(2023, 7, 8).ToString("dd-MMM-yy")));
-            Assert.Contains(text, l => l.Contains(N2(300.5m)) && l.Contains(N2(298m)));
-            Assert.Contains(text, l => l.Contains(N2(150m)));
-            // Department totals: 100 + 50 + 0 + 25 recorded, 100 + 50 + 0 + 20 counted.
-            Assert.Contains(text, l => l.Contains(N2(175m)) && l.Contains(N2(170m)));
-            Assert.Contains(text, l => l.Contains(0.22m.ToString("0.00%")));
-        }
-
-        [Fact]
-        public void DailyArticleSalesListsEachArticleSoldByTheTillThatDay()
-        {
-            DateTime day = new DateTime(2040, 1, 1).AddDays(NewId() % 3000);
-            string shirtCode = "S" + NewId(), capCode = "C" + NewId();
-            int shirt = InsertStyle(shirtCode, "Linen shirt", "Shirts", 1), cap = InsertStyle(capCode, "Wool cap", "Hats", 1);
-            InsertReceipt(1, day.AddHours(9), 1, null, null, (shirt, 2, 30m, 0, 1, null), (cap, 1, 15m, 0, 1, null));
-            InsertReceipt(1, day.AddHours(17), 1, null, null, (shirt, 1, 30m, 0, 1, null));
-            InsertReceipt(2, day.AddHours(10), 1, null, null, (cap, 5, 15m, 0, 1, null));
-            InsertReceipt(1, day.AddDays(1), 1, null, null, (cap, 7, 15m, 0, 1, null));
-            Exec("INSERT INTO Stocks (StoreId, StyleId, Quantity) VALUES (1, @StyleId, 4)", ("@StyleId", shirt));
-
-            DailyArticleSalesXtraReport report = new DailyArticleSalesXtraReport(day);
-            report.LoadReport();
-            report.PrintPreview();
-
-            string[] text = Output();
-            Assert.Contains(text, l => l.Contains("001 Main store"));
-            string shirtLine = Assert.Single(text, l => l.Contains(shirtCode));
-            Assert.Matches(@"Blue\s+M\s+Linen shirt\s+3\s+4", shirtLine);
-            string capLine = Assert.Single(text, l => l.Contains(capCode));
-            Assert.Matches(@"Wool cap\s+1\s+0", capLine);
-            Assert.True(Array.FindIndex(text, l => l.Contains("Hats")) < Array.FindIndex(text, l => l.Contains(capCode)));
-        }
-
-        [Fact]
         public void DailyArticleSalesDotsTheProductCodesForVelravia()
         {
             DateTime day = new DateTime(2050, 1, 1).AddDays(NewId() % 3000);

@@ -49,14 +49,7 @@ namespace NorvoVik.Tests
         void PickReceipt(ButtonActions action, Guid receiptId)
         {
             form.ActionMenuButtonPressed(action);
-            DevExpress.XtraGrid.GridControl grid = Find<DevExpress.XtraGrid.GridControl>(Screen<ReceiptSelectionUserControl>(), "gridControl");
-            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-            int row = Enumerable.Range(0, view.RowCount).Single(i => (Guid)view.GetDataRow(i)["ReceiptId"] == receiptId);
-            DataGridView table = grid.Controls.OfType<DataGridView>().Single();
-            // Scrolled into view, as the cashier would.
-            table.CurrentCell = table.Rows[row].Cells[0];
-            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(0, row, false);
-            Dialogs.MouseUp(table, cell.X + 2, cell.Y + 2);
+            Tap(Find<DevExpress.XtraGrid.GridControl>(Screen<ReceiptSelectionUserControl>(), "gridControl"), "ReceiptId", receiptId);
         }
 
         /// <summary>Pays the returned rows back in cash and gives the refund saved, with what the printer printed.</summary>
@@ -192,6 +185,8 @@ namespace NorvoVik.Tests
             form.ActionMenuButtonPressed(ButtonActions.ViewDailySalesPerProduct);
             var articles = (DevExpress.XtraGrid.Views.Grid.GridView)Find<DevExpress.XtraGrid.GridControl>(Screen<DailyArticleSalesUserControl>(), "gcSales").MainView;
             Assert.Contains("TS100", Enumerable.Range(0, articles.RowCount).Select(i => articles.GetRowCellValue(i, "ProductCode")));
+            Find<SimpleButton>(Screen<DailyArticleSalesUserControl>(), "simpleButtonPrint").PerformClick();
+            Assert.Contains("TS100", File.ReadAllText(DevExpress.XtraReports.UI.XtraReport.LastOutputPath));
             Assert.Empty(boxes.Shown);
         }
 

@@ -183,16 +183,18 @@ namespace NorvoVik.Tests
             using (SettingsForm form = Open("Application"))
             {
                 string refusal = null;
+                DialogResult afterOk = DialogResult.OK;
                 Dialogs.Answer(dialog =>
                 {
                     Find<MemoEdit>(dialog, "memoEditConnectionString").Text = " ";
                     Dialogs.Answer(box => { refusal = Dialogs.MessageText(box); box.DialogResult = DialogResult.OK; });
                     Dialogs.Click(dialog, Resources.GeneralOk);
-                    Assert.Equal(DialogResult.None, dialog.DialogResult);
+                    afterOk = dialog.DialogResult;
                     dialog.DialogResult = DialogResult.Cancel;
                 });
                 Click(form, "simpleButtonEditLocalCS");
                 Assert.Equal(Resources.ResourceManager.GetString("DatabaseConnectionFormEmptyConnectionString"), refusal);
+                Assert.Equal(DialogResult.None, afterOk);
                 Assert.Equal(Cs, Find<MemoEdit>(form, "memoEditLocalConnectionString").Text);
             }
         }

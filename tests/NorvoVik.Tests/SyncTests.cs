@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BbcCore;
@@ -159,14 +158,6 @@ namespace NorvoVik.Tests
             Assert.True(Run(new SyncOperation { IsSyncOutEnabled = true }).IsOk);
 
             Assert.Equal(1, TestDatabase.ScalarAt("SELECT COUNT(*) FROM NorvoVikHQ.dbo.Receipts WHERE ReceiptId = @p0", receiptId));
-        }
-
-        [Fact]
-        public void TheLinkedServerToHeadOfficeIsSetUpFromTheConnectionSettings()
-        {
-            typeof(Sync.Sync).GetMethod("CreateLinkedServer", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
-
-            Assert.Equal("127.0.0.1,1433", TestDatabase.Scalar("SELECT data_source FROM sys.servers WHERE name = 'BRASALIXHQ' AND is_rpc_out_enabled = 1"));
         }
     }
 }

@@ -12,28 +12,6 @@ namespace NorvoVik.Tests
     public class UserControlsTests : ScreenTests
     {
         [Fact]
-        public void ChangeVatListsTheVatsAndRaisesTheChosenOne()
-        {
-            ChangeVatUserControl control = Show(new ChangeVatUserControl());
-            control.SetParameters();
-            ChangeVatUserControl.OnVatSelectedEventArgs chosen = null;
-            control.VatSelected += (s, e) => chosen = e;
-            Find<SimpleButton>(control, "sbOK").PerformClick();
-            Assert.Equal(Convert.ToDecimal(TestDatabase.ScalarAt("SELECT Rate FROM Vats WHERE VatId = @p0", chosen.VatId)) / 100, chosen.VatRate);
-        }
-
-        [Fact]
-        public void DiscountCausesListsTheCausesAndRefusesAnUnknownOne()
-        {
-            DiscountCausesUserControl control = Show(new DiscountCausesUserControl());
-            DiscountCauseSelectedEventArgs chosen = null;
-            control.DiscountCauseSelected += (s, e) => chosen = e;
-            control.SelectDefaultDiscountCause(2);
-            Assert.Equal("Damaged item", chosen.DiscountCauseName);
-            Assert.Throws<Exception>(() => control.SelectDefaultDiscountCause(999));
-        }
-
-        [Fact]
         public void TileMenuAddsACategoryAndAProductTileAndDeletesTheTile()
         {
             TestDatabase.ScalarAt("INSERT IGNORE INTO UserPermissions (UserId, Permission) VALUES (@p0, 'CanEditTileControlMenu')", PosApp.User.UserId);
@@ -64,24 +42,6 @@ namespace NorvoVik.Tests
             TestDatabase.ScalarAt("INSERT INTO Receipts (ReceiptId, StoreId, CashRegister, ReceiptNumber, TransactionSign, TotalAmount, CreateTime) VALUES (@p0, 1, 1, @p1, 1, @p2, @p3)",
                 receiptId, new Random().Next(100000, 999999), amount, DateTime.Now);
             return receiptId;
-        }
-
-        [Fact]
-        public void ReceiptSelectionListsTheDaysReceiptsAndRaisesThePickedOne()
-        {
-            Guid receiptId = InsertReceiptOfToday(12.5m);
-            ReceiptSelectionUserControl control = Show(new ReceiptSelectionUserControl());
-            ReceiptSelectedEventArgs picked = null;
-            control.ReceiptSelected += (s, e) => picked = e;
-            control.SetParameters("Receipts", false);
-
-            DevExpress.XtraGrid.GridControl grid = Find<DevExpress.XtraGrid.GridControl>(control, "gridControl");
-            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-            int row = Enumerable.Range(0, view.RowCount).Single(i => (Guid)view.GetDataRow(i)["ReceiptId"] == receiptId);
-            DataGridView table = grid.Controls.OfType<DataGridView>().Single();
-            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(0, row, false);
-            Dialogs.MouseUp(table, cell.X + 2, cell.Y + 2);
-            Assert.Equal(receiptId, picked.ReceiptId);
         }
 
         [Fact]

@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BbcCore.DataSources;
 using Newtonsoft.Json.Linq;
-using NorvoVik.GiftCards;
 using NorvoVik.Properties;
 using NorvoVik.TaxFree;
 using NorvoVik.UserControls;
@@ -20,19 +19,18 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>
-    /// Tax free forms issued by the Global Blue stand-in (stubs/GlobalBlue) through TaxFreeBuilder and
-    /// GlobalBlueForm, and gift cards kept by the gift card service stand-in (stubs/GiftCardService).
-    /// Mono's WebBrowser runs no page, so the test is the browser: it posts what the form posts and
-    /// hands the page's events to the form's ReceiveEvent.
+    /// Tax free forms asked of the Global Blue stand-in (stubs/GlobalBlue) through TaxFreeBuilder and
+    /// GlobalBlueForm. Mono's WebBrowser runs no page, so the test is the browser: it posts what the
+    /// form posts and hands the page's events to the form's ReceiveEvent.
     /// </summary>
-    public class TaxFreeAndGiftCardTests : IDisposable
+    public class TaxFreeTests : IDisposable
     {
         const string Cs = TestDatabase.ConnectionString;
         static readonly Random Random = new Random();
         readonly string savedLocal = PosApp.LocalConnectionString, savedRemote = PosApp.RemoteConnectionString;
         readonly PosUser savedUser = PosApp.User;
 
-        public TaxFreeAndGiftCardTests()
+        public TaxFreeTests()
         {
             PosApp.LocalConnectionString = PosApp.RemoteConnectionString = Cs;
             PosApp.StoreId = 1;
@@ -86,22 +84,6 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
-        public void TouristSaleGetsTheTaxFreeFormGlobalBlueIssued()
-        {
-            ReservationsDataSet sale = TouristSale(2, out Guid receiptId);
-            TaxFreeBuilder builder = new TaxFreeBuilder();
-            Dialogs.Answer(PlayPage);
-
-            Assert.Equal(DialogResult.OK, builder.CreateGlobalBlueForm(sale));
-            Assert.Equal(("Mary", "Smith", "P1234567", "US"), (builder.firstName, builder.lastName, builder.passPortNumber, builder.CountryCodeISO2));
-            string pdf = Encoding.ASCII.GetString(builder.invoicePdf);
-            Assert.StartsWith("%PDF", pdf);
-            Assert.Contains(builder.documentId, pdf);
-            Assert.Contains("purchase 99.80", pdf);
-            Assert.Equal(builder.documentId, TestDatabase.ScalarAt("SELECT TaxFreeCode FROM Receipts WHERE ReceiptId = @p0", receiptId));
-        }
-
-        [Fact]
         public void SaleBelowTheMinimumIsRefusedSayingWhy()
         {
             ReservationsDataSet sale = TouristSale(1, out _);
@@ -113,35 +95,6 @@ namespace NorvoVik.Tests
             Assert.Equal(DialogResult.Cancel, new TaxFreeBuilder().CreateGlobalBlueForm(sale));
             Assert.Contains(Resources.GlobalBlueGenericErrorMessage, shown);
             Assert.Contains("The purchase of 49.90 is below the minimum amount of 70.01 for tax free", shown);
-        }
-
-        static string NewCardCode() => "2990" + Random.Next(100000000, 999999999);
-
-        [Fact]
-        public void SoldGiftCardIsActivatedThenPaysFromItsBalance()
-        {
-            GiftCardSelectorUserControl selector = new GiftCardSelectorUserControl();
-            Voucher sold = null;
-            selector.GiftCardSelected += (s, e) => sold = e.Voucher;
-            selector.SetParameters();
-            ((Button)selector.Controls.Find("sb30", true)[0]).PerformClick();
-            sold.VoucherCode = NewCardCode();
-            sold.Amount = 50m;
-
-            GiftCardClient service = new GiftCardClient();
-            service.Activate(sold);
-            Assert.Equal(50m, service.GetGiftCard(sold.VoucherCode).Amount);
-            Assert.Equal(30.10m, service.Redeem(sold, 19.90m));
-            Assert.Equal(30.10m, service.GetGiftCard(sold.VoucherCode).Amount);
-        }
-
-        [Fact]
-        public void ExpiredOrNotActivatedCardIsRefusedWithItsMessage()
-        {
-            GiftCardClient service = new GiftCardClient();
-            Assert.Equal(Resources.MainPosFormGiftCardExpired, Assert.Throws<VoucherException>(() => service.GetGiftCard("2990000000019")).Message);
-            Assert.Equal(Resources.MainPosFormGiftCardNotActivated,
-                Assert.Throws<VoucherException>(() => service.Redeem(new Voucher { VoucherCode = NewCardCode() }, 10m)).Message);
         }
     }
 }
