@@ -45,8 +45,9 @@ namespace NorvoVik.Tests
         /// <summary>Clicks a cell of a grid's table, as a tap on it does.</summary>
         public static void CellClick(DataGridView table, int column, int row)
         {
-            typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(table, new object[] { new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)) });
+            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(column, row, false);
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0) });
         }
 
         /// <summary>Types text into the box and presses Enter, as a barcode scanner does.</summary>

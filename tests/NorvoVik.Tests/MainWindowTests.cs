@@ -246,6 +246,19 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void TheLastRowIsDeletedWithItsX()
+        {
+            StartSale();
+            Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), "8001000000047");
+            DataGridView table = Find<DevExpress.XtraGrid.GridControl>(form, "gridControl1").Controls.OfType<DataGridView>().Single();
+            int x = table.Columns.Cast<DataGridViewColumn>().Single(c => ((DevExpress.XtraGrid.Columns.GridColumn)c.Tag).Name == "colDeleteColumn").Index;
+            boxes.Answers.Enqueue(DialogResult.Yes);
+            Dialogs.CellClick(table, x, 1);
+            Assert.Equal("8001000000016", form.mainPosDataSet.TicketRows.Single().Barcode);
+            Assert.Equal(new[] { Properties.Resources.MainPosFormDeleteItems }, boxes.Shown);
+        }
+
+        [Fact]
         public void AVoucherPaysPartOfASaleAndIsSpent()
         {
             StartSale();

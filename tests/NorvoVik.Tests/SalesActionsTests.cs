@@ -78,6 +78,8 @@ namespace NorvoVik.Tests
 
             var refund = Refund();
             Assert.Equal(sale, (Guid)TestDatabase.ScalarAt("SELECT OriginalReceiptId FROM Receipts WHERE ReceiptId = @p0", refund.Refund));
+            // The credit note paid back in full is closed.
+            Assert.Contains("\tCLOSE\tfiscal receipt", refund.Printed);
             Assert.Contains("NONFISCAL\tChanged mind", refund.Printed);
             Assert.Contains("BARCODE\t8001000000016", refund.Printed);
             Assert.Empty(boxes.Shown);

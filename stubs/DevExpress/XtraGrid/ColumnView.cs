@@ -1057,14 +1057,21 @@ namespace DevExpress.XtraGrid.Views.Base
                 return;
             var column = (GridColumn)table.Columns[e.ColumnIndex].Tag;
             Rectangle cell = table.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
-            OnCellClick(new MouseEventArgs(e.Button, e.Clicks, cell.X + e.X + table.Left, cell.Y + e.Y + table.Top, e.Delta), e.RowIndex, column);
-            if (e.Button != MouseButtons.Left || !CanEdit(e.RowIndex, column))
+            var click = new MouseEventArgs(e.Button, e.Clicks, cell.X + e.X + table.Left, cell.Y + e.Y + table.Top, e.Delta);
+            ((GridTable)table).AfterClick(() => OnCellClicked(click, e.RowIndex, column));
+        }
+
+        /// <summary>The view's part of a click on a cell: RowCellClick, then the editor of a row the handlers left.</summary>
+        void OnCellClicked(MouseEventArgs e, int rowHandle, GridColumn column)
+        {
+            OnCellClick(e, rowHandle, column);
+            if (e.Button != MouseButtons.Left || !IsValidRowHandle(rowHandle) || !CanEdit(rowHandle, column))
                 return;
-            RepositoryItem item = EditorOf(e.RowIndex, column);
+            RepositoryItem item = EditorOf(rowHandle, column);
             if (IsCheckColumn(column, item))
             {
-                object value = GetRowCellValue(e.RowIndex, column);
-                SetRowCellValue(e.RowIndex, column, !(value is bool b && b));
+                object value = GetRowCellValue(rowHandle, column);
+                SetRowCellValue(rowHandle, column, !(value is bool b && b));
             }
             else if (item is RepositoryItemButtonEdit buttons && buttons.TextEditStyle == TextEditStyles.DisableTextEditor)
             {
@@ -1072,7 +1079,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (button != null)
                     buttons.RaiseButtonClick(button);
             }
-            else if (focusedHandle == e.RowIndex && focusedColumn == column)
+            else if (focusedHandle == rowHandle && focusedColumn == column)
                 ShowEditor();
         }
 

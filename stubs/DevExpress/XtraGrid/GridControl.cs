@@ -26,6 +26,41 @@ namespace DevExpress.Utils
 
 namespace DevExpress.XtraGrid
 {
+    /// <summary>
+    /// The grid's table. What a click on a cell does in the view (RowCellClick, the editor) runs once
+    /// the table is done with the click, so that a handler may remove the row it was raised for.
+    /// </summary>
+    class GridTable : DataGridView
+    {
+        Action afterClick;
+        bool clicking;
+
+        /// <summary>Runs the action at the end of the click the table is handling, or now.</summary>
+        internal void AfterClick(Action action)
+        {
+            if (clicking)
+                afterClick += action;
+            else
+                action();
+        }
+
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            clicking = true;
+            try
+            {
+                base.OnMouseClick(e);
+            }
+            finally
+            {
+                clicking = false;
+                Action run = afterClick;
+                afterClick = null;
+                run?.Invoke();
+            }
+        }
+    }
+
     /// <summary>Shows its MainView's rows of DataSource (with DataMember) in a DataGridView.</summary>
     public class GridControl : UserControl, ISupportInitialize
     {
@@ -40,7 +75,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Table = new DataGridView
+            Table = new GridTable
             {
                 Dock = DockStyle.Fill, ReadOnly = true, EditMode = DataGridViewEditMode.EditProgrammatically,
                 AllowUserToAddRows = false, AllowUserToDeleteRows = false, AllowUserToResizeRows = false,
