@@ -4,7 +4,6 @@ using NorvoVik;
 
 namespace BbcCore
 {
-    // Out of the build until XPO (issue 6) and the IPosXPO classes exist.
     public static partial class ContactOperations
     {
         /// <summary>Issues the contact the welcome voucher (generator WelcomeVoucherGeneratorId) on the head office.</summary>

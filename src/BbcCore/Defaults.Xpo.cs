@@ -3,7 +3,6 @@ using DevExpress.Xpo.DB;
 
 namespace BbcCore
 {
-    // Out of the build until XPO (issue 6) exists.
     public static partial class Defaults
     {
         /// <summary>A unit of work on the database named by connectionString, whose tables exist already.</summary>
