@@ -107,10 +107,10 @@ namespace NorvoVik
         /// reprint with its prices and total, a courtesy receipt without prices and with the
         /// receipt's barcode, which brings its rows back for a return. Refunds are not reprinted.
         /// </summary>
-        private void PrintReceiptCopy(ReceiptSelectedEventArgs e)
+        private void PrintReceiptCopy(ReceiptSelectedEventArgs e, ButtonActions action)
         {
-            bool courtesy = currentSelectedAction == ButtonActions.ActionCourtesyReceipt;
-            if (!courtesy && currentSelectedAction != ButtonActions.ActionReprintOldReceipt)
+            bool courtesy = action == ButtonActions.ActionCourtesyReceipt;
+            if (!courtesy && action != ButtonActions.ActionReprintOldReceipt)
                 return;
             SqlCommand command = new SqlCommand("POSGetReceiptRowsForReprint", new SqlConnection(PosApp.RemoteConnectionString)) { CommandType = CommandType.StoredProcedure };
             command.Parameters.AddWithValue("@ReceiptId", e.ReceiptId);

@@ -836,7 +836,7 @@ namespace NorvoVik
             {
                 if (currentSelectedAction != ButtonActions.ReturnProduct)
                 {
-                    PrintReceiptCopy(e);
+                    PrintReceiptCopy(e, currentSelectedAction);
                     return;
                 }
                 DataRow receipt = PosApp.GetReceipt(e.ReceiptId.ToString());
@@ -1088,10 +1088,8 @@ namespace NorvoVik
                 PosApp.ShowMessageOnDisplay(Resources.MainPosFormPrintTiketChange, e.RestValue);
             // The courtesy receipt asked at the payment is printed as View Sales prints one.
             if (e.PrintCourtesy)
-            {
-                currentSelectedAction = ButtonActions.ActionCourtesyReceipt;
-                PrintReceiptCopy(new ReceiptSelectedEventArgs(PosApp.CashRegister, DateTime.Now, nextReceiptNumber, newReceiptId.Value, null, contact, transactionSign, null, null, null));
-            }
+                PrintReceiptCopy(new ReceiptSelectedEventArgs(PosApp.CashRegister, DateTime.Now, nextReceiptNumber, newReceiptId.Value, null, contact, transactionSign, null, null, null),
+                    ButtonActions.ActionCourtesyReceipt);
 
             StartNewSale();
             ShowFirstUserControl();

@@ -141,12 +141,19 @@ namespace Devices
         public void Discount(string description, decimal amount, int? department = null)
         {
             EnsureOpen();
-            decimal sales = receiptDepartments.Values.Sum(), left = amount;
-            foreach (int d in department != null ? new[] { department.Value } : receiptDepartments.Keys.ToArray())
+            if (department != null)
+                receiptDepartments[department.Value] = (receiptDepartments.TryGetValue(department.Value, out decimal sold) ? sold : 0) - amount;
+            else
             {
-                decimal share = d == receiptDepartments.Keys.Last() || department != null || sales == 0 ? left : Math.Round(amount * receiptDepartments[d] / sales, 2);
-                receiptDepartments[d] = (receiptDepartments.TryGetValue(d, out decimal sold) ? sold : 0) - share;
-                left -= share;
+                // The last department takes what the rounding of the others' shares leaves.
+                int[] departments = receiptDepartments.Keys.ToArray();
+                decimal sales = receiptDepartments.Values.Sum(), left = amount;
+                foreach (int d in departments)
+                {
+                    decimal share = d == departments.Last() || sales == 0 ? left : Math.Round(amount * receiptDepartments[d] / sales, 2);
+                    receiptDepartments[d] -= share;
+                    left -= share;
+                }
             }
             total -= amount;
             Log(JournalKinds.Discount, description + " | -" + DeviceJournal.Money(amount));

@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -85,11 +84,8 @@ namespace NorvoVik.Tests
         public void AReceiptIsRegisteredOnTheFiscalServerOfTheTill()
         {
             // As the first till has it.
-            using (SqlConnection connection = new SqlConnection(TestDatabase.ConnectionString))
-                foreach (string key in new[] { "IsFiscalServerConnected", "FiscalServerEthernetIP" })
-                    BbcCore.SettingsHelper.UpdateStoreSettings(connection, null, 1, Till, key, null,
-                        (string)TestDatabase.ScalarAt("SELECT Value FROM Settings WHERE KeyName = @p0 AND StoreId = 1 AND CashRegister = 1", key));
-            PosApp.CashRegister = Till;
+            foreach (string key in new[] { "IsFiscalServerConnected", "FiscalServerEthernetIP" })
+                UseTillSetting(key, (string)TestDatabase.ScalarAt("SELECT Value FROM Settings WHERE KeyName = @p0 AND StoreId = 1 AND CashRegister = 1", key));
             StartSale();
             Guid receiptId = PayCash(false);
             int document = Convert.ToInt32(TestDatabase.ScalarAt("SELECT TransactionNumber FROM ReceiptFiscalServerTransactions WHERE ReceiptId = @p0", receiptId));
