@@ -931,6 +931,8 @@ namespace NorvoVik.DataSources {
             }
 
             private void InitClass() {
+                // The log row's id is the key, so a refill with ClearBeforeFill off merges the rows already read.
+                this.PrimaryKey = new global::System.Data.DataColumn[] { base.Columns.Add("ApplicationLogId", typeof(long)) };
                 this.columnOperationId = new global::System.Data.DataColumn("OperationId", typeof(string), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnOperationId);
                 this.columnLocalTime = new global::System.Data.DataColumn("LocalTime", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
@@ -2458,6 +2460,7 @@ namespace NorvoVik.DataSources.SyncInDataSetTableAdapters {
             global::System.Data.Common.DataTableMapping tableMapping = new global::System.Data.Common.DataTableMapping();
             tableMapping.SourceTable = "Table";
             tableMapping.DataSetTable = "SyncInReadLog";
+            tableMapping.ColumnMappings.Add("ApplicationLogId", "ApplicationLogId");
             tableMapping.ColumnMappings.Add("OperationId", "OperationId");
             tableMapping.ColumnMappings.Add("LocalTime", "LocalTime");
             tableMapping.ColumnMappings.Add("ApplicationLogType", "ApplicationLogType");
@@ -2475,7 +2478,7 @@ namespace NorvoVik.DataSources.SyncInDataSetTableAdapters {
             this._commandCollection = new global::System.Data.SqlClient.SqlCommand[1];
             this._commandCollection[0] = new global::System.Data.SqlClient.SqlCommand();
             this._commandCollection[0].Connection = this.Connection;
-            this._commandCollection[0].CommandText = "SELECT CAST(L.OperationId AS CHAR(50)) AS OperationId, L.LocalTime, L.ApplicationLogType, L.Text, L.IsOk FROM ApplicationLog L WHERE L.StoreId = @StoreId AND L.CashRegister = @CashRegister ORDER BY L.LocalTime DESC";
+            this._commandCollection[0].CommandText = "SELECT L.ApplicationLogId, CAST(L.OperationId AS CHAR(50)) AS OperationId, L.LocalTime, L.ApplicationLogType, L.Text, L.IsOk FROM ApplicationLog L WHERE L.StoreId = @StoreId AND L.CashRegister = @CashRegister ORDER BY L.LocalTime DESC";
             this._commandCollection[0].CommandType = global::System.Data.CommandType.Text;
             this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@StoreId", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));
             this._commandCollection[0].Parameters.Add(new global::System.Data.SqlClient.SqlParameter("@CashRegister", global::System.Data.SqlDbType.Int, 4, global::System.Data.ParameterDirection.Input, 0, 0, "", global::System.Data.DataRowVersion.Current, false, null, "", "", ""));

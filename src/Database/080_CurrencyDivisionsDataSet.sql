@@ -1,7 +1,7 @@
 -- CurrencyDivisionsDataSet (CurrencyDivisionsTableAdapter, POSOperatorClosureGetPaymentTypesTableAdapter):
 -- the coins and banknotes counted at a closure, and the payment types a till takes.
 
--- The payment types. CategoryCode groups them for the fiscal printer (CASH, CARD, CHECK, TICKET,
+-- The payment types. CategoryCode groups them for the fiscal printer (CASH, EFT, CHECK, TICKET,
 -- VOUCHER, ...).
 CREATE TABLE IF NOT EXISTS PosPaymentTypes (
     PosPaymentTypeId INT NOT NULL PRIMARY KEY,
@@ -13,7 +13,7 @@ CREATE TABLE IF NOT EXISTS PosPaymentTypes (
 );
 INSERT IGNORE INTO PosPaymentTypes (PosPaymentTypeId, Code, Name, CategoryCode, IsRefundEnabled, IsEnabled) VALUES
     (1, 'CASH', 'Cash', 'CASH', 1, 1),
-    (2, 'CARD', 'Payment card', 'CARD', 1, 1),
+    (2, 'CARD', 'Payment card', 'EFT', 1, 1),
     (3, 'CHECK', 'Check', 'CHECK', 0, 1),
     (4, 'TICKET', 'Meal ticket', 'TICKET', 0, 1),
     (5, 'VOUCHER', 'Voucher', 'VOUCHER', 0, 1);

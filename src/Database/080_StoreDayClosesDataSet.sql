@@ -131,7 +131,7 @@ BEGIN
                 ELSE 0 END AS DECIMAL(19,4)),
            PT.Code, PT.Name, CASE WHEN K.MovementType = 'RP' THEN PT.Code END, UserId, NOW()
     FROM PosPaymentTypes PT
-    JOIN (SELECT 'RP' AS MovementType UNION ALL SELECT 'RPREV' UNION ALL SELECT 'PT') K ON K.MovementType <> 'PT' OR PT.CategoryCode = 'CARD'
+    JOIN (SELECT 'RP' AS MovementType UNION ALL SELECT 'RPREV' UNION ALL SELECT 'PT') K ON K.MovementType <> 'PT' OR PT.CategoryCode = 'EFT'
     WHERE PT.IsEnabled = 1
     UNION ALL
     SELECT CAST(UUID() AS UUID), NULL, StoreId, CashRegister, F.MovementType, F.Code, CAST(0 AS DECIMAL(19,4)), F.PaymentTypeCode, '',

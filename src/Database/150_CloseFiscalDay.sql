@@ -34,7 +34,7 @@ BEGIN
                  CAST(COALESCE(SUM(CASE WHEN PT.CategoryCode = 'CHECK' AND R.TransactionSign > 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS SalesCheck,
                  CAST(COALESCE(SUM(CASE WHEN PT.CategoryCode = 'TICKET' AND R.TransactionSign > 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS SalesTicket,
                  CAST(COALESCE(SUM(CASE WHEN PT.CategoryCode = 'TICKET' AND R.TransactionSign < 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS RefundsTicket,
-                 CAST(COALESCE(SUM(CASE WHEN PT.CategoryCode = 'CARD' AND R.TransactionSign > 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS SalesCard,
+                 CAST(COALESCE(SUM(CASE WHEN PT.CategoryCode = 'EFT' AND R.TransactionSign > 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS SalesCard,
                  CAST(COALESCE(SUM(CASE WHEN PT.CategoryCode = 'VOUCHER' AND R.TransactionSign > 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS Vouchers,
                  CAST(COALESCE(SUM(CASE WHEN R.TransactionSign < 0 THEN RP.Amount END), 0) AS DECIMAL(19,4)) AS Refunds
           FROM Receipts R

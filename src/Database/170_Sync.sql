@@ -8,3 +8,7 @@ CREATE OR REPLACE PROCEDURE ExecuteUpdateCommand(IN p_StoreId INT, IN p_CashRegi
     EXECUTE IMMEDIATE p_CommandText$$
 
 DELIMITER ;
+
+-- Store 1 syncs with head office (the HQRSync connection), as its other services are on.
+INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, Description, CreateTime) VALUES
+    ('IsSyncEnabled', 1, NULL, 'True', 'The till syncs with the store server and head office', NOW());

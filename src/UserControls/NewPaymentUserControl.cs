@@ -125,7 +125,7 @@ namespace NorvoVik.UserControls
 
         private static PaymentDataSet.POSGetPaymentTypesRow TypeOf(SimpleButton button) => (PaymentDataSet.POSGetPaymentTypesRow)button.Tag;
 
-        private static bool IsCard(PaymentDataSet.POSGetPaymentTypesRow type) => type.CategoryCode == "CARD" || type.CategoryCode == PaymentCategory.EFT;
+        private static bool IsCard(PaymentDataSet.POSGetPaymentTypesRow type) => type.CategoryCode == PaymentCategory.EFT;
 
         private void LoadPaymentTypes()
         {

@@ -61,7 +61,7 @@ def insert_fiscal_document(state, body):
                                                                        head.get('docznumber'), head.get('cashuuid'), head.get('fiscaloperator')))
     for i in items:
         journal.append(name, 'ITEM', '%s | %g x = %s | vat %s' % (i.get('description'), float(i.get('quantity') or 0) / 1000,
-                                                                 journal.money(float(i.get('amount') or 0) / 100), journal.money(float(i.get('vatvalue') or 0) / 100)))
+                                                                 journal.money(float(i.get('amount') or 0) / 100), '%g' % float(i.get('vatvalue') or 0)))
     journal.append(name, 'TOTAL', journal.money(head.get('amount', 0) / 100))
     journal.append(name, 'CLOSE', 'fiscal document %d' % doc_id)
     return ok(fiscalDocID=doc_id)
@@ -117,13 +117,13 @@ def handle(page, data, body):
             if str(data.get('type')) == '15':
                 answer = ok(version='RT-STANDIN 1.0')
             else:
-                # Per rate (vatvalue, in hundredths of a percent) the gross in cents and the VAT it
+                # Per rate (vatvalue, a percent) the gross in cents and the VAT it
                 # holds, prices including VAT.
                 vats = {}
                 for doc in state['documents']:
                     for i in doc['items']:
                         vats[i.get('vatvalue')] = vats.get(i.get('vatvalue'), 0) + float(i.get('amount') or 0)
-                answer = ok(arrayRow=[dict(dtime=now()[:10], vatvalue=k, gross=str(round(v)), tax=str(round(v - v / (1 + float(k or 0) / 10000))))
+                answer = ok(arrayRow=[dict(dtime=now()[:10], vatvalue=k, gross=str(round(v)), tax=str(round(v - v / (1 + float(k or 0) / 100))))
                                       for k, v in vats.items()])
         else:
             return None

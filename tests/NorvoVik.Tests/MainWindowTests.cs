@@ -81,6 +81,22 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void ACardPaymentIsPrintedAsACardAndOpensNoDrawer()
+        {
+            UseTillSetting("IsPOSTerminal1Enabled", "True");
+            StartSale();
+            int printed = Journal().Length;
+            form.ActionMenuButtonPressed(ButtonActions.Payment);
+            NewPaymentUserControl payment = Screen<NewPaymentUserControl>();
+            Click(payment, "Payment card");
+            Click(payment, Properties.Resources.GeneralOk);
+            string receipt = Journal().Substring(printed);
+            Assert.Contains("PAYMENT\tPayment card (PAY_CC)", receipt);
+            Assert.DoesNotContain("DRAWER", receipt);
+            Assert.Empty(boxes.Shown);
+        }
+
+        [Fact]
         public void AReceiptIsRegisteredOnTheFiscalServerOfTheTill()
         {
             // As the first till has it.
@@ -90,6 +106,7 @@ namespace NorvoVik.Tests
             Guid receiptId = PayCash(false);
             int document = Convert.ToInt32(TestDatabase.ScalarAt("SELECT TransactionNumber FROM ReceiptFiscalServerTransactions WHERE ReceiptId = @p0", receiptId));
             Assert.Contains("CustomRT\tCLOSE\tfiscal document " + document, Journal());
+            Assert.Contains("| vat 22\n", Journal());
             Assert.Empty(boxes.Shown);
         }
 

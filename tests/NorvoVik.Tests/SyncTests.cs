@@ -29,16 +29,13 @@ namespace NorvoVik.Tests
             PosApp.StoreId = 1;
             PosApp.CashRegister = 9;
             // Read once, so that the settings exist to be changed.
-            _ = PosApp.IsSyncEnabled;
             _ = PosApp.IsStoreMultiBrand;
             _ = Defaults.DatabaseLevel;
-            Set("IsSyncEnabled", "True");
             Sync.Sync.Initialize();
         }
 
         public void Dispose()
         {
-            Set("IsSyncEnabled", "False");
             Set("IsStoreMultiBrand", "False");
             Set("DBLevel", "DBLevel2");
             PosApp.CashRegister = 1;
@@ -97,10 +94,14 @@ namespace NorvoVik.Tests
             form.Show();
             Assert.True(Run(() => Find<SimpleButton>(form, "simpleButtonSyncIn").PerformClick()).IsOk);
             form.Close();
+            // Shown again, it reads the log again: each row stays once.
+            form.Show();
+            form.Close();
 
             Assert.Equal(price, TestDatabase.Scalar("SELECT Price FROM StylePrices WHERE StoreId = 1 AND StyleId = 770001"));
             var log = ((BindingSource)Find<GridControl>(form, "gridControlLog").DataSource).Cast<DataRowView>().Select(r => (string)r["Text"]);
             Assert.Contains(log, text => text.StartsWith("StylePrices read") && text.Contains("770001 = " + price.ToString("0.00", CultureInfo.InvariantCulture)));
+            Assert.Equal(Convert.ToInt32(TestDatabase.Scalar("SELECT COUNT(*) FROM NorvoVikHQ.dbo.ApplicationLog WHERE StoreId = 1 AND CashRegister = 9")), log.Count());
         }
 
         [Fact]
