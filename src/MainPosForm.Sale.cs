@@ -1228,6 +1228,15 @@ namespace NorvoVik
             return cart;
         }
 
+        /// <summary>Books the receipt's points at its card's engine, or takes them back for a refund; false when the engine refuses.</summary>
+        bool BookFidelityPoints()
+        {
+            ShoppingCart cart = GetReceiptShoppingCart(mainPosDataSet);
+            cart.PaybackCard.Mode = "COMMIT";
+            using (FidelityEngine engine = FidelityEngine.CreateFidelityEngine(fidelityCard.FidelityCardCode))
+                return (transactionSign == -1 ? engine.RefundPurchaseEvent(cart, PromoFidelityPoints) : engine.AddPoints(cart, PromoFidelityPoints, null, PromoFidelityMultiplier)).Error == null;
+        }
+
         /// <summary>
         /// The rows of the receipt as it is kept (WorkReceiptRows): each ticket row gets its
         /// RowIndex; quantities and values take the receipt's sign, discounts are per unit and

@@ -1051,6 +1051,11 @@ namespace NorvoVik
             if (PosApp.IsFiscalServerConnected && canAllowReceiptToBeIssued && (ticketType == TicketType.Receipt || ticketType == TicketType.Refund))
                 fiscalServerTransactionResult = PosApp.RegisterOnFiscalServer(NewReceiptInfo(), NewReceiptPrintRequest());
 
+            // A loyalty service's card books its points now; a receipt the service refused is left,
+            // as one of the program's own cards is, to the fidelity export after the commit.
+            if (fidelityCard != null && PosApp.CanRetryFidelityOperations(fidelityCard.FidelityCardCode))
+                unableToUpdateFidelityPoints = !BookFidelityPoints();
+
             Reports.IposInvoiceReport invoice = null;
             using (SqlConnection connection = new SqlConnection(PosApp.LocalConnectionString))
             {
@@ -1072,6 +1077,8 @@ namespace NorvoVik
                 using (invoice)
                     invoice.Print();
             LogHandling.LogMessageToDisk(string.Format("Sale {0} saved, change {1:N2}", newReceiptId, e.RestValue));
+            if (fidelityCard != null)
+                FidelityExporter.ExportFidelityPoints();
 
             if (PosApp.IsPrinterConnected)
             {

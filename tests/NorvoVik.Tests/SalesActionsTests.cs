@@ -91,6 +91,23 @@ namespace NorvoVik.Tests
         }
 
         [Fact]
+        public void ASaleWithAFidelityCardBooksItsPointsAndItsReturnTakesThemBack()
+        {
+            Contact client = FidelityTests.NewContact();
+            FidelityTests.Register(client, 1, null).Dispose();
+            string card = client.FidelityCard.FidelityCardCode;
+            Func<string> scanCard = () => { Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), card); return Find<Control>(form, "textEditCardPoints").Text; };
+            Guid sale = Sell(card, "8001000000016");
+            Assert.Equal("19", scanCard());
+
+            // The card scanned stays on the ticket of the return.
+            PickReceipt(ButtonActions.ReturnProduct, sale);
+            Click(Screen<ReturnProductReasonsUserControl>(), "Changed mind");
+            Refund();
+            Assert.Equal("0", scanCard());
+        }
+
+        [Fact]
         public void TheMenusRowButtonsRefuseWhatATapOnTheRowRefuses()
         {
             Dialogs.Scan(Find<TextBox>(form, "tbBarcode"), "8001000000016");
