@@ -186,16 +186,21 @@ namespace NorvoVik
         /// </summary>
         private void TryActivateGiftCards()
         {
-            foreach (Voucher giftCard in financialVouchersList.Where(v => v.VoucherAction == VoucherStates.Creation && v.CodeAssignmentMode == "OP"))
+            foreach (DataSources.MainPosDataSet.TicketRowsRow row in GiftCardRows(false))
             {
                 try
                 {
+                    Voucher giftCard = Voucher.CreateVoucherByGeneratorId(row.VoucherGeneratorId);
+                    if (giftCard.CodeAssignmentMode != "OP")
+                        continue;
+                    giftCard.VoucherCode = row.VoucherCode;
+                    giftCard.Amount = row.GrossPrice;
                     new GiftCards.GiftCardClient().Activate(giftCard);
                     LogHandling.LogMessageToDisk(string.Format("Gift card {0} activated: {1:N2}", giftCard.VoucherCode, giftCard.Amount));
                 }
                 catch (Exception ex)
                 {
-                    ErrorHandling.HandleException(ex, Resources.GiftCardActivatedError + " " + giftCard.VoucherCode);
+                    ErrorHandling.HandleException(ex, Resources.GiftCardActivatedError + " " + row.VoucherCode);
                 }
             }
         }

@@ -1053,7 +1053,15 @@ namespace NorvoVik
             command.Parameters.AddWithValue("@Amount", amount);
             command.Parameters.AddWithValue("@ExpireDate", expireDate ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@Now", DateTime.Now);
-            command.ExecuteNonQuery();
+            // A printed card the store holds (no value, not activated yet) gets its value in its own row.
+            string insert = command.CommandText;
+            command.CommandText = "UPDATE Vouchers SET VoucherGeneratorId = @VoucherGeneratorId, ContactId = @ContactId, StoreId = @StoreId, Name = @Name, DiscountValue = @Amount, " +
+                "ExpireDate = @ExpireDate, ValidityStartDate = @Now, ActivationTime = @Now WHERE VoucherCode = @VoucherCode AND DiscountValue = 0 AND ActivationTime IS NULL";
+            if (command.ExecuteNonQuery() == 0)
+            {
+                command.CommandText = insert;
+                command.ExecuteNonQuery();
+            }
             LogHandling.LogMessageToDisk(string.Format("Voucher {0} issued: {1:N2}", code, amount));
         }
 

@@ -16,11 +16,12 @@ WHERE StyleId BETWEEN 1001 AND 1006 AND ProductSubfamilyCode IS NULL;
 INSERT IGNORE INTO Countries (CountryId, Code, ISOCode2, Name) VALUES
     (840, 'USA', 'US', 'United States'), (156, 'CHN', 'CN', 'China'), (756, 'CHE', 'CH', 'Switzerland');
 
--- The gift card: a product whose value the operator enters and whose code is the card's (OP).
+-- The gift card: a product whose value the operator enters and whose code is the card's (OP); an
+-- economic voucher (ECN), given on the store's server with the sale, that pays until it is spent.
 INSERT IGNORE INTO Styles (StyleId, ProductId, ProductCode, ProductName, Barcode, ProductFamilyName, VatId, IsInventoriable) VALUES
     (1300, 'GC100', 'GC100', 'Gift card', '8001000013009', 'Gift cards', 4, 0);
-INSERT IGNORE INTO VoucherGenerators (VoucherGeneratorId, Code, Name, StyleId, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays, VoucherMessage) VALUES
-    (30, 'GFT', 'Gift card', 1300, 'OP', 'FIN', 10, 500, 365, 'Gift card');
+INSERT IGNORE INTO VoucherGenerators (VoucherGeneratorId, Code, Name, StyleId, IsolationLevel, CodeAssignmentMode, RedemptionType, MinValue, `MaxValue`, ValidityDays, VoucherMessage) VALUES
+    (30, 'GFT', 'Gift card', 1300, 'STORE', 'OP', 'ECN', 10, 500, 365, 'Gift card');
 -- Its tile among the vouchers of the tile menu, offered while the sale is empty.
 INSERT IGNORE INTO TileMenuStyles (TileMenuCategoryId, Barcode, IsMultiUseGiftCard) VALUES (-1, '8001000013009', 1);
 

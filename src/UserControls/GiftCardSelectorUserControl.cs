@@ -27,7 +27,7 @@ namespace NorvoVik.UserControls
                 flowLayoutPanelGiftCards.Controls[0].Dispose();
             try
             {
-                SqlCommand command = new SqlCommand("SELECT VoucherGeneratorId, Name FROM VoucherGenerators WHERE StyleId IS NOT NULL AND RedemptionType = 'FIN' ORDER BY Name",
+                SqlCommand command = new SqlCommand("SELECT VoucherGeneratorId, Name FROM VoucherGenerators WHERE StyleId IS NOT NULL AND RedemptionType IN ('ECN', 'FIN') ORDER BY Name",
                     new SqlConnection(PosApp.RemoteConnectionString));
                 foreach (DataRow row in DatabaseOperations.SqlFillDataTable(command).Rows)
                 {

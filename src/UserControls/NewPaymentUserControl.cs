@@ -150,7 +150,7 @@ namespace NorvoVik.UserControls
                 if (RemainingValue <= 0 || amount <= 0)
                     return;
                 if (type.CategoryCode == PaymentCategory.VOUCHER)
-                    PayWithVoucher(type);
+                    PayWithVoucher(type, amount);
                 else if (amount > RemainingValue && (type.CategoryCode != PaymentCategory.CASH || IsRefund))
                     Messages.ShowMessageExclamation(Resources.NewPaymentUserControlPayLimit);
                 else if (IsCard(type) || walletTypes.ContainsKey(type.Code))
@@ -204,8 +204,12 @@ namespace NorvoVik.UserControls
             terminalPayments[AddPaymentRow(type.Code, type.Name, type.CategoryCode, amount, null)] = Tuple.Create(terminal, result);
         }
 
-        /// <summary>The voucher of the code typed: only an active financial voucher pays, with what is left on it up to what is due.</summary>
-        private void PayWithVoucher(PaymentDataSet.POSGetPaymentTypesRow type)
+        /// <summary>
+        /// The voucher of the code typed: only an active financial voucher or gift card (economic)
+        /// pays, with what is left on it up to what is due, or the amount typed; an amount typed
+        /// above what is left is refused with what is left.
+        /// </summary>
+        private void PayWithVoucher(PaymentDataSet.POSGetPaymentTypesRow type, decimal amount)
         {
             string code = teVoucherCode.Text.Trim();
             Voucher voucher = code.Length == 0 ? null : Voucher.GetVoucherByCode(code);
@@ -216,13 +220,14 @@ namespace NorvoVik.UserControls
                 : voucher.VoucherState == "DISABLED" ? Resources.GeneralVoucherDisabled
                 : voucher.VoucherState == "NOT_ACTIVE" ? Resources.GeneralVoucherNotActive
                 : voucher.VoucherState != "ACTIVE" ? Resources.GeneralVoucherUsed
-                : voucher.RedemptionType != "FIN" ? Resources.MainPosFormCannotUseDiscountVoucherAsPaymentType : null;
+                : voucher.RedemptionType != "FIN" && voucher.RedemptionType != "ECN" ? Resources.MainPosFormCannotUseDiscountVoucherAsPaymentType
+                : amount != RemainingValue && amount > voucher.Amount ? string.Format("{0}: {1:N2}", Resources.GeneralVoucherResidualValue, voucher.Amount) : null;
             if (refusal != null)
             {
                 Messages.ShowMessageExclamation(refusal);
                 return;
             }
-            AddPaymentRow(type.Code, type.Name, type.CategoryCode, Math.Min(voucher.Amount, RemainingValue), voucher);
+            AddPaymentRow(type.Code, type.Name, type.CategoryCode, Math.Min(Math.Min(voucher.Amount, amount), RemainingValue), voucher);
             teVoucherCode.Text = "";
         }
 

@@ -231,14 +231,37 @@ namespace NorvoVik.Tests
             // A printed card, known to the store with no value yet.
             string code = "2990" + new Random().Next(100000000, 999999999);
             TestDatabase.ScalarAt("INSERT INTO Vouchers (VoucherCode, VoucherGeneratorId, Name, DiscountValue) VALUES (@p0, 30, 'Gift card', 0)", code);
-            Press(GiftCard(code, "50"), "sbOk");
+            Press(GiftCard(code, "30"), "sbOk");
             Assert.Contains(code, form.mainPosDataSet.TicketRows.Single().Description);
             form.ActionMenuButtonPressed(ButtonActions.Payment);
             PayCash();
 
             Assert.Empty(form.mainPosDataSet.TicketRows);
-            Assert.Equal(50m, new GiftCards.GiftCardClient().GetGiftCard(code).Amount);
+            Assert.Equal(30m, new GiftCards.GiftCardClient().GetGiftCard(code).Amount);
+            Assert.Equal(30m, Convert.ToDecimal(TestDatabase.ScalarAt("SELECT Amount FROM MoneyMovements WHERE MovementType = 'GC' AND Notes = @p0", code)));
             Assert.Equal(new string[0], boxes.Shown);
+
+            // The card pays a T-shirt and keeps what is left; a payment above that is refused.
+            Scan("8001000000016");
+            form.ActionMenuButtonPressed(ButtonActions.Payment);
+            NewPaymentUserControl payment = Screen<NewPaymentUserControl>();
+            Type(payment, "teVoucherCode", code);
+            Click(payment, "Voucher");
+            Click(payment, Resources.GeneralOk);
+            Assert.Empty(form.mainPosDataSet.TicketRows);
+            Click(form.mainMenuUserControl1, Resources.MainMenuActions);
+            Click(form.mainMenuUserControl1, Resources.VoucherSettingsFormText);
+            Enter(Screen<VoucherSettingsUserControl>(), "teVoucherCode", code);
+            Assert.Contains(string.Format(Resources.VoucherSettingsUserControlCardSituation3, code, Environment.NewLine, 10.10m, PosApp.CurrencyId), Find<Control>(form, "meVoucherState").Text);
+
+            Scan("8001000000016");
+            form.ActionMenuButtonPressed(ButtonActions.Payment);
+            Type(payment, "teVoucherCode", code);
+            foreach (string key in new[] { "2", "0" })
+                Find<SimpleButton>(PosApp.NumericKeyboard, "button" + key).PerformClick();
+            Click(payment, "Voucher");
+            Assert.Equal(new[] { string.Format("{0}: {1:N2}", Resources.GeneralVoucherResidualValue, 10.10m) }, boxes.Shown);
+            Assert.Equal(0m, payment.TotalPaid);
         }
 
         [Fact]
