@@ -36,6 +36,7 @@ namespace NorvoVik.Tests
 
         public void Dispose()
         {
+            PosApp.HQRSyncConnectionString = HeadOffice;
             Set("IsStoreMultiBrand", "False");
             Set("DBLevel", "DBLevel2");
             PosApp.CashRegister = 1;
