@@ -75,6 +75,14 @@ namespace NorvoVik.Tests
             Type(editor, "teLastName", lastName);
             Type(editor, "teFirstName", "Luca");
             Type(editor, "teMobile", "3331234567");
+            // A fiscal code with a wrong check letter is refused on its editor, inside the screen where the cashier sees it.
+            Type(editor, "teFiscalCode", "NRENNA85M41H501Z");
+            Press(editor, "sbAccept");
+            TextEdit fiscalCode = Find<TextEdit>(editor, "teFiscalCode");
+            Control screen = Find<Control>(form, "panelUserControls");
+            Assert.Equal(Resources.ErrorMessageFiscalCodeInvalid, fiscalCode.ErrorText);
+            Assert.True(screen.RectangleToScreen(screen.ClientRectangle).Contains(fiscalCode.RectangleToScreen(fiscalCode.ClientRectangle)));
+            Type(editor, "teFiscalCode", "");
             Press(editor, "sbAccept");
             Assert.Contains(lastName, ClientName);
             // The welcome voucher of the store, sent by SMS.

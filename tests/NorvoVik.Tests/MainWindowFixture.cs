@@ -78,6 +78,6 @@ namespace NorvoVik.Tests
         /// <summary>The screen of that type the window shows.</summary>
         protected T Screen<T>() where T : Control => Dialogs.All(Find<Control>(form, "panelUserControls")).OfType<T>().Single(c => c.Visible);
 
-        protected static string Journal() => File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR") ?? "/tmp/norvovik-run/devices", "journal.txt"));
+        protected static string Journal() => File.ReadAllText(Path.Combine(Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR") ?? Path.Combine(Environment.GetEnvironmentVariable("NORVOVIK_RUN") ?? "/tmp/norvovik-run", "devices"), "journal.txt"));
     }
 }

@@ -17,7 +17,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Base of the editors: keeps the edited value and raises the change events.</summary>
     public abstract partial class BaseEdit : UserControl, ISupportInitialize
     {
-        static readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
+        static readonly Image errorImage = new Icon(SystemIcons.Error, 16, 16).ToBitmap();
+        readonly PictureBox errorIcon = new PictureBox { Size = new Size(16, 16), Image = errorImage, SizeMode = PictureBoxSizeMode.Zoom, Anchor = AnchorStyles.Right, Visible = false };
         object editValue;
         string errorText;
         readonly RepositoryItem properties;
@@ -35,11 +36,20 @@ namespace DevExpress.XtraEditors
         public RepositoryItem Properties { get { return properties; } }
         public IStyleController StyleController { get; set; }
 
-        /// <summary>A validation message, shown as an error icon beside the editor while it is not empty.</summary>
+        /// <summary>A validation message, shown while it is not empty as an error icon inside the editor (at the end of its value).</summary>
         public string ErrorText
         {
             get { return errorText; }
-            set { errorText = value; errorProvider.SetError(this, value ?? ""); }
+            set
+            {
+                errorText = value;
+                int right = EditorControl == this ? ClientSize.Width : EditorControl.Right;
+                errorIcon.Location = new Point(right - errorIcon.Width - 2, (ClientSize.Height - errorIcon.Height) / 2);
+                errorIcon.BackColor = EditorControl.BackColor;
+                errorIcon.Visible = !string.IsNullOrEmpty(value);
+                Controls.Add(errorIcon);
+                errorIcon.BringToFront();
+            }
         }
 
         /// <summary>The WinForms control that shows the value (its colours follow Properties.Appearance).</summary>

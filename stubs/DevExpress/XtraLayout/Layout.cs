@@ -1,7 +1,10 @@
 // Stand-in for DevExpress XtraLayout (not served here): a layout control that places each item's
 // control at the item's designed Location and Size (inside its groups), left of it the item's
-// caption in TextSize. Hidden items (Visibility Never, HiddenItems, collapsed groups) hide their
-// controls; the others keep their designed places (nothing reflows).
+// caption in TextSize. As DevExpress's layout, the items stretch or shrink sideways to the width
+// the control is given (the designed root width is fitted to its client width); docked at a side, the
+// control is no wider than its parent, so nothing scrolls sideways. Hidden items (Visibility Never,
+// HiddenItems, collapsed groups) hide their controls; the others keep their designed rows
+// (nothing reflows).
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -194,13 +197,15 @@ namespace DevExpress.XtraLayout
     public class LayoutControl : Panel, IStyleController, ISupportInitialize
     {
         LayoutControlGroup root;
-        int initCount;
+        int initCount, designedWidth;
+        float fit = 1;
 
         public LayoutControl()
         {
             AutoScroll = true;
             DoubleBuffered = true;
             HiddenItems.Changed = Relayout;
+            designedWidth = Width;
         }
 
         public LayoutHiddenItemCollection HiddenItems { get; } = new LayoutHiddenItemCollection();
@@ -233,7 +238,28 @@ namespace DevExpress.XtraLayout
         {
             base.OnLayout(levent);
             if (root != null && initCount == 0)
+            {
+                // Under Mono the client size takes in the vertical scroll bar.
+                int width = ClientSize.Width - (VerticalScroll.Visible ? SystemInformation.VerticalScrollBarWidth : 0);
+                fit = root.Size.Width > 0 ? (float)width / root.Size.Width : 1;
                 Arrange(root, AutoScrollPosition, true);
+            }
+        }
+
+        /// <summary>Docked at a side, the control takes its designed width, but no more than its parent's.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if ((specified & BoundsSpecified.Width) != 0)
+                designedWidth = width;
+            if ((Dock == DockStyle.Left || Dock == DockStyle.Right) && Parent != null && Parent.ClientSize.Width > 0)
+                width = Math.Min(designedWidth, Parent.ClientSize.Width);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        /// <summary>A designed x (or right edge) fitted to the width given.</summary>
+        int Fit(int x)
+        {
+            return (int)Math.Round(x * fit);
         }
 
         bool IsShown(BaseLayoutItem item, bool parentShown)
@@ -244,7 +270,7 @@ namespace DevExpress.XtraLayout
         /// <summary>The place of a group's items: inside its borders, caption and padding.</summary>
         Point Inner(LayoutControlGroup group, Point origin)
         {
-            return new Point(origin.X + group.Location.X + group.Padding.Left + (group.GroupBordersVisible ? 2 : 0),
+            return new Point(origin.X + Fit(group.Location.X) + group.Padding.Left + (group.GroupBordersVisible ? 2 : 0),
                 origin.Y + group.Location.Y + group.Padding.Top + group.CaptionHeight(Font));
         }
 
@@ -266,7 +292,7 @@ namespace DevExpress.XtraLayout
             Control control = item.Control;
             if (control.Parent != this)
                 Controls.Add(control);
-            var bounds = new Rectangle(origin.X + item.Location.X, origin.Y + item.Location.Y, item.Size.Width, item.Size.Height);
+            var bounds = new Rectangle(origin.X + Fit(item.Location.X), origin.Y + item.Location.Y, Fit(item.Location.X + item.Size.Width) - Fit(item.Location.X), item.Size.Height);
             int left = bounds.X + 2 + (item.TextVisible ? CaptionWidth(item) + item.TextToControlDistance : 0);
             control.Bounds = new Rectangle(left, bounds.Y + 2, Math.Max(1, bounds.Right - 2 - left), Math.Max(1, bounds.Height - 4));
             if (item.shown != shown)
@@ -304,7 +330,7 @@ namespace DevExpress.XtraLayout
             shown = IsShown(group, shown);
             if (!shown)
                 return;
-            var bounds = new Rectangle(origin.X + group.Location.X, origin.Y + group.Location.Y, group.Size.Width, group.Size.Height);
+            var bounds = new Rectangle(origin.X + Fit(group.Location.X), origin.Y + group.Location.Y, Fit(group.Location.X + group.Size.Width) - Fit(group.Location.X), group.Size.Height);
             if (group.GroupBordersVisible && group != root)
             {
                 ControlPaint.DrawBorder(graphics, bounds, SystemColors.ControlDark, ButtonBorderStyle.Solid);
@@ -320,7 +346,7 @@ namespace DevExpress.XtraLayout
                     PaintGroup(graphics, child, inner, shown);
                 else if (item is LayoutControlItem controlItem && controlItem.TextVisible && IsShown(item, shown) && controlItem.Control != null)
                 {
-                    var caption = new Rectangle(inner.X + item.Location.X + 2, inner.Y + item.Location.Y, CaptionWidth(controlItem), item.Size.Height);
+                    var caption = new Rectangle(inner.X + Fit(item.Location.X) + 2, inner.Y + item.Location.Y, CaptionWidth(controlItem), item.Size.Height);
                     TextRenderer.DrawText(graphics, item.Text, CaptionFont(item), caption, controlItem.Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.WordBreak);
                 }
             }
