@@ -20,6 +20,10 @@ namespace NorvoVik
                     CurrencyDivisionUserControl.ResetControls();
                     CurrencyDivisionUserControl.LoadPaymentTypes(null);
                     ShowUserControl(CurrencyDivisionUserControl);
+                    // The keypad types into the count editor opened (its display and accept/cancel are not used).
+                    panelControlKeyboard.Visible = true;
+                    ShowKeyboardDisplay = false;
+                    ShowAcceptCancelUserControl = false;
                     return true;
                 case ButtonActions.ActionCloseDay:
                     // The store day close, with the Z report, in its own window.

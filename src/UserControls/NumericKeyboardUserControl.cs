@@ -9,7 +9,7 @@ namespace NorvoVik.UserControls
     /// The numeric keypad the screens share (PosApp.NumericKeyboard): its keys type into the editor
     /// given to SetParameters, or else into the main window's keyboard display; the first key after
     /// SetParameters types over the initial value. A key that would take the value past the limit
-    /// of KeyboardInputParams is ignored.
+    /// of KeyboardInputParams is ignored. The keys take no focus, so a grid's editor stays open.
     /// </summary>
     public class NumericKeyboardUserControl : BaseUserControl
     {
@@ -36,7 +36,7 @@ namespace NorvoVik.UserControls
                 if (captions[i, 0] == null)
                     continue;
                 string key = captions[i, 1];
-                SimpleButton button = new SimpleButton { Name = "button" + key, Text = captions[i, 0], Dock = DockStyle.Fill };
+                SimpleButton button = new SimpleButton { Name = "button" + key, Text = captions[i, 0], Dock = DockStyle.Fill, AllowFocus = false };
                 button.Click += (s, e) => Press(key);
                 keys.Controls.Add(button);
             }

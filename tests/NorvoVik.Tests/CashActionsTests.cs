@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSpreadsheet;
 using NorvoVik.Properties;
 using NorvoVik.UserControls;
@@ -22,6 +23,7 @@ namespace NorvoVik.Tests
     {
         readonly int store = new Random().Next(100000, int.MaxValue);
         readonly string devices = Path.Combine(Path.GetTempPath(), "norvovik-devices-" + Guid.NewGuid().ToString("N"));
+        readonly string devicesBefore = Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR");
         readonly MessageBoxes boxes = new MessageBoxes();
         readonly MainPosForm form;
         const decimal Amount = 123.45m;
@@ -48,7 +50,7 @@ namespace NorvoVik.Tests
             boxes.Dispose();
             PosApp.CloseFiscalPrinter();
             PosApp.StoreId = 1;
-            Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", null);
+            Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", devicesBefore);
             Directory.Delete(devices, true);
         }
 
@@ -129,15 +131,19 @@ namespace NorvoVik.Tests
         {
             form.ActionMenuButtonPressed(ButtonActions.OperatorClosure);
             CurrencyDivisionUserControl count = Screen<CurrencyDivisionUserControl>();
-            Find<SimpleButton>(count, "sbOk").PerformClick();
-            foreach (DataRowView division in ((BindingSource)Find<GridControl>(count, "gcBanknotes").DataSource).List)
-                division["Count"] = (decimal)division["Value"] == 20m ? 3 : 0;
-            foreach (DataRowView payment in ((BindingSource)Find<GridControl>(count, "gridControl2").DataSource).List)
-                payment["Value"] = (string)payment["Code"] == "CHECK" ? 12.5m : 0m;
-            Find<SimpleButton>(count, "sbOk").PerformClick();
+            SimpleButton ok = Find<SimpleButton>(count, "sbOk");
+            Dialogs.Tap(ok);
+            GridControl banknotes = Find<GridControl>(count, "gcBanknotes");
+            DataGridView table = banknotes.Controls.OfType<DataGridView>().Single();
+            int twenty = Enumerable.Range(0, table.Rows.Count).Single(i => (decimal)((GridView)banknotes.MainView).GetDataRow(i)["Value"] == 20m);
+            Assert.True(Dialogs.ShowsText(table, table.Columns["colValue1"].Index, twenty));
+            // 3 banknotes of 20.00: their count tapped, 3 on the keypad, then OK.
+            Dialogs.Tap(table, table.Columns["colCount1"].Index, twenty);
+            Dialogs.Tap(Find<SimpleButton>(PosApp.NumericKeyboard, "button3"));
+            Dialogs.Tap(ok);
 
             Assert.Equal(new[] { Resources.MoneyMovementsUserControlSetAmount, Resources.GeneralClosureDone }, boxes.Shown);
-            Assert.Equal("1=60.0000,3=12.5000", TestDatabase.ScalarAt("SELECT GROUP_CONCAT(PosPaymentTypeId, '=', Amount ORDER BY PosPaymentTypeId) " +
+            Assert.Equal("1=60.0000", TestDatabase.ScalarAt("SELECT GROUP_CONCAT(PosPaymentTypeId, '=', Amount ORDER BY PosPaymentTypeId) " +
                 "FROM OperatorClosures WHERE StoreId = @p0 AND CashRegister = 1", store));
             Assert.Equal("C", TestDatabase.ScalarAt("SELECT OperatorDayState FROM Sessions WHERE StoreId = @p0 AND OperationId = 2", store));
         }

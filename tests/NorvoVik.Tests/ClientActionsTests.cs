@@ -133,6 +133,8 @@ namespace NorvoVik.Tests
             Click(form.mainMenuUserControl1, Resources.GeneralClient);
             Click(form.mainMenuUserControl1, Resources.MainMenuOrderList);
             ViewReservationsUserControl list = Screen<ViewReservationsUserControl>();
+            DataGridView orders = Find<DevExpress.XtraGrid.GridControl>(list, "gridControlClientReservations").Controls.OfType<DataGridView>().Single();
+            Assert.True(Dialogs.ShowsText(orders, orders.Columns["colClientName"].Index, -1));
             Focus(list, "ClientOrderId", reservation);
             Press(list, "sbLoadOrder");
             Press(Screen<ClientOrdersUserControl>(), "sbPayment");

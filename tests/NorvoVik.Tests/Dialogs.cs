@@ -42,6 +42,34 @@ namespace NorvoVik.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
         }
 
+        /// <summary>Taps a cell of a grid's table: pressed, it becomes the current cell; released, it is clicked.</summary>
+        public static void Tap(DataGridView table, int column, int row)
+        {
+            table.CurrentCell = table.Rows[row].Cells[column];
+            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(column, row, false);
+            MouseUp(table, cell.X + 2, cell.Y + 2);
+            CellClick(table, column, row);
+        }
+
+        /// <summary>Taps a button: pressed, it takes the focus if it can (as Mono does), released, it is clicked.</summary>
+        public static void Tap(DevExpress.XtraEditors.SimpleButton button)
+        {
+            if (button.CanSelect)
+                button.Select();
+            button.PerformClick();
+        }
+
+        /// <summary>Whether the table draws a text in the cell (row -1: the column's header), that is dark pixels.</summary>
+        public static bool ShowsText(DataGridView table, int column, int row)
+        {
+            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(column, row, false);
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(table.Width, table.Height))
+            {
+                table.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, table.Width, table.Height));
+                return Enumerable.Range(cell.Left + 2, cell.Width - 4).Any(x => Enumerable.Range(cell.Top + 2, cell.Height - 4).Any(y => shot.GetPixel(x, y).GetBrightness() < 0.4));
+            }
+        }
+
         /// <summary>Clicks a cell of a grid's table, as a tap on it does.</summary>
         public static void CellClick(DataGridView table, int column, int row)
         {

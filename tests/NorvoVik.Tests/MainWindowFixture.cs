@@ -54,10 +54,7 @@ namespace NorvoVik.Tests
         {
             var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
             int row = Enumerable.Range(0, view.RowCount).Single(i => Equals(view.GetDataRow(i)[column], value));
-            DataGridView table = grid.Controls.OfType<DataGridView>().Single();
-            table.CurrentCell = table.Rows[row].Cells[0];
-            System.Drawing.Rectangle cell = table.GetCellDisplayRectangle(0, row, false);
-            Dialogs.MouseUp(table, cell.X + 2, cell.Y + 2);
+            Dialogs.Tap(grid.Controls.OfType<DataGridView>().Single(), 0, row);
         }
 
         /// <summary>Sets the till's setting as the settings window saves it.</summary>

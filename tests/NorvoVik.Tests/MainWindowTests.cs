@@ -125,6 +125,7 @@ namespace NorvoVik.Tests
         {
             // An OPOS printer whose day is not open yet, in a devices folder of its own.
             string devices = Path.Combine(Path.GetTempPath(), "norvovik-clock-" + Guid.NewGuid().ToString("N"));
+            string devicesBefore = Environment.GetEnvironmentVariable("NORVOVIK_DEVICES_DIR");
             Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", devices);
             try
             {
@@ -138,7 +139,7 @@ namespace NorvoVik.Tests
             {
                 form.Dispose();
                 PosApp.CloseFiscalPrinter();
-                Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", null);
+                Environment.SetEnvironmentVariable("NORVOVIK_DEVICES_DIR", devicesBefore);
                 Directory.Delete(devices, true);
             }
         }

@@ -121,6 +121,20 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public string ToolTip { get; set; }
 
+        /// <summary>False: a click leaves the focus where it is (a keypad's key, say, in the editor it types into).</summary>
+        public bool AllowFocus
+        {
+            get { return GetStyle(ControlStyles.Selectable); }
+            set { SetStyle(ControlStyles.Selectable, value); }
+        }
+
+        /// <summary>Clicks the button when it is shown and enabled, one that takes no focus too.</summary>
+        public new void PerformClick()
+        {
+            if (Visible && Enabled)
+                OnClick(System.EventArgs.Empty);
+        }
+
         public ImageLocation ImageLocation
         {
             get { return imageLocation; }

@@ -886,8 +886,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     table.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
                 if (Appearance.HeaderPanel.Font != null)
                     table.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
-                if (RowHeight > 0)
-                    table.RowTemplate.Height = RowHeight;
+                table.RowTemplate.Height = Math.Max(RowHeight > 0 ? RowHeight : table.RowTemplate.Height, FittingHeight(table.DefaultCellStyle.Font ?? table.Font, Columns.Select(c => c.AppearanceCell.Font)));
+                table.ColumnHeadersHeight = Math.Max(table.ColumnHeadersHeight, FittingHeight(table.ColumnHeadersDefaultCellStyle.Font ?? table.Font, Columns.Select(c => c.AppearanceHeader.Font)));
                 table.ColumnHeadersVisible = OptionsView.ShowColumnHeaders;
                 table.RowHeadersVisible = OptionsView.ShowIndicator;
                 table.MultiSelect = OptionsSelection.MultiSelect;
@@ -928,6 +928,12 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 filling = false;
             }
+        }
+
+        /// <summary>A height that shows a line of the highest of the fonts: Mono draws no text in a cell that it does not fit.</summary>
+        static int FittingHeight(Font font, IEnumerable<Font> fonts)
+        {
+            return fonts.Where(f => f != null).Aggregate(font.Height, (height, f) => Math.Max(height, f.Height)) + 6;
         }
 
         void FillTable()
