@@ -1042,8 +1042,9 @@ namespace NorvoVik
 
         private void IssueVoucher(SqlConnection connection, SqlTransaction transaction, string code, int generatorId, string name, decimal amount, DateTime? expireDate)
         {
-            SqlCommand command = new SqlCommand("INSERT INTO Vouchers (VoucherCode, VoucherGeneratorId, ContactId, StoreId, Name, DiscountValue, ExpireDate, " +
-                "ValidityStartDate, ActivationTime, CreateTime) VALUES (@VoucherCode, @VoucherGeneratorId, @ContactId, @StoreId, @Name, @Amount, @ExpireDate, @Now, @Now, @Now)",
+            // A printed card the store holds (no value, not activated yet) gets its value in its own row; any other voucher is a new row.
+            SqlCommand command = new SqlCommand("UPDATE Vouchers SET VoucherGeneratorId = @VoucherGeneratorId, ContactId = @ContactId, StoreId = @StoreId, Name = @Name, DiscountValue = @Amount, " +
+                "ExpireDate = @ExpireDate, ValidityStartDate = @Now, ActivationTime = @Now WHERE VoucherCode = @VoucherCode AND DiscountValue = 0 AND ActivationTime IS NULL",
                 connection, transaction);
             command.Parameters.AddWithValue("@VoucherCode", code);
             command.Parameters.AddWithValue("@VoucherGeneratorId", generatorId == 0 ? DBNull.Value : (object)generatorId);
@@ -1053,13 +1054,10 @@ namespace NorvoVik
             command.Parameters.AddWithValue("@Amount", amount);
             command.Parameters.AddWithValue("@ExpireDate", expireDate ?? (object)DBNull.Value);
             command.Parameters.AddWithValue("@Now", DateTime.Now);
-            // A printed card the store holds (no value, not activated yet) gets its value in its own row.
-            string insert = command.CommandText;
-            command.CommandText = "UPDATE Vouchers SET VoucherGeneratorId = @VoucherGeneratorId, ContactId = @ContactId, StoreId = @StoreId, Name = @Name, DiscountValue = @Amount, " +
-                "ExpireDate = @ExpireDate, ValidityStartDate = @Now, ActivationTime = @Now WHERE VoucherCode = @VoucherCode AND DiscountValue = 0 AND ActivationTime IS NULL";
             if (command.ExecuteNonQuery() == 0)
             {
-                command.CommandText = insert;
+                command.CommandText = "INSERT INTO Vouchers (VoucherCode, VoucherGeneratorId, ContactId, StoreId, Name, DiscountValue, ExpireDate, " +
+                    "ValidityStartDate, ActivationTime, CreateTime) VALUES (@VoucherCode, @VoucherGeneratorId, @ContactId, @StoreId, @Name, @Amount, @ExpireDate, @Now, @Now, @Now)";
                 command.ExecuteNonQuery();
             }
             LogHandling.LogMessageToDisk(string.Format("Voucher {0} issued: {1:N2}", code, amount));

@@ -21,7 +21,7 @@ namespace NorvoVik.Tests
         {
             Till = till;
             PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            PosApp.HQRSyncConnectionString = TestDatabase.ConnectionString.Replace("=NorvoVik;", "=NorvoVikHQ;");
+            PosApp.HQRSyncConnectionString = TestDatabase.HeadOfficeConnectionString;
             TestDatabase.ScalarAt("INSERT IGNORE INTO CashRegisters (StoreId, CashRegister, Name) VALUES (1, @p0, 'Test till')", Till);
             if (printer)
                 TestDatabase.ScalarAt("INSERT INTO Settings (KeyName, StoreId, CashRegister, Value, CreateTime) SELECT 'IsPrinterConnected', 1, @p0, 'True', NOW() " +

@@ -24,7 +24,7 @@ namespace NorvoVik.Tests
         public SettingsFormTests()
         {
             PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = Cs;
-            PosApp.HQRSyncConnectionString = Cs.Replace("Catalog=NorvoVik;", "Catalog=NorvoVikHQ;");
+            PosApp.HQRSyncConnectionString = TestDatabase.HeadOfficeConnectionString;
             PosApp.StoreId = 1;
             PosApp.CashRegister = 1;
             savedModel = PosApp.PrinterModel;

@@ -20,12 +20,10 @@ namespace NorvoVik.Tests
     /// </summary>
     public class SyncTests : IDisposable
     {
-        const string HeadOffice = "Data Source=127.0.0.1,1433;Initial Catalog=NorvoVikHQ;User ID=sa;Password=norvovik;Encrypt=false";
-
         public SyncTests()
         {
             PosApp.LocalConnectionString = PosApp.RemoteConnectionString = PosApp.CentralServerConnectionString = TestDatabase.ConnectionString;
-            PosApp.HQRSyncConnectionString = HeadOffice;
+            PosApp.HQRSyncConnectionString = TestDatabase.HeadOfficeConnectionString;
             PosApp.StoreId = 1;
             PosApp.CashRegister = 9;
             // Read once, so that the settings exist to be changed.
@@ -36,7 +34,7 @@ namespace NorvoVik.Tests
 
         public void Dispose()
         {
-            PosApp.HQRSyncConnectionString = HeadOffice;
+            PosApp.HQRSyncConnectionString = TestDatabase.HeadOfficeConnectionString;
             Set("IsStoreMultiBrand", "False");
             Set("DBLevel", "DBLevel2");
             PosApp.CashRegister = 1;

@@ -12,6 +12,8 @@ namespace NorvoVik.Tests
     public static class TestDatabase
     {
         public const string ConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=NorvoVik;User ID=sa;Password=norvovik;Encrypt=false";
+        /// <summary>Head office's database (NorvoVikHQ), as the program's HQRSync connection names it.</summary>
+        public const string HeadOfficeConnectionString = "Data Source=127.0.0.1,1433;Initial Catalog=NorvoVikHQ;User ID=sa;Password=norvovik;Encrypt=false";
 
         /// <summary>Runs one statement and returns its first value; each value is bound to the parameter named with it.</summary>
         public static object Scalar(string sql, params (string Name, object Value)[] values)
