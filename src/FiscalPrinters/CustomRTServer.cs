@@ -58,7 +58,9 @@ namespace NorvoVik.FiscalPrinters
 
         bool ValidateRemoteCertificate(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            // The fiscal server answers at its own address with its own certificate; any other
+            // host's certificate must be valid.
+            return sslPolicyErrors == System.Net.Security.SslPolicyErrors.None || (sender as HttpWebRequest)?.RequestUri.AbsoluteUri.StartsWith(GetServerUrl("")) == true;
         }
 
         /// <summary>
@@ -195,7 +197,7 @@ namespace NorvoVik.FiscalPrinters
         /// <returns></returns>
         public CustomRTServerResponse.ArrayRow[] getCashRegister()
         {
-            string body = "{\"data\":     {\"\"     }}";
+            string body = "{\"data\":     {     }}";
             string url = GetServerUrl("getCashRegister.php");
 
             string responsePost = Post(url, body, username, password, "application/json");
@@ -216,10 +218,10 @@ namespace NorvoVik.FiscalPrinters
         public string insertCashRegister(InsertCashRegister insertCashRegisterRequest)
         {
 
-            string body = "{\"data\":     {         \"description\":\"" + insertCashRegisterRequest.description +
+            string body = "{\"data\":     {         \"description\":\"" + JsonEscape(insertCashRegisterRequest.description) +
                     "\",         \"shop\":\"" + insertCashRegisterRequest.shop +
-                    "\",         \"name\":\"" + insertCashRegisterRequest.name +
-                    "\",         \"password\":\"" + insertCashRegisterRequest.password + "\",         \"cf\":\"1\"     }}";
+                    "\",         \"name\":\"" + JsonEscape(insertCashRegisterRequest.name) +
+                    "\",         \"password\":\"" + JsonEscape(insertCashRegisterRequest.password) + "\",         \"cf\":\"1\"     }}";
             string url = GetServerUrl("insertCashRegister.php");
 
             string responsePost = Post(url, body, username, password, "application/json");
@@ -243,7 +245,7 @@ namespace NorvoVik.FiscalPrinters
         public void updateCRModifyCassa(string password, string desc, string cashuuid)
         {
 
-            string body = "{\"data\":     {         \"password\":\"" + password + "\",         \"type\":\"0\",         \"desc\":\"" + desc + "\",         \"cf\":\"1\",         \"cashuuid\":\"" + cashuuid + "\"     }}";
+            string body = "{\"data\":     {         \"password\":\"" + JsonEscape(password) + "\",         \"type\":\"0\",         \"desc\":\"" + JsonEscape(desc) + "\",         \"cf\":\"1\",         \"cashuuid\":\"" + cashuuid + "\"     }}";
             string url = GetServerUrl("updateCashRegister.php");
 
             string responsePost = Post(url, body, username, this.password, "application/json");
@@ -339,7 +341,7 @@ namespace NorvoVik.FiscalPrinters
         /// <returns></returns>
         public CustomRTServerResponse.GetDailyStatusArray getDailyStatusArray()
         {
-            string body = "{\"data\":     {\"\"     }}";
+            string body = "{\"data\":     {     }}";
             string url = GetServerUrl("getDailyStatusArray.php");
 
             string responsePost = Post(url, body, username, password, "application/json");
@@ -406,7 +408,6 @@ namespace NorvoVik.FiscalPrinters
             int indexDocItemRow = 0;
             foreach (var row in receiptPrintRequest.MainPosDataSet.TicketRows)
             {
-                indexDocItemRow += 1;
                 DocumentItemData documentItemDataRow = new DocumentItemData();
                 documentItemDataRow.type = row.RowTypeId.ToString();
                 documentItemDataRow.description = row.Description;
@@ -420,6 +421,7 @@ namespace NorvoVik.FiscalPrinters
                 documentItemDataRow.department = "1";
                 documentItemDataRow.vatcode = "";
                 documentItemData[indexDocItemRow] = documentItemDataRow;
+                indexDocItemRow += 1;
 
             }
 
@@ -427,13 +429,13 @@ namespace NorvoVik.FiscalPrinters
             int indexDocTaxRow = 0;
             foreach (var row in receiptPrintRequest.MainPosDataSet.TicketRows)
             {
-                indexDocTaxRow += 1;
                 DocumentTaxData documentTaxDataRow = new DocumentTaxData();
                 documentTaxDataRow.gross = Convert.ToInt32(row.RowDiscountValue);
                 documentTaxDataRow.tax = Convert.ToInt32(row.VatRate);
                 documentTaxDataRow.vatvalue = Convert.ToInt32(row.VatRate * 100);
                 documentTaxDataRow.vatcode = row.VatId.ToString();
                 documentTaxData[indexDocTaxRow] = documentTaxDataRow;
+                indexDocTaxRow += 1;
 
             }
 
@@ -634,6 +636,12 @@ namespace NorvoVik.FiscalPrinters
             }
         }
 
+
+        private static string JsonEscape(string value)
+        {
+            string quoted = JsonConvert.ToString(value ?? "");
+            return quoted.Substring(1, quoted.Length - 2);
+        }
 
         private string GetHMAC(string text)
         {

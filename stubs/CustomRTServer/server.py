@@ -139,7 +139,7 @@ class Handler(BaseHTTPRequestHandler):
         try:
             body = json.loads(raw)
         except ValueError:
-            body = {}   # the client sends {"data": {""}} for "no data"
+            return self.reply(400, error(400, 'Invalid JSON'))
         data = body.get('data') if isinstance(body.get('data'), dict) else {}
         answer = handle(self.path.strip('/').split('?')[0], data, body)
         self.reply(404, error(404, 'Not found')) if answer is None else self.reply(200, answer)
