@@ -254,6 +254,7 @@ namespace NorvoVik.FiscalPrinters
                 ErrorHandling.HandleException(ex);
                 if(serv!=null)
                 serv.DestroyInstance();
+                serv = null;
                 return false;
             }
 
@@ -344,6 +345,7 @@ namespace NorvoVik.FiscalPrinters
             closeConnection();
             if (serv != null)
                 serv.DestroyInstance();
+            serv = null;
         }
 
         public void DisplayText(string textToDisplay)
@@ -1341,7 +1343,7 @@ namespace NorvoVik.FiscalPrinters
                 // Retry, so a persistent device error keeps repeating until the cashier cancels.
                 do
                 {
-                    if (serv.connected_ToDevice)
+                    if (serv != null && serv.connected_ToDevice)
                     {
                         switch (function)
                         {
@@ -1418,6 +1420,10 @@ namespace NorvoVik.FiscalPrinters
 
                         }
 
+                    }
+                    else
+                    {
+                        ret = serv != null && serv.lastError_Code != 0 ? serv.lastError_Code : -1;
                     }
 
                     executionStatus = executionResultManagement(ret);
