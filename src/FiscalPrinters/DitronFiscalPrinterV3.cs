@@ -156,7 +156,8 @@ namespace NorvoVik.FiscalPrinters
             {               
                 string error = null;
                 string strPath = Path.Combine(Path.GetTempPath(), "DITRON_TICKET.TXT");
-                axFiscalPrinter.EcrCmd(string.Format("INFO CODICE=10, FILE='{0}'", strPath), ref error);
+                if (axFiscalPrinter.EcrCmd(string.Format("INFO CODICE=10, FILE='{0}'", strPath), ref error) != 0)
+                    throw new Exception(error);
                 string fiscalReceiptNumberFull = File.ReadAllText(strPath);
                 // The reply is expected as eight characters, Z report number then receipt number.
                 // "00120034" gives Z "0012" and receipt 34.
