@@ -186,7 +186,7 @@ namespace NorvoVik.FiscalPrinters
                                 errorText += "Attenzione! Rotolo di carta in esaurimento!" + System.Environment.NewLine;
                                 errorTextEn += "Warning! Paper roll near to end!" + System.Environment.NewLine;
                             }
-                            result = true;
+                            // Warning only: result keeps the value set by the first byte.
                             break;
                         }
                     case "2":
@@ -1580,9 +1580,11 @@ namespace NorvoVik.FiscalPrinters
             short end_credit_skipprinter = 1;
             EpsonFP2.enumPAYMENT_TYPE type = EpsonFP2.enumPAYMENT_TYPE.PAY_CASH;
 
-            // Calls the control directly, with no retry, prompt or result check. Both skip flags
-            // are 1.
-            axEpsonFPControl.opPaymentLight(end_credit_row_receiptstatus, description, amount, type, end_credit_skipmoney, end_credit_skipprinter);
+            // Both skip flags are 1.
+            if (!CallOcxFunction(OcxFunctions.CloseCreditNote, new object[] { end_credit_row_receiptstatus, description, amount, type, end_credit_skipmoney, end_credit_skipprinter }))
+            {
+                throw new Exception("Failed to Close Credit Note!");
+            }
         }
 
         #region IHasDisplay
