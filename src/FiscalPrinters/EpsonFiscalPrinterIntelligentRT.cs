@@ -227,7 +227,7 @@ namespace NorvoVik.FiscalPrinters
                 if (receiptPrintRequest.PaymentDataSet.WorkPaymentDetails.Rows.Count > 1 && workPaymentDetailsRow.Amount == 0)
                     continue;
 
-                if (cashRow != null && cashRow.PosPaymentTypeCode == workPaymentDetailsRow.PosPaymentTypeCode)
+                if (cashRow != null && ReferenceEquals(cashRow, workPaymentDetailsRow))
                     continue;
 
                 // The first matching payment type is used. A code with no row in
