@@ -402,13 +402,18 @@ namespace NorvoVik.FiscalPrinters
 
         public override void PrintZReport()
         {
-            // Report X, report Z and the combined XZ command go in one file, in that order, and
-            // are handled in a single send.
+            // Report X and report Z go in one file, in that order, and are handled in a single
+            // send.
             cmd = new ElaCommandBuilder();
             cmd.Add(Const.reportx_print_application, "1");
             cmd.Add(Const.reportz_print_application, "1");
-            cmd.Add(Const.reportxz_print_application, "1");
-            cmd.Send();
+            var result = cmd.Send();
+            if (result.ReturnCode != Const.OK)
+            {
+                string errorMessage = "Error Printing Z Report.";
+                if (result.Lines.Count > 0) errorMessage += " " + result.Lines[0];
+                throw new Exception(errorMessage);
+            }
         }
 
         public override void PrintJournalOfSales()
@@ -560,9 +565,9 @@ namespace NorvoVik.FiscalPrinters
                     total =  sales + creditNote;
                     // Keys are a prefix plus the trimmed department token. Dictionary.Add throws
                     // if the same department comes back twice.
-                    totals.Add("TotalAmount" + department, sales);
+                    totals.Add("TotalAmount" + department, total);
                     totals.Add("CreditNotesAmount" + department, creditNote);
-                    totals.Add("SalesAmount" + department, total);
+                    totals.Add("SalesAmount" + department, sales);
                 }
             }
 
