@@ -156,6 +156,8 @@ namespace NorvoVik
                                                                   mainPosDsTicketRow.RowDistributedDiscountValue;
                     if (!mainPosDsTicketRow.IsSNNull())
                         command.Parameters["@SN"].Value = mainPosDsTicketRow.SN;
+                    else
+                        command.Parameters["@SN"].Value = DBNull.Value;
 
                     command.Parameters["@VatId"].Value = mainPosDsTicketRow.VatId;
                     command.Parameters["@VatRate"].Value = mainPosDsTicketRow.VatRate;
@@ -261,6 +263,8 @@ namespace NorvoVik
                         var lotId = ProcessLot(barcode);
                         if (lotId != null)
                             currentLot = new Lot(lotId.Value, lotNumber, DateTime.Now, DateTime.Now);
+
+                        ProcessProductRow(RetrieveProductInformation(productBarcode));
                     }
                 }
                 else if (PosApp.PosPackUnitsRequired && barcode.Length == 26)
@@ -289,7 +293,14 @@ namespace NorvoVik
                 else if (IsAenaPromoCode(tbBarcode.Text))
                 {
                     barcode = tbBarcode.Text;
-                    ProcessAENAQRAsVoucher(barcode);
+                    try
+                    {
+                        ProcessAENAQRAsVoucher(barcode);
+                    }
+                    catch (Exception ex)
+                    {
+                        ErrorHandling.HandleException(ex);
+                    }
                 }
                 else if (PosApp.POSMixTransactionsEnable || (!PosApp.POSMixTransactionsEnable && !IsVerifiedReturn()))
                 {
