@@ -568,7 +568,7 @@ namespace NorvoVik
             // Only discountable lines with a positive quantity share a subtotal discount. Refunds
             // and zero-quantity lines never receive a part. With no such lines the total is 0, so
             // a percentage discount yields 0.
-            List<MainPosDataSet.TicketRowsRow> allAvailableSaleRows = mainPosDataSet.TicketRows.Where(x => x.IsDiscountEnabled && x.Quantity > 0).ToList();
+            List<MainPosDataSet.TicketRowsRow> allAvailableSaleRows = mainPosDataSet.TicketRows.Where(x => (x.IsIsDiscountEnabledNull() || x.IsDiscountEnabled) && x.Quantity > 0).ToList();
 
             var grandTotal = allAvailableSaleRows.Sum(x => x.NetRowValue);
             // DiscountPercentage is used as a fraction of the net total, so 0.10 on 200.00 gives
