@@ -476,7 +476,8 @@ namespace NorvoVik
                 // fiscalCode, limited to 20 characters.
                 if (PosApp.IsVeriFactuEnabled && PosApp.CountryCode == "ESP")
                 {
-                    command.Parameters.Add("@TransactionStartTime", System.Data.SqlDbType.VarChar).Value = new DateTime(1900, 1, 1);
+                    if (!command.Parameters.Contains("@TransactionStartTime"))
+                        command.Parameters.Add("@TransactionStartTime", System.Data.SqlDbType.DateTime).Value = new DateTime(1900, 1, 1);
                     if (this.spainInvoiceContactImput != null)
                     {
                         command.Parameters.Add("@InvoiceContactName", System.Data.SqlDbType.VarChar).Value = this.spainInvoiceContactImput.FullName;
