@@ -22,8 +22,8 @@ namespace NorvoVik.PaymentTerminals
         DataTable table = new DataTable();
         decimal totalAmount = 0;
         /// <summary>
-        /// Row handle of the focused row. It is reapplied after every refresh, so focus follows the
-        /// row's position, not the payment id.
+        /// Row handle of the focused row. After every refresh, focus returns to the same payment id
+        /// when it is still listed, otherwise to this position.
         /// </summary>
         int lastPaymentIndex = 0;
 
@@ -99,12 +99,14 @@ namespace NorvoVik.PaymentTerminals
         {
             // The handler is detached while rebinding so the swap does not fire it.
             // OnSelectedPaymentChanged then runs once, explicitly.
+            string lastPaymentId = gridView1.GetRowCellValue(gridView1.FocusedRowHandle, "Id") as string;
             gridView1.FocusedRowChanged -= gridView1_FocusedRowChanged;
             gridControl1.DataSource = new BindingSource(
                     new BindingList<SatispayPayment>(pendingPayments), null);
             gridView1.FocusedRowChanged += gridView1_FocusedRowChanged;
 
-            gridView1.FocusedRowHandle = gridView1.GetRowHandle(lastPaymentIndex);
+            int focusIndex = lastPaymentId == null ? -1 : pendingPayments.FindIndex(p => p.Id == lastPaymentId);
+            gridView1.FocusedRowHandle = gridView1.GetRowHandle(focusIndex >= 0 ? focusIndex : lastPaymentIndex);
 
             OnSelectedPaymentChanged();
             panelMain.BringToFront();
