@@ -97,7 +97,7 @@ namespace NorvoVik.PaymentTerminals
         {
             try
             {
-                sbReject.Enabled = false;
+                sbReject.Enabled = IsPayByLinkSelected;
                 if (IsPayByLinkSelected)
                     await ProcessPayByLinkOrderAsync();
                 else
@@ -116,9 +116,12 @@ namespace NorvoVik.PaymentTerminals
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                if (IsPayByLinkSelected && !await TryVoidPayByLinkOrderAsync())
+                    MessageBox.Show(GetPayByLinkVoidFailedMessage());
             }
             finally
             {
+                sbReject.Enabled = true;
                 // After DialogResult is set the form is closing, so the inputs are re-enabled only
                 // while it stays open.
                 if (DialogResult == DialogResult.None)
@@ -253,9 +256,11 @@ namespace NorvoVik.PaymentTerminals
         {
             try
             {
-                // Cancelling first stops the poll loop before the void is sent.
+                // Cancelling first stops the poll loop before the void is sent. The loop's handler
+                // may already have cleared isProcessing, so whether a request is pending is left
+                // to TryVoidPayByLinkOrderAsync.
                 payByLinkCancellationTokenSource?.Cancel();
-                if (isProcessing && IsPayByLinkSelected)
+                if (IsPayByLinkSelected)
                 {
                     var voided = await TryVoidPayByLinkOrderAsync();
                     if (!voided)

@@ -223,5 +223,34 @@ namespace NorvoVik.Tests
                 .GetInstoreOrder(result.STAN, CancellationToken.None).Result;
             Assert.Equal("charged", order.Status);
         }
+        [Fact]
+        public void AScalapayPayByLinkIsCancelledWhileTheCustomerHasNotPaid()
+        {
+            SetSetting("PaymentTerminalTestScalapay.Type", "Scalapay");
+            ScalapayTerminal terminal = Assert.IsType<ScalapayTerminal>(PosApp.CreatePaymentTerminal("PaymentTerminalTestScalapay"));
+            terminal.documentNumber = "1-1-" + new Random().Next(100000, 999999);
+            terminal.items = new List<ScalapayItem> { new ScalapayItem { Name = "Shoes", Quantity = 1, Price = 45m, Cashier = "admin" } };
+            bool sent = false, cancelled = false;
+            using (WhenShown<ScalapayForm>(form =>
+            {
+                if (!sent)
+                {
+                    Find<RadioGroup>(form, "rgFlow").EditValue = "PayByLink";
+                    Find<TextEdit>(form, "teEmail").Text = "customer@example.com";
+                    Find<SimpleButton>(form, "sbAccept").PerformClick();
+                    sent = true;
+                }
+                else if (Find<LabelControl>(form, "lcStatus").Text.StartsWith("Richiesta inviata") && Find<SimpleButton>(form, "sbReject").Enabled)
+                {
+                    Find<SimpleButton>(form, "sbReject").PerformClick();
+                    cancelled = true;
+                }
+                return cancelled;
+            }))
+                Assert.Throws<PosApp.PTTransactionCancelledException>(() => terminal.ExchangeAmount(45m));
+
+            Assert.True(cancelled);
+            Assert.Contains("; Reference: " + terminal.documentNumber, System.IO.File.ReadAllLines(LogHandling.CurrentLogFile).Last(l => l.Contains("pay-by-link voided")));
+        }
     }
 }
