@@ -12,7 +12,8 @@ namespace NorvoVik
 
         private void QwertyKeyboardXtraForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form, so the same instance can be shown again.
+            // Closing by the user only hides the form, so the same instance can be shown again.
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
