@@ -688,8 +688,9 @@ namespace NorvoVik.Reports {
             // 
             // formattingRuleCloseDayTicket
             // 
-            this.formattingRuleCloseDayTicket.Condition = "[AppCloseDayCheck] != [RevCloseDayCheck]";
+            this.formattingRuleCloseDayTicket.Condition = "[AppCloseDayTicket] != [RevCloseDayTicket]";
             this.formattingRuleCloseDayTicket.DataMember = "POSFiscalDayClosesGetReportHeaders";
+            this.formattingRuleCloseDayTicket.Formatting.BackColor = System.Drawing.Color.LightCoral;
             this.formattingRuleCloseDayTicket.Name = "formattingRuleCloseDayTicket";
             // 
             // xrLabelTicketFineGiornoFiscale
