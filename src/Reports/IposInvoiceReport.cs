@@ -279,6 +279,12 @@ namespace NorvoVik.Reports
             string dir = @"C:\EVLEDEX\RegeneratedInvoices\";
             // Does nothing if the folder already exists.
             Directory.CreateDirectory(dir);
+            if (reservationsDataSet1.ReportHeader.Rows.Count > 0)
+            {
+                ReservationsDataSet.ReportHeaderRow hr = (ReservationsDataSet.ReportHeaderRow)reservationsDataSet1.ReportHeader.Rows[0];
+                DocumentNumber = hr.DocumentNumber;
+                DocumentDate = hr.DocumentDate;
+            }
             // Builds Invoice_<StoreName>_<DocumentNumber>_<ddMMyyyy>.pdf. An existing file with
             // the same name is overwritten by the export.
             this.ExportToPdf(string.Format(@"{0}Invoice_{1}_{2}_{3}.pdf", dir, PosApp.StoreName, DocumentNumber, DocumentDate.ToString("ddMMyyyy")));
