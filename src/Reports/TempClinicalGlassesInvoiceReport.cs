@@ -111,6 +111,11 @@ namespace NorvoVik.Reports
         {
             try
             {
+                if (con != null)
+                {
+                    posClientOrdersReportGetClinicalStatusTableAdapter1.Connection = con;
+                    posClientOrdersReportGetClinicalStatusTableAdapter1.Transaction = tra;
+                }
                 posClientOrdersReportGetClinicalStatusTableAdapter1.Fill(reservationsDataSet1.POSClientOrdersReportGetClinicalStatus, saleOrder.OrderId);
             }
             catch (Exception ex)
