@@ -275,7 +275,7 @@ namespace NorvoVik.TaxFree
                     p.StartInfo = new System.Diagnostics.ProcessStartInfo
                     {
                         Arguments = "start /C echo y | REG ADD \"HKLM\\" + FEATURE_BROWSER_EMULATION + "\" /v I1.IC2.Shell.exe /t REG_DWORD /d 11001 " +
-                                    "& echo y | REG ADD \"HKLM\\SOFTWARE\\WOW6432Node\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\FEATURE_BROWSER_EMULATION\" /v " + APP_NAME + " /t REG_DWORD /d 11001",
+                                    "& echo y | REG ADD \"HKLM\\" + FEATURE_BROWSER_EMULATION + "\" /v " + APP_NAME + " /t REG_DWORD /d 11001",
                         CreateNoWindow = true,
                         FileName = "cmd.exe",
                         UseShellExecute = true,
