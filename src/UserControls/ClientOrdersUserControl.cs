@@ -95,11 +95,11 @@ namespace NorvoVik.UserControls {
         }
 
         private void TryHandleBarcodeInserted() {
+            // Re-entry guard: a scan that arrives while another is being handled is dropped,
+            // before the try, so the finally block clears only the flag its own scan set.
+            if (operationPending) 
+                return;
             try {
-                // Re-entry guard: a scan that arrives while another is being handled is dropped.
-                // The finally block clears it even when decoding throws.
-                if (operationPending) 
-                    return;
                 operationPending = true;
 
                 if (teBarcode.Text != string.Empty)
@@ -539,9 +539,9 @@ namespace NorvoVik.UserControls {
                     return;
 
 
-                // CreateActionBalance catches and reports its own exceptions, so SendToPayment and
-                // the compliance reports still run when action creation fails. The other steps, by
-                // contrast, stop this handler on the first exception.
+                // CreateActionBalance passes its exceptions on, so SendToPayment and the compliance
+                // reports do not run when action creation fails. Every step stops this handler on
+                // the first exception.
                 CreateActionBalance();
                 SendToPayment();
                 TryPrintComplianceReport();
@@ -552,19 +552,14 @@ namespace NorvoVik.UserControls {
         }
 
         private void CreateActionBalance() {
-            try {
-                ReservationsDataSet.OrderHeadersRow orderHeader = reservationsDataSet1.OrderHeaders[0];
-                decimal advanceValue = 0;
-                if (orderHeader != null && !orderHeader.IsAdvancePayedValueNull())
-                    advanceValue = orderHeader.AdvancePayedValue;
+            ReservationsDataSet.OrderHeadersRow orderHeader = reservationsDataSet1.OrderHeaders[0];
+            decimal advanceValue = 0;
+            if (orderHeader != null && !orderHeader.IsAdvancePayedValueNull())
+                advanceValue = orderHeader.AdvancePayedValue;
 
-                // The balance action carries the advance already paid as its voucher value, or 0
-                // when the header has none.
-                CreateAction("RVS", advanceValue);
-            }
-            catch (Exception ex) {
-                ErrorHandling.HandleException(ex);
-            }
+            // The balance action carries the advance already paid as its voucher value, or 0
+            // when the header has none.
+            CreateAction("RVS", advanceValue);
         }
 
         private void spOK_Click(object sender, EventArgs e) {
