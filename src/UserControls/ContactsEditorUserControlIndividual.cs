@@ -552,7 +552,8 @@ namespace NorvoVik.UserControls
             // editors is not overwritten here.
             if (fiscalCode != null)
                 this.DecodeFiscalCode(fiscalCode);
-            this.contactClustersUserControl1.LoadData(Guid.NewGuid());
+            if (this.contact == null)
+                this.contactClustersUserControl1.LoadData(Guid.NewGuid());
         }
 
         /// <summary>
@@ -649,6 +650,7 @@ namespace NorvoVik.UserControls
             // save.
             contact = null;
             this.Enabled = true;
+            this.SetControlsEnabled(true);
             lueCountry.EditValue = PosApp.CountryId;
             lciRegisterFidelityCard.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
@@ -712,7 +714,8 @@ namespace NorvoVik.UserControls
             else if (PosApp.ContactEditingMode == "WhenCityIsNull" && !string.IsNullOrEmpty(contact.City))
             {
                 // With a city already stored, only mobile, e-mail and phone are switched on. The
-                // other editors keep their current enabled state.
+                // other editors are disabled.
+                this.SetControlsEnabled(false);
                 teMobile.Enabled = true;
                 teEmail.Enabled = true;
                 teTel.Enabled = true;
@@ -851,6 +854,7 @@ namespace NorvoVik.UserControls
             rgSensitiveData.Enabled = isEnabled;
             rgMarkNotification.Enabled = isEnabled;
             rgMarketingAnalysis.Enabled = isEnabled;
+            rgAuthThirdPartiesAnalysis.Enabled = isEnabled;
             this.deBirthdateChild1.Enabled = isEnabled;
             this.deBirthdateChild2.Enabled = isEnabled;
             this.deBirthdateChild3.Enabled = isEnabled;
@@ -1059,7 +1063,8 @@ namespace NorvoVik.UserControls
                         contact.GenerateVoucher = true;
                 }
 
-                contact.FidelityCard.FidelityCardCode = cardCode;
+                if (contact.FidelityCard != null)
+                    contact.FidelityCard.FidelityCardCode = cardCode;
             }
         }
 
