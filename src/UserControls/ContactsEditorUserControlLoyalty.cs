@@ -453,6 +453,7 @@ namespace NorvoVik.UserControls
         {
             contact = null;
             Enabled = true;
+            SetControlsEnabled(true);
             lueCountry.EditValue = PosApp.CountryId;
             lciRegisterFidelityCard.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             isNewContact = true;
@@ -495,10 +496,11 @@ namespace NorvoVik.UserControls
                 return;
             }
             // In "WhenCityIsNull" mode a contact that already has a city can only change mobile,
-            // e-mail and phone. The early return skips SetControlsEnabled(true), so the other
-            // editors keep their previous state.
+            // e-mail and phone. The other editors are disabled, and the early return skips
+            // SetControlsEnabled(true).
             if (PosApp.ContactEditingMode == "WhenCityIsNull" && !string.IsNullOrEmpty(contact.City))
             {
+                SetControlsEnabled(false);
                 teMobile.Enabled = true;
                 teEmail.Enabled = true;
                 teTel.Enabled = true;
@@ -615,6 +617,7 @@ namespace NorvoVik.UserControls
             rgSensitiveData.Enabled = isEnabled;
             rgMarkNotification.Enabled = isEnabled;
             rgMarketingAnalysis.Enabled = isEnabled;
+            rgAuthThirdPartiesAnalysis.Enabled = isEnabled;
             deBirthdateChild1.Enabled = isEnabled;
             deBirthdateChild2.Enabled = isEnabled;
             deBirthdateChild3.Enabled = isEnabled;
