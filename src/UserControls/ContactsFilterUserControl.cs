@@ -238,6 +238,11 @@ namespace NorvoVik.UserControls
                             else
                                 return;
                         }
+                        else
+                        {
+                            Messages.ShowMessageInfo(Properties.Resources.ContactsFilterMes1);
+                            return;
+                        }
                     }
                     else
                     {
