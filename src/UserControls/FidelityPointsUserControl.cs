@@ -49,6 +49,7 @@ namespace NorvoVik.UserControls
             //Clean both tile groups
             this.tileGroupButtons.Items.Clear();
             this.tileGroupVouchers.Items.Clear();
+            this.pcWarnings.Visible = false;
 
             try
             {
