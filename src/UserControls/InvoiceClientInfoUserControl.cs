@@ -249,9 +249,9 @@ namespace NorvoVik.UserControls
 
             lcgPersonalInfo.Visibility = isLegalPerson ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             lcgCompanyInfo.Visibility = isLegalPerson ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-            // Outside a FRA install the establishment fiscal code is hidden here.
-            // lueCountry_EditValueChanged can show it again when the selected country is France.
-            if (PosApp.CountryCode != "FRA")
+            // Outside a FRA install the establishment fiscal code is hidden here unless the selected
+            // country is France. lueCountry_EditValueChanged can show it again when the selected country is France.
+            if (PosApp.CountryCode != "FRA" && CountryId != GetFranceCountryId())
                 layoutControlItemEstablishmentFiscalCodeCompany.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             if (isLegalPerson)
                 teVatNumber.Focus();
@@ -288,7 +288,12 @@ namespace NorvoVik.UserControls
             teMobile.Text = contact.Mobile;
             teTel.Text = contact.Tel;
             if(contact.IsLegalPerson)
+            {
+                cbIsLegalPerson.CheckedChanged -= CheckBox1_CheckedChanged;
                 cbIsLegalPerson.Checked = true;
+                cbIsLegalPerson.CheckedChanged += CheckBox1_CheckedChanged;
+                UpdateLayoutBasedOnIsLegalPersonCheckbox();
+            }
 
         }
         private ContactsValidationProvider contactsValidationProvider;
@@ -299,6 +304,8 @@ namespace NorvoVik.UserControls
         /// </summary>
         public void InitContactsValidationData(bool isBusiness)
         {
+            if (contactsValidationProvider != null)
+                sbCheck.Click -= contactsValidationProvider.CheckButton_Click;
             contactsValidationProvider = new ContactsValidationProvider
             {
                 ConnectionString = BOApp.RemoteConnectionString,
