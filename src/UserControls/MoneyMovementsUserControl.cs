@@ -72,12 +72,12 @@ namespace NorvoVik.UserControls
 
         private void sbOk_Click(object sender, EventArgs e)
         {
+            // A second click while a save is running returns without touching the flag.
+            if (PosApp.OperationPending)
+                return;
+
             try
             {
-                // A second click while a save is running returns without touching the flag.
-                if (PosApp.OperationPending)
-                    return;
-
                 // The flag is set before validation, and the finally block clears it on every exit
                 // path, including a failed validation.
                 PosApp.OperationPending = true;
@@ -107,7 +107,7 @@ namespace NorvoVik.UserControls
             currentMovementTypeRow.Notes = meNotes.Text;
             // Replaces the typed notes with type, trimmed number, "/" and a yyyy-MM-dd date, then
             // two spaces and the notes, e.g. "FT 45/yyyy-MM-dd  cash".
-            if (currentMovementTypeRow.IsDocumentMandatory)
+            if (!currentMovementTypeRow.IsIsDocumentMandatoryNull() && currentMovementTypeRow.IsDocumentMandatory)
                 currentMovementTypeRow.Notes = rgType.EditValue?.ToString() + " " + teNumber.Text.Trim() + "/" + deDate.DateTime.ToString("yyyy-MM-dd") + "  " + meNotes.Text.Trim();
 
             PosApp.MainPosForm.GenerateManualMoneyMovement(currentMovementTypeRow, (int)glueMovementType.EditValue);
@@ -142,7 +142,7 @@ namespace NorvoVik.UserControls
                 Messages.ShowMessageExclamation(Resources.MoneyMovementsUserControlSetAmount);
                 return false;
             }
-            if (currentMovementTypeRow.IsDocumentMandatory)
+            if (!currentMovementTypeRow.IsIsDocumentMandatoryNull() && currentMovementTypeRow.IsDocumentMandatory)
             {
                 if (rgType.EditValue == null)
                 {
