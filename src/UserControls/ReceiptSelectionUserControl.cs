@@ -153,10 +153,10 @@ namespace NorvoVik.UserControls
                         if (!row.IsContactIdNull())
                             contact = Contact.GetContactByBarcode(row.ContactId.ToString());
 
-                        // The event carries PosApp.CashRegister, not the row's CashRegister
-                        // column, even when all registers are shown.
+                        // The event carries the row's CashRegister column, so receipts from other
+                        // registers are reported with their own register when all are shown.
                         ReceiptSelected(this,
-                            new ReceiptSelectedEventArgs(PosApp.CashRegister, _createTime,
+                            new ReceiptSelectedEventArgs(row.CashRegister, _createTime,
                                 _receiptNumber, _receiptId, _orderId, contact
                                     , _transactionSign, _receiptType, _zReportNumber, fiscalPrinterSerial));
                     }
