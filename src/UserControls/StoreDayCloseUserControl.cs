@@ -862,7 +862,7 @@ namespace NorvoVik.UserControls
         {
             // The payment name must equal the acquirer name exactly, ignoring case, on a "PT"
             // movement. When two acquirers share a name, the last one written wins.
-            StoreDayClosesDataSet.MoneyMovementsRow movement = storeDayClosesDataSet.MoneyMovements.FirstOrDefault(x => x.PaymentName.ToUpper() == acquirerValueName.ToUpper() && x.MovementType == "PT");
+            StoreDayClosesDataSet.MoneyMovementsRow movement = storeDayClosesDataSet.MoneyMovements.FirstOrDefault(x => !x.IsPaymentNameNull() && x.PaymentName.ToUpper() == acquirerValueName.ToUpper() && x.MovementType == "PT");
             if (movement == null)
                 return;
             movement.Amount = value;
