@@ -28,6 +28,8 @@ namespace NorvoVik.UserControls
         /// </summary>
         public bool isInEdit = false;
 
+        private TileItem rightClickedTile;
+
         public delegate void TileStyleSelectedEventHandler(object sender, TileStyleSelectedEventArgs e);
         public event TileStyleSelectedEventHandler TileStyleSelected;
 
@@ -406,6 +408,7 @@ namespace NorvoVik.UserControls
                 if (!PosApp.User.CheckHasPermission("CanEditTileControlMenu") || !isInEdit)
                     return;
 
+                rightClickedTile = e.Item;
                 if (Messages.ShowMessageQuestion(Properties.Resources.TileMenuUserControlDeleteArticle, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     DeleteStyle();
             }
@@ -417,17 +420,18 @@ namespace NorvoVik.UserControls
 
         private void DeleteStyle()
         {
-            string barcode = (tileControlStyles.SelectedItem.Tag as DataRow)["Barcode"].ToString();
+            DataRow tileStyleRow = rightClickedTile.Tag as DataRow;
+            string barcode = tileStyleRow["Barcode"].ToString();
 
             SqlCommand sqlCommand = new SqlCommand("POSTileMenuStylesDeleteStyle");
             sqlCommand.CommandType = CommandType.StoredProcedure;
-            // The category is taken from the selected category tile, not from the product row.
-            sqlCommand.Parameters.AddWithValue("@TileMenuCategoryId", Convert.ToInt32(tileControlCategories.SelectedItem.Tag));
+            // The category is taken from the product row of the clicked tile.
+            sqlCommand.Parameters.AddWithValue("@TileMenuCategoryId", Convert.ToInt32(tileStyleRow["TileMenuCategoryId"]));
             sqlCommand.Parameters.AddWithValue("@Barcode", barcode);
 
             DatabaseOperations.SqlExecuteNonQuery(sqlCommand);
 
-            BuildStylesMenu((int)tileControlCategories.SelectedItem.Tag);
+            BuildStylesMenu(Convert.ToInt32(tileStyleRow["TileMenuCategoryId"]));
         }
 
         private void tileControlCategories_RightItemClick(object sender, TileItemEventArgs e)
@@ -437,6 +441,7 @@ namespace NorvoVik.UserControls
                 if (!PosApp.User.CheckHasPermission("CanEditTileControlMenu") || !isInEdit)
                     return;
 
+                rightClickedTile = e.Item;
                 if (Messages.ShowMessageQuestion(Properties.Resources.TileEditorFormMes1, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     DeleteCategory();
             }
@@ -450,7 +455,7 @@ namespace NorvoVik.UserControls
         {
             SqlCommand sqlCommand = new SqlCommand("POSTileMenuCategoryDeleteCategory");
             sqlCommand.CommandType = CommandType.StoredProcedure;
-            sqlCommand.Parameters.AddWithValue("@TileMenuCategoryId", Convert.ToInt32(tileControlCategories.SelectedItem.Tag));
+            sqlCommand.Parameters.AddWithValue("@TileMenuCategoryId", Convert.ToInt32(rightClickedTile.Tag));
 
             DatabaseOperations.SqlExecuteNonQuery(sqlCommand);
 

@@ -1,7 +1,7 @@
 // Stand-in for DevExpress XtraEditors (not served here): the tile control, shown as a flow of
 // buttons (one per tile, group after group), and the image slider. A left click selects the tile
-// (when AllowSelectedItem) and raises its ItemClick; a right click selects it and raises the
-// control's RightItemClick.
+// (when AllowSelectedItem) and raises its ItemClick; a right click raises the control's
+// RightItemClick and leaves the selection as it is.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -186,7 +186,7 @@ namespace DevExpress.XtraEditors
 
         void OnTileClick(TileItem item, bool right)
         {
-            if (AllowSelectedItem || right)
+            if (AllowSelectedItem && !right)
                 SelectedItem = item;
             if (right)
                 RightItemClick?.Invoke(this, new TileItemEventArgs(item));
