@@ -72,18 +72,19 @@ namespace NorvoVik.UserControls
 
         private void sbOk_Click(object sender, EventArgs e)
         {
+            // Guards against a second confirm while one is running. It returns before the try, so
+            // the flag is cleared only by the confirm that set it.
+            if (operationPending) return;
             try
             {
                 // The lookup runs again before confirming so the value field and the voucher state
                 // follow the code typed last. A VoucherException is shown inside
                 // ProcessVoucherCode and confirmation goes on. Any other failure is rethrown and
                 // ends the click in the catch below.
-                if (CurrentVoucher.VoucherAction == VoucherStates.Redemption || CurrentVoucher.CodeAssignmentMode == "OP")
+                if (CurrentVoucher == null || CurrentVoucher.VoucherAction == VoucherStates.Redemption || CurrentVoucher.CodeAssignmentMode == "OP")
                     ProcessVoucherCode();
 
-                // Guards against a second confirm while one is running. The finally block always
-                // clears it, including when an exception is thrown.
-                if (operationPending) return;
+                // The finally block always clears the flag, including when an exception is thrown.
                 operationPending = true;
 
                 if (CurrentVoucher != null)
