@@ -127,11 +127,11 @@ namespace NorvoVik.UserControls
 
         private void sbOk_Click(object sender, EventArgs e)
         {
+            if (operationPending)
+                return;
+
             try
             {
-                if (operationPending)
-                    return;
-
                 operationPending = true;
 
                 if (OnConfirm != null)
