@@ -72,9 +72,9 @@ namespace NorvoVik.Sync {
 		}
 
 		private void POSSyncInXtraForm_FormClosing(object sender, FormClosingEventArgs e) {
-			// A non-modal close only hides the form, so it can be shown again later with its log
-			// and timer.
-			if (!Modal) {
+			// A non-modal close by the user only hides the form, so it can be shown again later with
+			// its log and timer.
+			if (!Modal && e.CloseReason == CloseReason.UserClosing) {
 				Hide();
 				e.Cancel = true;
 			}
