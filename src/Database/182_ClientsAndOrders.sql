@@ -1,4 +1,4 @@
--- Reservations and client orders of the main window (issue 18): a basket reserved for a client
+-- Reservations and client orders of the main window: a basket reserved for a client
 -- (an order of type RES whose stock is set aside), its cancel and its use in a sale, a client order
 -- created from the stock viewer (type CLI), the actions the till takes on an order (RA1 advance,
 -- RVS balance) and their commit with the receipt. Tables in 080_ReservationsDataSet.sql.

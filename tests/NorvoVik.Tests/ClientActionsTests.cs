@@ -11,7 +11,7 @@ using Xunit;
 namespace NorvoVik.Tests
 {
     /// <summary>
-    /// The client, order, voucher and product actions of the main window's menu (issue 18), each
+    /// The client, order, voucher and product actions of the main window's menu, each
     /// through the dispatcher as the main window is started, at a new till of store 1 past its
     /// opening float, on the running database and stand-ins.
     /// </summary>
