@@ -28,8 +28,6 @@ namespace NorvoVik.UserControls
         /// </summary>
         public bool isInEdit = false;
 
-        private TileItem rightClickedTile;
-
         public delegate void TileStyleSelectedEventHandler(object sender, TileStyleSelectedEventArgs e);
         public event TileStyleSelectedEventHandler TileStyleSelected;
 
@@ -408,9 +406,8 @@ namespace NorvoVik.UserControls
                 if (!PosApp.User.CheckHasPermission("CanEditTileControlMenu") || !isInEdit)
                     return;
 
-                rightClickedTile = e.Item;
                 if (Messages.ShowMessageQuestion(Properties.Resources.TileMenuUserControlDeleteArticle, MessageBoxButtons.YesNo) == DialogResult.Yes)
-                    DeleteStyle();
+                    DeleteStyle(e.Item);
             }
             catch (Exception exception)
             {
@@ -418,9 +415,9 @@ namespace NorvoVik.UserControls
             }
         }
 
-        private void DeleteStyle()
+        private void DeleteStyle(TileItem tile)
         {
-            DataRow tileStyleRow = rightClickedTile.Tag as DataRow;
+            DataRow tileStyleRow = tile.Tag as DataRow;
             string barcode = tileStyleRow["Barcode"].ToString();
 
             SqlCommand sqlCommand = new SqlCommand("POSTileMenuStylesDeleteStyle");
@@ -441,9 +438,8 @@ namespace NorvoVik.UserControls
                 if (!PosApp.User.CheckHasPermission("CanEditTileControlMenu") || !isInEdit)
                     return;
 
-                rightClickedTile = e.Item;
                 if (Messages.ShowMessageQuestion(Properties.Resources.TileEditorFormMes1, MessageBoxButtons.YesNo) == DialogResult.Yes)
-                    DeleteCategory();
+                    DeleteCategory(e.Item);
             }
             catch (Exception exception)
             {
@@ -451,11 +447,11 @@ namespace NorvoVik.UserControls
             }
         }
 
-        private void DeleteCategory()
+        private void DeleteCategory(TileItem tile)
         {
             SqlCommand sqlCommand = new SqlCommand("POSTileMenuCategoryDeleteCategory");
             sqlCommand.CommandType = CommandType.StoredProcedure;
-            sqlCommand.Parameters.AddWithValue("@TileMenuCategoryId", Convert.ToInt32(rightClickedTile.Tag));
+            sqlCommand.Parameters.AddWithValue("@TileMenuCategoryId", Convert.ToInt32(tile.Tag));
 
             DatabaseOperations.SqlExecuteNonQuery(sqlCommand);
 
