@@ -20,8 +20,8 @@ namespace NorvoVik
         [STAThread]
         static void Main()
         {
-            // This lets report layouts stored in the CodeDom format be loaded.
-            Settings.Default.AllowCodeDomLayoutDeserialization = true;
+            // Report layouts stored in the CodeDom format run the code they hold, so they stay refused.
+            Settings.Default.AllowCodeDomLayoutDeserialization = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             DeploymentShortcutHelper.EnsureSyncClientShortcut();
