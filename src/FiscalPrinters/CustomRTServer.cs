@@ -645,7 +645,7 @@ namespace NorvoVik.FiscalPrinters
 
         private string GetHMAC(string text)
         {
-            string serverKey = "";
+            string serverKey = PosApp.GetSettingFromDataBase("CTMServerKey", "CTMServerKey", "CTM Server Key Parameter", "DEFAULT_CTM_CREDENTIAL");
             using (var hmac = new HMACSHA256(System.Text.Encoding.UTF8.GetBytes(serverKey)))
             {
                 var hash = hmac.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text));

@@ -5,9 +5,10 @@
 # "responseDesc": "OK", ...} out. It keeps its tills, days, Z closures and fiscal documents in
 # $NORVOVIK_RUN/customrt/state.json; each registered document is also written to the devices'
 # journal (../Devices/journal.py), its lines as ITEM rows. insertFiscalDocument checks the
-# document's SHA-256 (qrData.shaMetadata) against its fiscalData and refuses a mismatch
-# (responseCode 3). The certificate is self-signed, made with openssl at the first start.
-import base64, hashlib, json, os, ssl, subprocess, sys, threading, time, uuid
+# document's SHA-256 (qrData.shaMetadata) against its fiscalData, and its signature against the
+# HMAC-SHA256 of that hash under "ServerKey", and refuses a mismatch (responseCode 3). The
+# certificate is self-signed, made with openssl at the first start.
+import base64, hashlib, hmac, json, os, ssl, subprocess, sys, threading, time, uuid
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 HERE = os.path.dirname(os.path.abspath(__file__))
 sys.dont_write_bytecode = True
@@ -48,6 +49,9 @@ def insert_fiscal_document(state, body):
     raw = json.dumps(fiscal, separators=(',', ':'), ensure_ascii=False)
     if hashlib.sha256(raw.encode('utf-8')).hexdigest() != body.get('qrData', {}).get('shaMetadata'):
         return error(3, 'Invalid shaMetadata')
+    key, sha = SETTINGS['ServerKey'].encode('utf-8'), body['qrData']['shaMetadata'].encode('utf-8')
+    if base64.b64encode(hmac.new(key, sha, hashlib.sha256).digest()).decode() != body['qrData'].get('signature'):
+        return error(3, 'Invalid signature')
     head = fiscal['documentData']
     items = [i for i in fiscal.get('documentItemData') or [] if i]
     d = day(state, head.get('cashuuid'))
