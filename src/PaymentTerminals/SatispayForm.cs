@@ -14,7 +14,7 @@ namespace NorvoVik.PaymentTerminals
         private SatispayClient satispayClient;
 
         public string TransactionId { get; set; }
-        public int Amount { get; set; }
+        public decimal Amount { get; set; }
 
         bool firstLoad = true;
 
@@ -126,8 +126,7 @@ namespace NorvoVik.PaymentTerminals
                     // AcceptPayment returns.
                     DialogResult = DialogResult.OK;
                     TransactionId = paymentId;
-                    // The cast truncates, so 12.50 becomes 12.
-                    Amount = (int)totalAmount;
+                    Amount = totalAmount;
                 }
             }
             catch(Exception ex)
