@@ -24,16 +24,18 @@ namespace NorvoVik
         private PanelControl panelControl;
         private LabelControl lcDeviceType;
         public RadioGroup rgDeviceType;
+        private string presetFiscalPrinterSN;
 
         public string FiscalPrinterSN
         {
             get 
             {
-                // An empty field means the receipt came from the printer attached to this till.
-                if (!string.IsNullOrEmpty(teFiscalPrinterSN.Text))
+                // A serial typed for another printer counts only while its box is ticked. Else the
+                // receipt came from the preset serial's printer or from the one attached to this till.
+                if (checkEdit1.Checked && !string.IsNullOrEmpty(teFiscalPrinterSN.Text))
                     return teFiscalPrinterSN.Text;
                 else
-                    return PosApp.basicFiscalPrinter.FiscalPrinterSN;
+                    return presetFiscalPrinterSN ?? PosApp.basicFiscalPrinter.FiscalPrinterSN;
             }
         }
 
@@ -84,7 +86,7 @@ namespace NorvoVik
             // The serial is preset for this printer type, which also enables OK through
             // teFiscalPrinterSN_EditValueChanged.
             if (PosApp.basicFiscalPrinter != null && PosApp.basicFiscalPrinter is NorvoVik.FiscalPrinters.CustomFiscalPrinterIntelligent)
-                teFiscalPrinterSN.Text = "STMTE999999";
+                teFiscalPrinterSN.Text = presetFiscalPrinterSN = "STMTE999999";
         }
 
         private void SetCaptions()
@@ -263,8 +265,8 @@ namespace NorvoVik
                 teZReportNumber.Text = string.Empty;
                 teZReportNumber.Enabled = true;
                 checkEdit1.Enabled = true;
-                // Unchecking disables the serial field but keeps its text, and FiscalPrinterSN
-                // still returns that text.
+                // Unchecking disables the serial field but keeps its text, which FiscalPrinterSN
+                // then ignores.
                 checkEdit1.CheckState = System.Windows.Forms.CheckState.Unchecked;
                 teFiscalPrinterSN.Properties.NullValuePrompt = "Esempio: XXMYY123456";
                 

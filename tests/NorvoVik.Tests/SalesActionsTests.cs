@@ -149,6 +149,11 @@ namespace NorvoVik.Tests
                 date.DateTime = DateTime.Today.AddDays(2);
                 Click(reference, Properties.Resources.GeneralOk);
                 date.DateTime = DateTime.Today.AddDays(-2);
+                // A serial typed for another printer and then unticked is not the receipt's.
+                CheckEdit otherPrinter = Find<CheckEdit>(reference, "checkEdit1");
+                otherPrinter.Checked = true;
+                Find<TextEdit>(reference, "teFiscalPrinterSN").Text = "ZZMYY999999";
+                otherPrinter.Checked = false;
                 Click(reference, Properties.Resources.GeneralOk);
             }, answer, answer);
             form.ActionMenuButtonPressed(ButtonActions.DefectiveProduct);
@@ -159,7 +164,8 @@ namespace NorvoVik.Tests
             Click(reasons, "Defective");
             Assert.Equal("Defective", form.mainPosDataSet.TicketRows.Single().ReturnProductReason);
             string printed = Refund().Printed;
-            Assert.Contains("REFUND 0007 0042 " + DateTime.Today.AddDays(-2).ToString("ddMMyyyy"), printed);
+            Assert.Contains("REFUND 0007 0042 " + DateTime.Today.AddDays(-2).ToString("ddMMyyyy") + " " + PosApp.basicFiscalPrinter.FiscalPrinterSN, printed);
+            Assert.Equal(2, shown.Count);
             Assert.Contains("NONFISCAL\tDefective", printed);
         }
 
