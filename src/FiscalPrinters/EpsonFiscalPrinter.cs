@@ -1635,10 +1635,9 @@ namespace NorvoVik.FiscalPrinters
 
         public void SetDate(DateTime newDate)
         {
-            // Sends an empty parameter list, while the SetDateTime case unboxes five shorts from
-            // pars. The resulting exception is handled inside CallOcxFunction, and the result is
-            // not checked.
-            this.CallOcxFunction(OcxFunctions.SetDateTime, new object[] { });
+            // The SetDateTime case unboxes five shorts from pars: day, month, year, hour and minute.
+            // The result is not checked.
+            this.CallOcxFunction(OcxFunctions.SetDateTime, new object[] { Convert.ToInt16(newDate.Day), Convert.ToInt16(newDate.Month), Convert.ToInt16(newDate.Year), Convert.ToInt16(newDate.Hour), Convert.ToInt16(newDate.Minute) });
         }
 
         public void Open()
