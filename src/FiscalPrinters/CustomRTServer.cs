@@ -16,6 +16,7 @@ namespace NorvoVik.FiscalPrinters
     {
         private readonly string username;
         private readonly string password;
+        private readonly string serverKey;
 
         public override PrinterManufacturers PrinterManufacturer
         {
@@ -52,6 +53,7 @@ namespace NorvoVik.FiscalPrinters
         {
             username = PosApp.GetSettingFromDataBase("CTMUsername", "CTMUserName", "CTM Username Parameter", "DEFAULT_CTM_CREDENTIAL");
             password = PosApp.GetSettingFromDataBase("CTMPassword", "CTMPassword", "CTM Password Parameter", "DEFAULT_CTM_CREDENTIAL");
+            serverKey = PosApp.GetSettingFromDataBase("CTMServerKey", "CTMServerKey", "CTM Server Key Parameter", "DEFAULT_CTM_CREDENTIAL");
             ServicePointManager.ServerCertificateValidationCallback += new System.Net.Security.RemoteCertificateValidationCallback(ValidateRemoteCertificate);
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
         }
@@ -645,7 +647,6 @@ namespace NorvoVik.FiscalPrinters
 
         private string GetHMAC(string text)
         {
-            string serverKey = PosApp.GetSettingFromDataBase("CTMServerKey", "CTMServerKey", "CTM Server Key Parameter", "DEFAULT_CTM_CREDENTIAL");
             using (var hmac = new HMACSHA256(System.Text.Encoding.UTF8.GetBytes(serverKey)))
             {
                 var hash = hmac.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text));
